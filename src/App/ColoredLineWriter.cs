@@ -1,0 +1,9 @@
+using App;
+
+namespace App
+{
+	/// <summary>
+	/// Same signature as ColoredTextWriter, so one method can be bound to either delegate.
+	/// </summary>
+	public delegate void ColoredLineWriter(string text, int row, string color);
+}

@@ -1,0 +1,9 @@
+using App;
+
+namespace App
+{
+	/// <summary>
+	/// Colour travels as a string; row picks the computer row to update.
+	/// </summary>
+	public delegate void ColoredTextWriter(string text, int row, string color);
+}

@@ -1,0 +1,9 @@
+namespace App
+{
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Carries one status message, its target row index and its colour as a string.
+    /// </summary>
+    public delegate void LogLineHandler(string text, int row, string color);
+}

@@ -1,0 +1,7 @@
+namespace App
+{
+    /// <summary>
+    /// Parameterless and void, so subscribers get only the event, no data.
+    /// </summary>
+    public delegate void NotifyCallback();
+}

@@ -1,0 +1,9 @@
+using App;
+
+namespace App
+{
+	/// <summary>
+	/// Callback for progress text; row picks which computer row receives it.
+	/// </summary>
+	public delegate void ProgressHandler(string progress, int row);
+}

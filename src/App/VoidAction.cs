@@ -1,0 +1,9 @@
+namespace App
+{
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Takes no arguments and returns nothing, the same shape as System.Action.
+    /// </summary>
+    public delegate void VoidAction();
+}

@@ -1,0 +1,940 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.IO;
+using System.Management;
+using System.Net;
+using System.Threading;
+
+namespace RemoteRebootX
+{
+    public partial class Form_Main : Form
+    {
+        private void executeJobQueueToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            executeJobQueueClick();
+        }
+
+        private void executeJobQueueClick()
+        {
+            // The work runs off the UI thread, so the per-row Thread.Sleep pacing does not freeze
+            // the form.
+            genericClickDelegate d = new genericClickDelegate(executeJobQueueClickAction);
+            d.BeginInvoke(null, null);
+        }
+
+        private void executeJobQueueClickAction()
+        {
+            // Rows.Count minus HiddenHosts guards against a selection made up only of hidden rows.
+            // Hidden rows are also skipped one by one below.
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                // MessageBox is shown from a pool thread here, so it has no owner window.
+                DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the job queue specified for the selected host(s)?", "Confirm Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (dialogResult == DialogResult.OK)
+                {
+                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    // Rows are written into the array back to front, so they end up in the reverse
+                    // of SelectedRows enumeration order. Indices are captured up front so later
+                    // grid changes do not shift this loop.
+                    int i = dataGridView1.SelectedRows.Count;
+
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+
+                    for (int j = 0; j < selectedCellsInt.Length; j++)
+                    {
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                            string psexecCommand = dataGridView1[customPsExecColumn, selectedCellsInt[j]].Value.ToString();
+                            string localCommand = dataGridView1[localProcessColumn, selectedCellsInt[j]].Value.ToString();
+                            string patchCommand = dataGridView1[customPatchColumn, selectedCellsInt[j]].Value.ToString();
+                            string patchInstaller = dataGridView1[customPatchInstallerColumn, selectedCellsInt[j]].Value.ToString();
+
+                            // Queue entries are separated by '\n'. A trailing '\r' from CRLF text
+                            // stays on each entry.
+                            string[] jobQueueArray = dataGridView1[jobQueueColumn, selectedCellsInt[j]].Value.ToString().Split(new char[] { '\n' });
+
+
+                            jobQueueLauncherDelegate b = new jobQueueLauncherDelegate(executeJobQueue);
+                            // Each host's queue starts asynchronously. This loop does not wait for
+                            // one host to finish before starting the next, and only the launch is
+                            // paced.
+                            b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, localCommand, psexecCommand, patchCommand, patchInstaller, jobQueueArray, null, null);
+                        }
+                        
+                        // The sleep applies after every selected index, hidden rows included, and
+                        // launches are staggered by the global interval in seconds.
+                        Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
+                    }
+
+                }//if dialogResult
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//executeJobQueueClickAction
+
+
+
+        private void executeJobQueue(string hostname, int row, string username, string password, string domain, string localCommand, string psexecCommand, string patchCommand, string patchInstaller, string[] jobQueueArray)
+        {
+            
+        }//executeJobQueue
+
+
+        private void threadWaiter(int secondsToWait)
+        {
+            int sleepMili = secondsToWait * 1000;
+            Thread.Sleep(sleepMili);
+        }
+
+        private void trackBar2_Scroll(object sender, EventArgs e)
+        {
+            double trackVal = Convert.ToDouble(trackBar2.Value);
+            double defaultColColor = Convert.ToDouble("255");
+
+            double defaultAltColor1 = defaultColColor;
+            double defaultAltColor2 = defaultColColor;
+            double defaultAltColor3 = defaultColColor;
+
+            // Each RGB channel is 255 minus the slider value, giving a gray. The trackbar range
+            // must stay within 0 to 255, or FromArgb throws.
+            dataGridView1.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(Convert.ToInt32(defaultAltColor1 - trackVal), Convert.ToInt32(defaultAltColor2 - trackVal), Convert.ToInt32(defaultAltColor3 - trackVal));
+        }
+
+        private void importMACAddressColumnFromFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            importMACsClick();
+        }
+
+        private void dataGridView1_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            setAutoSizeColumnMode();
+        }
+
+        private void pictureBox4_Click(object sender, EventArgs e)
+        {
+            trackBar2.Visible = !trackBar2.Visible;
+        }
+
+        private void pictureBox4_MouseEnter(object sender, EventArgs e)
+        {
+            Cursor = Cursors.Hand;
+        }
+
+        private void pictureBox4_MouseLeave(object sender, EventArgs e)
+        {
+            Cursor = Cursors.Default;
+        }
+
+
+        /// <summary>
+        /// This runs on a pool thread. Every grid write goes through Invoke to marshal onto the UI
+        /// thread. On failure the full exception text is written to the cell and an empty string is
+        /// returned.
+        /// </summary>
+        private string getRemoteCdriveSpaceWMI(string ComputerName, int row, string username, string password, string domain)
+        {
+            string result = "";
+            bool lowDiskSpace = false;
+            bool username_password_supplied = true;
+
+            // Explicit credentials are used only when all three fields are non-empty. Otherwise
+            // the scope connects as the current user, because WMI rejects credentials on a local
+            // connection.
+            if (username == "" || password == "" || domain == "")
+            {
+                username_password_supplied = false;
+            }
+
+            try
+            {
+                ManagementScope scope;
+                
+                
+                ConnectionOptions co = new ConnectionOptions();
+
+                co.Username = username;
+                co.Password = password;
+                co.Authority = "ntlmdomain:" + domain;
+
+                if (!username_password_supplied)
+                {
+                    scope = new ManagementScope("\\\\" + ComputerName + "\\root\\cimv2");
+                }
+                else
+                {
+                    scope = new ManagementScope("\\\\" + ComputerName + "\\root\\cimv2", co);
+                }
+
+                // The "#-1" suffix keeps this status in the same '#'-delimited shape that the
+                // disk-space column updater expects.
+                dataGridView1.Invoke(new updateDataGridViewDiskSpaceColumnDelegate(updateDataGridViewDiskSpaceColumn), "Attempting to retrieve disk space info...#-1", row);
+                scope.Connect();
+
+                ObjectQuery query = new ObjectQuery("select * from Win32_LogicalDisk where DeviceID='C:'");
+
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
+
+                ManagementObjectCollection queryCollection = searcher.Get();
+                foreach (ManagementObject m in queryCollection)
+                {
+                    string deviceID = m["deviceID"].ToString();
+                    string size = m["size"].ToString();
+                    string FreeSpace = m["FreeSpace"].ToString();
+
+                    double double_Size = Convert.ToInt64(size);
+                    double double_FreeSpace = Convert.ToInt64(FreeSpace);
+
+                    // Bytes are converted to MB by dividing by 1,048,576 (2^20). Example:
+                    // 107,374,182,400 bytes gives 102,400 MB. Convert.ToInt32 rounds, so used_M
+                    // can be off by one.
+                    int total_M = Convert.ToInt32(double_Size / 1048576);
+                    int free_M = Convert.ToInt32(double_FreeSpace / 1048576);
+                    int used_M = total_M - free_M;
+
+                    float float_used_M = (float)used_M;
+                    float float_total_M = (float)total_M;
+                    float usedFraction = float_used_M / float_total_M;
+                    float usedPercent = usedFraction * 100;
+
+                    // The threshold is compared in MB against free space, not against the used
+                    // percentage.
+                    if (free_M < globalCDriveSpaceWarningThreshold)
+                    {
+                        lowDiskSpace = true;
+                    }
+
+                    // The result is '#'-separated: label, whole used percent, low-space flag, then
+                    // three -1 fields. Example: 40,000 MB used of 100,000 MB gives "used (40,000MB
+                    // / 100,000MB)#40#False#-1#-1#-1". updateDataGridViewDiskSpaceColumn parses
+                    // these fields, so keep their order and count.
+                    result = "used (" + used_M.ToString("#,#", System.Globalization.CultureInfo.InvariantCulture) + "MB / " + total_M.ToString("#,#", System.Globalization.CultureInfo.InvariantCulture) + "MB)#" + usedPercent.ToString("#", System.Globalization.CultureInfo.InvariantCulture) + "#" + lowDiskSpace.ToString() + "#-1#-1#-1";
+
+                    dataGridView1.Invoke(new updateDataGridViewDiskSpaceColumnDelegate(updateDataGridViewDiskSpaceColumn), result, row); 
+                }//foreach
+
+                return result;
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateDataGridViewDiskSpaceColumnDelegate(updateDataGridViewDiskSpaceColumn), ex.ToString(), row); 
+            }//catch
+            return result;
+        }
+
+
+        private void getCDriveSpaceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            getCdriveSpaceClick();
+        }
+
+        private void getCdriveSpaceClick()
+        {
+            genericClickDelegate d = new genericClickDelegate(getCdriveSpaceClickAction);
+            d.BeginInvoke(null, null);
+        }
+
+        private void getCdriveSpaceClickAction()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                int i = dataGridView1.SelectedRows.Count;
+                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                {
+                    selectedCellsInt[(i - 1)] = selectedRow.Index;
+                    i--;
+                }//foreach
+
+                for (int j = 0; j < selectedCellsInt.Length; j++)
+                {
+                    if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                    {
+                        string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                        string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                        string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                        string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+
+                        getFreeCDriveSpaceDelegate b = new getFreeCDriveSpaceDelegate(getRemoteCdriveSpaceWMI);
+                        b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, null, null);
+                    }
+                }
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+
+        }//getCdriveSpaceClickAction
+
+        private void getCDriveSpaceToolStripButton_Click(object sender, EventArgs e)
+        {
+            getCdriveSpaceClick();
+        }
+
+
+
+        private string getStoppedAutomaticServices(string ComputerName, int row, string username, string password, string domain)
+        {
+            string result = "";
+            bool username_password_supplied = true;
+
+            if (username == "" || password == "" || domain == "")
+            {
+                username_password_supplied = false;
+            }
+
+            try
+            {
+                ManagementScope scope;
+                
+                ConnectionOptions co = new ConnectionOptions();
+
+                co.Username = username;
+                co.Password = password;
+                co.Authority = "ntlmdomain:" + domain;
+
+                if (!username_password_supplied)
+                {
+                    scope = new ManagementScope("\\\\" + ComputerName + "\\root\\cimv2");
+                }
+                else
+                {
+                    scope = new ManagementScope("\\\\" + ComputerName + "\\root\\cimv2", co);
+                }
+
+                dataGridView1.Invoke(new updateDataGridViewServicesColumnDelegate(updateDataGridViewServicesColumn), "Attempting to retrieve services info...", row, "Black");
+                scope.Connect();
+
+                // The query catches stopped auto-start services plus those whose Status reads
+                // Stopping or Starting. A service that matches both the State and Status tests
+                // below is listed twice.
+                ObjectQuery query = new ObjectQuery("select * from Win32_Service where (StartMode='Auto' AND (State='Stopped' OR Status='Stopping' OR Status='Starting'))");
+
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
+
+                ManagementObjectCollection queryCollection = searcher.Get();
+                foreach (ManagementObject m in queryCollection)
+                {
+                    if (m["State"].ToString() == "Stopped")
+                    {
+                        result = result + m["DisplayName"].ToString() + " (" + m["State"].ToString() + ")\n";
+                    }//if stopped
+
+                    if (m["Status"].ToString() == "Stopping" || m["Status"].ToString()=="Starting")
+                    {
+                        result = result + m["DisplayName"].ToString() + " (" + m["Status"].ToString() + ")\n";
+                    }//if stopping or starting
+                }//foreach
+
+                // An empty result means no matching service, so the row shows OK in black. Any
+                // entries show in red, and errors use orange.
+                if (result == "")
+                {
+                    dataGridView1.Invoke(new updateDataGridViewServicesColumnDelegate(updateDataGridViewServicesColumn), "OK: All automatic services are started", row, "Black");
+                }
+                else
+                {
+                    dataGridView1.Invoke(new updateDataGridViewServicesColumnDelegate(updateDataGridViewServicesColumn), result, row, "Red");
+                }
+
+                
+                return result;
+            }
+            catch (Exception ex)
+            {
+                // A common unreachable-host error is shortened to a single line; every other error
+                // shows the full exception text.
+                if(ex.Message.Contains("The RPC server is unavailable"))
+                {
+                    dataGridView1.Invoke(new updateDataGridViewServicesColumnDelegate(updateDataGridViewServicesColumn), "The RPC server is unavailable", row, "Orange");
+                }
+                else
+                {
+                    dataGridView1.Invoke(new updateDataGridViewServicesColumnDelegate(updateDataGridViewServicesColumn), ex.ToString(), row, "Orange");
+                }//else
+            }//catch
+            return result;
+        }//getStoppedAutomaticServices
+
+
+        private void getAutomaticServicesInStoppedStateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            getStoppedAutomaticServicesClick();
+        }
+
+        private void getStoppedAutomaticServicesClick()
+        {
+            genericClickDelegate d = new genericClickDelegate(getStoppedAutomaticServicesClickAction);
+            d.BeginInvoke(null, null);
+        }
+
+        private void getStoppedAutomaticServicesClickAction()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count-HiddenHosts) > 0))
+            {
+                int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                int i = dataGridView1.SelectedRows.Count;
+                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                {
+                    selectedCellsInt[(i - 1)] = selectedRow.Index;
+                    i--;
+                }//foreach
+
+                for (int j = 0; j < selectedCellsInt.Length; j++)
+                {
+                    if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                    {
+                        string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                        string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                        string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                        string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+
+                        getStoppedAutomaticServicesDelegate b = new getStoppedAutomaticServicesDelegate(getStoppedAutomaticServices);
+                        b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, null, null);
+                    }
+                }
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//getStoppedAutomaticServicesClickAction
+
+
+
+
+        private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            checkForUpdatesClick();
+        }
+
+        private void checkForUpdatesClick()
+        {
+            checkForUpdatesDelegate d = new checkForUpdatesDelegate(checkForUpdates);
+            d.BeginInvoke(false, null, null);
+        }
+
+        /// <summary>
+        /// This runs on a thread-pool thread via BeginInvoke. Any network or parse failure is
+        /// swallowed, so a failed check shows nothing, even when the user asked for it.
+        /// </summary>
+        private void checkForUpdates(bool isStartupCheck)
+        {
+            try
+            {
+                StringBuilder sb = new StringBuilder();
+
+                byte[] BufferBytes = new byte[8192];
+
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://updates.example/files/version.txt");
+                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+
+                Stream stmResponse = resp.GetResponseStream();
+
+                string tempString = null;
+                int count = 0;
+
+                // Read returns 0 only at end of stream, so this reads the whole body in 8 KB
+                // chunks. Bytes are decoded as ASCII.
+                do
+                {
+                    count = stmResponse.Read(BufferBytes, 0, BufferBytes.Length);
+
+                    if (count != 0)
+                    {
+                        tempString = Encoding.ASCII.GetString(BufferBytes, 0, count);
+                        sb.Append(tempString);
+                    }
+                } while (count > 0);
+
+                string newVersionAsString = sb.ToString();
+                string[] completeLastestBuild = newVersionAsString.Split(' ');
+
+                // The third space-separated token of the downloaded text is taken as the newest
+                // build; fewer than three tokens throws, and the empty catch below swallows it.
+                string newBuildVersion = completeLastestBuild[2];
+
+                bool newBuildIsAvailable = false;
+
+                string[] completeOriginalBuild = buildDateTime.Split('.');
+                int[] completeOriginalBuildAsInt = new int[completeOriginalBuild.Count()];
+
+                string[] newBuild = newBuildVersion.Split('.');
+                int[] newBuildAsInt = new int[newBuild.Count()];
+
+                // Both version strings are split on '.', and the loop runs over the local build's
+                // part count, so the remote version needs at least as many parts. Each part must
+                // fit in Int16 (up to 32767), or Convert throws.
+                for (int i = 0; i < completeOriginalBuild.Count(); i++)
+                {
+                    completeOriginalBuildAsInt[i] = Convert.ToInt16(completeOriginalBuild[i]);
+                    newBuildAsInt[i] = Convert.ToInt16(newBuild[i]);
+                }
+
+
+                // This compares part by part from the left. Example: local 1.4.9 against remote
+                // 1.5.0 differs first at index 1 (4 < 5), so a new build is reported. Equal parts
+                // move on to the next index, and a higher local part stops the search with no
+                // update.
+                for (int i = 0; i < completeOriginalBuildAsInt.Count(); i++)
+                {
+                    if (completeOriginalBuildAsInt[i] > newBuildAsInt[i])
+                    {
+                        //not new
+                        newBuildIsAvailable = false;
+                        break;
+                    }
+                    else if (completeOriginalBuildAsInt[i] == newBuildAsInt[i])
+                    {
+                        newBuildIsAvailable = false;
+                        //currently being handled in [i]. Do not conclude anything, move on to [i+1]
+                    }
+                    else
+                    {
+                        //new!!
+                        newBuildIsAvailable = true;
+                        break;
+                    }//if
+                }//for
+
+
+
+                // A startup check shows the form only when a newer build exists, while a manual
+                // check always shows it so the user sees "no update" too. Invoke is used because
+                // this runs on a pool thread.
+                if (!isStartupCheck || newBuildIsAvailable)
+                {
+                    dataGridView1.Invoke(new launchNewBuildAvailableFormDelegate(launchNewBuildAvailableForm), newBuildIsAvailable, newBuildVersion);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }//checkForUpdates
+
+
+        public void launchNewBuildAvailableForm(bool newBuildAvailable, string version)
+        {
+            // Only one update form exists at a time. A closed (disposed) form is recreated, and an
+            // open one is just focused.
+            if (newBuildAvailableForm == null || newBuildAvailableForm.IsDisposed)
+            {
+                newBuildAvailableForm = new Form_NewBuildAvailable(newBuildAvailable, version);
+                newBuildAvailableForm.StartPosition = FormStartPosition.Manual;
+
+                newBuildAvailableForm.Owner = this;
+
+                // This centres the form over the main window. Owner must be set first because the
+                // position uses it.
+                newBuildAvailableForm.Location = new Point(newBuildAvailableForm.Owner.Location.X + (newBuildAvailableForm.Owner.Width - newBuildAvailableForm.Width) / 2,
+                                         newBuildAvailableForm.Owner.Location.Y + (newBuildAvailableForm.Owner.Height - newBuildAvailableForm.Height) / 2);
+
+
+                newBuildAvailableForm.Show();
+            }
+            else
+            {
+                newBuildAvailableForm.Focus();
+            }
+        }//launchNewBuildAvailableForm
+
+
+        public void updateDataGridView_LocalProcessColumn(string command)
+        {
+            // The target column is unhidden before writing, so the new value is visible. Setting
+            // the autosize mode again is needed after the visibility change.
+            if (autoUnHideColumnsBool)
+            {
+                if (!dataGridView1.Columns[localProcessColumn].Visible)
+                {
+                    dataGridView1.Columns[localProcessColumn].Visible = true;
+                    setAutoSizeColumnMode();
+                }
+            }
+
+            // Only visible selected rows get the value, so hosts hidden by a filter keep theirs.
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                {
+                    if (selectedRow.Visible)
+                    {
+                        dataGridView1[localProcessColumn, selectedRow.Index].Value = command;
+                    }
+                }//foreach
+            }//if selectioncount>0
+
+            if (autoSizeColumnWidthBool)
+            {
+                autoSizeColumnWidths();
+            }
+
+            if (autoSizeWindowWidthBool)
+            {
+                autoSizeWindowWidth();
+            }
+
+            if (autoSizeWindowHeightBool)
+            {
+                autoSizeWindowHeight();
+            }
+        }//updateDataGridView_LocalProcessColumn
+
+
+
+        public void updateDataGridView_CustomPatchColumns(string command, string installer, string parameters)
+        {
+            if (autoUnHideColumnsBool)
+            {
+                if (!dataGridView1.Columns[customPatchColumn].Visible)
+                {
+                    dataGridView1.Columns[customPatchColumn].Visible = true;
+                    setAutoSizeColumnMode();
+                }
+            }
+
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                {
+                    if (selectedRow.Visible)
+                    {
+                        // The three patch columns are always written together, so a row never
+                        // mixes one patch's command with another's installer.
+                        dataGridView1[customPatchColumn, selectedRow.Index].Value = command;
+                        dataGridView1[customPatchInstallerColumn, selectedRow.Index].Value = installer;
+                        dataGridView1[customPatchParametersColumn, selectedRow.Index].Value = parameters;
+                    }
+                }//foreach
+            }//if selectioncount>0
+
+            if (autoSizeColumnWidthBool)
+            {
+                autoSizeColumnWidths();
+            }
+
+            if (autoSizeWindowWidthBool)
+            {
+                autoSizeWindowWidth();
+            }
+
+            if (autoSizeWindowHeightBool)
+            {
+                autoSizeWindowHeight();
+            }
+        }//updateDataGridView_CustomPatchColumns
+
+
+        private void setCustomPsExecCommandToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            setCustomPsExecCommandClick();
+        }
+
+        private void setCustomPsExecCommandToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            setCustomPsExecCommandClick();
+        }
+
+        public void updateDataGridView_CustomPsExecColumn(string command)
+        {
+            if (autoUnHideColumnsBool)
+            {
+                if (!dataGridView1.Columns[customPsExecColumn].Visible)
+                {
+                    dataGridView1.Columns[customPsExecColumn].Visible = true;
+                    setAutoSizeColumnMode();
+                }
+            }
+
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                {
+                    if (selectedRow.Visible)
+                    {
+                        dataGridView1[customPsExecColumn, selectedRow.Index].Value = command;
+                    }
+                }//foreach
+            }//if selectioncount>0
+
+            if (autoSizeColumnWidthBool)
+            {
+                autoSizeColumnWidths();
+            }
+
+            if (autoSizeWindowWidthBool)
+            {
+                autoSizeWindowWidth();
+            }
+
+            if (autoSizeWindowHeightBool)
+            {
+                autoSizeWindowHeight();
+            }
+        }//updateDataGridView_CustomPsExecColumn
+
+        private void setCustomPsExecCommandClick()
+        {
+
+        }//setCustomPsExecClick
+
+        private void setLocalProcessClick()
+        {
+
+        }//setLocalProcessClick
+
+        private void executeCustomPsExecCommandToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            executeCustomPsExecCommandClick();
+        }
+
+        private void executeCustomPsExecCommandToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            executeCustomPsExecCommandClick();
+        }
+
+        private void executeCustomPsExecCommandClick()
+        {
+            genericClickDelegate d = new genericClickDelegate(executeCustomPsExecCommandClickAction);
+            d.BeginInvoke(null, null);
+        }
+
+        private void executeCustomPsExecCommandClickAction()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the custom PsExec command specified for the selected host(s)?", "Confirm Custom PsExec Command Execution", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (dialogResult == DialogResult.OK)
+                {
+                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    int i = dataGridView1.SelectedRows.Count;
+
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+
+
+                    for (int j = 0; j < selectedCellsInt.Length; j++)
+                    {
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            // Reading the cells can throw, for example on a null Value. The error
+                            // is then reported into that row's message column instead of stopping
+                            // the whole batch.
+                            try
+                            {
+                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                                string command = dataGridView1[customPsExecColumn, selectedCellsInt[j]].Value.ToString();
+
+
+                                executeCustomPsExecCommandDelegate b = new executeCustomPsExecCommandDelegate(executeCustomPsExecCommand);
+                                b.BeginInvoke(hostname, command, username, password, domain, selectedCellsInt[j], null, null);
+
+                            }
+                            catch (Exception ex)
+                            {
+                                DateTime now = DateTime.Now;
+                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Custom PsExec Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                            }
+                        }
+                        Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
+                    }//for
+                }//if dialogResult
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//executeCustomPsExecCommandClickAction
+
+        private void executeLocalProcessClick()
+        {
+            genericClickDelegate d = new genericClickDelegate(executeLocalProcessClickAction);
+            d.BeginInvoke(null, null);
+        }
+
+        private void executeLocalProcessClickAction()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the command specified for the selected host(s)?", "Confirm Local Process Execution", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (dialogResult == DialogResult.OK)
+                {
+                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    int i = dataGridView1.SelectedRows.Count;
+
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+
+
+
+                    for (int j = 0; j < selectedCellsInt.Length; j++)
+                    {
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            try
+                            {
+                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                                string command = dataGridView1[localProcessColumn, selectedCellsInt[j]].Value.ToString();
+
+
+                                executeLocalProcessDelegate b = new executeLocalProcessDelegate(executeLocalProcess);
+                                b.BeginInvoke(hostname, command, username, password, domain, selectedCellsInt[j], null, null);
+
+                            }
+                            catch (Exception ex)
+                            {
+                                DateTime now = DateTime.Now;
+                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                            }
+                        }
+                        Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
+                    }//for
+                }//if dialogResult
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//executeLocalProcessClickAction
+
+
+        private void executeLocalProcess(string computer, string command, string username, string password, string domain, int row)
+        {
+        }
+
+        private void executeCustomPsExecCommand(string computer, string command, string username, string password, string domain, int row)
+        {
+        }
+
+        private void taskKillBatchPatchWUA(string computer, string username, string password, string domain, int row)
+        {
+        }
+
+        private void setCustomPsExecCommandToolStripButton_Click(object sender, EventArgs e)
+        {
+            setCustomPsExecCommandClick();
+        }
+
+        private void executeCustomPsExecCommandToolStripButton_Click(object sender, EventArgs e)
+        {
+            executeCustomPsExecCommandClick();
+        }
+
+        private void downloadAvailableUpdatesToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            // The same update actions are routed through two helper executables. The exe name
+            // passed here selects which one is used.
+            wSUSDownloadUpdatesClick("BatchPatchWUA.exe");
+        }
+
+
+
+        private void installDownloadedUpdatesToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            wSUSInstallUpdatesClick("BatchPatchWUA.exe");
+        }
+
+        private void downloadAndInstallUpdatesToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            wSUSSearchDownloadInstallUpdatesClick("BatchPatchWUA.exe");
+        }
+
+        private void installDownloadedUpdatesRebootIfRequiredToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            wSUSInstallUpdatesRebootIfRequiredClick("BatchPatchWUA.exe");
+        }
+
+        private void downloadAndInstallUpdatesRebootIfRequiredToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            wSUSSearchDownloadInstallUpdatesRebootIfRequiredClick("BatchPatchWUA.exe");
+        }
+
+        private void viewBatchPatchlogToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            wSUSViewBatchPatchLogClick();
+        }
+
+        private void viewWindowsUpdateslogToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            wSUSViewWindowsLogClick();
+        }
+
+        private void rebootnormalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            rebootWMIClick();
+        }
+
+        private void rebootforceIfRequiredToolStripMenuItem1_Click_1(object sender, EventArgs e)
+        {
+            rebootWMIForceIfRequiredClick();
+        }
+
+        private void rebootforceAlwaysToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+             rebootWMIForceClick();
+        }
+
+        private void downloadAvailableUpdatesToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+             wSUSDownloadUpdatesClick("BatchPatchWUAv.exe");
+        }
+
+        private void installDownloadedUpdatesToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+             wSUSInstallUpdatesClick("BatchPatchWUAv.exe");
+        }
+
+        private void downloadAndInstallUpdatesToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+             wSUSSearchDownloadInstallUpdatesClick("BatchPatchWUAv.exe");
+        }
+
+        private void installDownloadedUpdatesRebootIfRequiredToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+             wSUSInstallUpdatesRebootIfRequiredClick("BatchPatchWUAv.exe");
+        }
+
+        private void downloadAndInstallUpdatesRebootIfRequiredToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+             wSUSSearchDownloadInstallUpdatesRebootIfRequiredClick("BatchPatchWUAv.exe");
+        }
+
+        private void shutdownnormalToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+             shutdownWMIClick();
+        }
+    }
+}
