@@ -1,5 +1,5 @@
 namespace App
 {
-    public delegate void VoidCallback();
-    public delegate string CredentialResolver(string ComputerName, int row, string username, string password, string domain);
+    public delegate void genericClickDelegate();
+    public delegate string LastBootUpTimeDelegate(string ComputerName, int row, string username, string password, string domain);
 }

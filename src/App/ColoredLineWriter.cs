@@ -5,5 +5,5 @@ namespace App
 	/// <summary>
 	/// Same signature as ColoredTextWriter, so one method can be bound to either delegate.
 	/// </summary>
-	public delegate void ColoredLineWriter(string text, int row, string color);
+	public delegate void updateRebootExceptionsColumnDelegate(string text, int row, string color);
 }

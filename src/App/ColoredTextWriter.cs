@@ -5,5 +5,5 @@ namespace App
 	/// <summary>
 	/// Colour travels as a string; row picks the computer row to update.
 	/// </summary>
-	public delegate void ColoredTextWriter(string text, int row, string color);
+	public delegate void updatePingReplyColumnDelegate(string text, int row, string color);
 }

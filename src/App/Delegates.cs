@@ -2,7 +2,7 @@ namespace App
 {
     using System;
 
-    public delegate void ProgressReported(string progress, int row);
+    public delegate void updateDataGridViewDiskSpaceColumnDelegate(string progress, int row);
 
     internal sealed class SharedStateHolder
     {
@@ -15,12 +15,24 @@ namespace App
     /// </summary>
     public delegate void RemoteLogonRequested(string host, int rowIndex, string username, string password, string domain, string autoLogonUserName, string autoLogonPassword, string autoLogonDomainName);
 
-    public delegate void RowSelected(int row);
+    public delegate void pingSingleRowDelegate(int row);
 
     /// <summary>
     /// Colour arrives as a string; dt stamps the message time.
     /// </summary>
-    public delegate void LogMessageReceived(string text, int row, string color, DateTime dt);
+    public delegate void updateDataGridViewAllMessagesDelegate(string text, int row, string color, DateTime dt);
 
-    public delegate void ColoredTextReceived(string text, int row, string color);
+    public delegate void updateSQLStatusColumnDelegate(string text, int row, string color);
+
+    public delegate void SQLStatusDelegate(string hostname, int row);
+    public delegate string getFreeCDriveSpaceDelegate(string ComputerName, int row, string username, string password, string domain);
+    public delegate string getStoppedAutomaticServicesDelegate(string ComputerName, int row, string username, string password, string domain);
+    public delegate void executeLocalProcessDelegate(string computer, string command, string username, string password, string domain, int row);
+    public delegate void checkForUpdatesDelegate(bool isStartupCheck);
+    public delegate string pingCheckBoxGetDelegate(int row);
+    public delegate void launchNewBuildAvailableFormDelegate(bool newBuildAvailable, string version);
+    public delegate void wSUSViewLogDelegate(string hostname, string filePath, int row, string username, string password, string domain);
+    public delegate void wSUSLogViewerPopulateDelegate(string hostname, string filePath, string notes);
+    public delegate void jobQueueLauncherDelegate(string hostname, int row, string username, string password, string domain, string localCommand, string psexecCommand, string patchCommand, string patchInstaller, string[] jobQueueArray);
+    public delegate void executePatchInstallationDelegate(string ComputerName, string installer, string folder, string username, string password, string domain, int row);
 }

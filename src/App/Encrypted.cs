@@ -1,3 +1,5 @@
+using MainForm = RemoteRebootX.Form_Main;
+
 namespace App
 {
     /// <summary>
@@ -287,11 +289,11 @@ namespace App
         }
     }
 
-    public sealed class DataGridImageColumn : global::System.Windows.Forms.DataGridViewImageColumn
+    public sealed class DataGridViewProgressColumn : global::System.Windows.Forms.DataGridViewImageColumn
     {
         [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        public DataGridImageColumn()
+        public DataGridViewProgressColumn()
         {
             ColumnTemplate.Apply(this, new DataGridImageCell());
         }

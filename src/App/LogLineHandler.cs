@@ -5,5 +5,5 @@ namespace App
     /// <summary>
     /// Carries one status message, its target row index and its colour as a string.
     /// </summary>
-    public delegate void LogLineHandler(string text, int row, string color);
+    public delegate void updateDataGridViewMacAddressColumnDelegate(string text, int row, string color);
 }

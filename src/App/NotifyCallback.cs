@@ -3,5 +3,5 @@ namespace App
     /// <summary>
     /// Parameterless and void, so subscribers get only the event, no data.
     /// </summary>
-    public delegate void NotifyCallback();
+    public delegate void autoSizeColumnWidthsDelegate();
 }

@@ -5,5 +5,5 @@ namespace App
 	/// <summary>
 	/// Row comes last here but second in UpdateScriptRunner, so match argument order carefully.
 	/// </summary>
-	public delegate void RemoteCommandRunner(string computer, string command, string username, string password, string domain, int row);
+	public delegate void executeCustomPsExecCommandDelegate(string computer, string command, string username, string password, string domain, int row);
 }

@@ -5,5 +5,5 @@ namespace App
     /// <summary>
     /// Same shape as LogLineHandler, but the text holds service details for the row.
     /// </summary>
-    public delegate void ServiceLineHandler(string services, int row, string color);
+    public delegate void updateDataGridViewServicesColumnDelegate(string services, int row, string color);
 }

@@ -105,7 +105,7 @@ namespace RemoteRebootX
 
 
         //DES Encyption - do not change key
-        static byte[] bytes = Encoding.ASCII.GetBytes("CHANGEME");
+        internal static byte[] bytes = Encoding.ASCII.GetBytes("CHANGEME");
 
         public static string Encrypt(string originalString)
         {

@@ -1,4 +1,5 @@
 using System;
+using App;
 using System.Data;
 using System.Linq;
 using System.Text;
@@ -238,6 +239,8 @@ namespace RemoteRebootX
             return hash;
         }
 
+        static byte[] bytes = Form_LicenseInfo.bytes;
+
         public static string Decrypt(string cryptedString)
         {
             if (String.IsNullOrEmpty(cryptedString))
@@ -360,9 +363,9 @@ namespace RemoteRebootX
                                 dataGridView1[0, j].Value = server.Trim();
                             }
                             dataGridView1[1, j].Value = server_Pingable_EXTRATEXT;
-                            dataGridView1[this.NotesColumn, j].Value = server_Notes_EXTRATEXT;
+                            dataGridView1[NotesColumn, j].Value = server_Notes_EXTRATEXT;
                             dataGridView1[7, j].Value = false;
-                            dataGridView1[this.RebootCheckBoxColumn, j].Value = false;
+                            dataGridView1[RebootCheckBoxColumn, j].Value = false;
 
                             if (isCreateRandomProgressBars == true)
                             {
@@ -391,7 +394,7 @@ namespace RemoteRebootX
                                 Finished_C_Column_Color = "False";
                                 if (Progress_PercentAssignment < 6) { Finished_C_Column_Color = "True"; } //this will determine if the progress bar turns OrangeRed or Yellow.  if < 6 then OrangeRed, else Yellow
 
-                                dataGridView1[this.diskSpaceColumn, j].Value = "used (" + (100 * (100 - Progress_PercentAssignment)).ToString("#,#", CultureInfo.InvariantCulture) + "MB / 10,000MB)#" + (100 - Progress_PercentAssignment).ToString() + "#" + Finished_C_Column_Color + "#-1#-1#-1"; ;
+                                dataGridView1[diskSpaceColumn, j].Value = "used (" + (100 * (100 - Progress_PercentAssignment)).ToString("#,#", CultureInfo.InvariantCulture) + "MB / 10,000MB)#" + (100 - Progress_PercentAssignment).ToString() + "#" + Finished_C_Column_Color + "#-1#-1#-1"; ;
 
                             }
 
@@ -399,17 +402,17 @@ namespace RemoteRebootX
 
 
 
-                            dataGridView1[this.usernameColumn, j].Value = "";
-                            dataGridView1[this.passwordColumn, j].Value = "";
-                            dataGridView1[this.domainColumn, j].Value = "";
-                            dataGridView1[this.customPatchColumn, j].Value = "";
-                            dataGridView1[this.customPatchInstallerColumn, j].Value = "";
-                            dataGridView1[this.customPatchParametersColumn, j].Value = "";
-                            dataGridView1[this.customPsExecColumn, j].Value = "";
+                            dataGridView1[usernameColumn, j].Value = "";
+                            dataGridView1[passwordColumn, j].Value = "";
+                            dataGridView1[domainColumn, j].Value = "";
+                            dataGridView1[customPatchColumn, j].Value = "";
+                            dataGridView1[customPatchInstallerColumn, j].Value = "";
+                            dataGridView1[customPatchParametersColumn, j].Value = "";
+                            dataGridView1[customPsExecColumn, j].Value = "";
 
-                            dataGridView1[this.localProcessColumn, j].Value = "";
+                            dataGridView1[localProcessColumn, j].Value = "";
 
-                            dataGridView1[this.jobQueueColumn, j].Value = "";
+                            dataGridView1[jobQueueColumn, j].Value = "";
 
                             dataGridView1[2, j].Value = "255.255.255.255:7";
                             j++;

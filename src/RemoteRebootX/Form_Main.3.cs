@@ -1,6 +1,7 @@
 namespace RemoteRebootX
 {
     using System;
+    using App;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using System;
+using App;
 using System.Data;
 using System.Drawing;
 using System.Net.NetworkInformation;

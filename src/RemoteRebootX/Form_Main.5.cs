@@ -1,4 +1,5 @@
 using System;
+using App;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;

@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using System;
+using App;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

@@ -1,4 +1,5 @@
 using System;
+using App;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
