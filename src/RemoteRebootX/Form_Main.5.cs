@@ -1082,6 +1082,44 @@ namespace RemoteRebootX
             saveStateClick();
         }
 
+        public void updateDataGridView_WakeOnLanBroadcastAndPortColumn(string value)
+        {
+            if (autoUnHideColumnsBool)
+            {
+                if (!dataGridView1.Columns[wakeOnLanBroadcastAndPortColumn].Visible)
+                {
+                    dataGridView1.Columns[wakeOnLanBroadcastAndPortColumn].Visible = true;
+                    setAutoSizeColumnMode();
+                }
+            }
+
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                {
+                    if (selectedRow.Visible)
+                    {
+                        dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRow.Index].Value = value;
+                    }
+                }//foreach
+            }//if selectioncount>0
+
+            if (autoSizeColumnWidthBool)
+            {
+                autoSizeColumnWidths();
+            }
+
+            if (autoSizeWindowWidthBool)
+            {
+                autoSizeWindowWidth();
+            }
+
+            if (autoSizeWindowHeightBool)
+            {
+                autoSizeWindowHeight();
+            }
+        }//updateDataGridView_WakeOnLanBroadcastAndPortColumn
+
 
 
     }

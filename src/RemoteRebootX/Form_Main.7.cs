@@ -658,6 +658,65 @@ namespace RemoteRebootX
                 rowActionIntervalForm.Focus();
             }
         }
+        public void showGettingStartedForm()
+        {
+            if (gettingStartedForm == null || gettingStartedForm.IsDisposed)
+            {
+                gettingStartedForm = new Form_GettingStarted(this);
+                gettingStartedForm.StartPosition = FormStartPosition.CenterScreen;
+                gettingStartedForm.Show();
+            }
+            else
+            {
+                gettingStartedForm.Focus();
+            }
+        }
+        public void customizeTitleBarTextClick()
+        {
+            if (customizeTitleBarTextForm == null || customizeTitleBarTextForm.IsDisposed)
+            {
+                customizeTitleBarTextForm = new InputDialog(this, customTitleBarText);
+                customizeTitleBarTextForm.StartPosition = FormStartPosition.Manual;
+                customizeTitleBarTextForm.Owner = this;
+                customizeTitleBarTextForm.Location = new System.Drawing.Point(customizeTitleBarTextForm.Owner.Location.X + ((customizeTitleBarTextForm.Owner.Width - customizeTitleBarTextForm.Width) / 2), customizeTitleBarTextForm.Owner.Location.Y + ((customizeTitleBarTextForm.Owner.Height - customizeTitleBarTextForm.Height) / 2));
+                customizeTitleBarTextForm.Show();
+            }
+            else
+            {
+                customizeTitleBarTextForm.Focus();
+            }
+        }
+        /// <summary>
+        /// The title shows the custom text (or the name of the last imported file) and the number
+        /// of hosts on display.
+        /// </summary>
+        public void updateTitleBarText(string text)
+        {
+            customTitleBarText = text;
+            this.Text = "RemoteRebootX" + (text != "" ? " - " + text : "") + " (" + (dataGridView1.Rows.Count - HiddenHosts) + " hosts)";
+        }
+        /// <summary>
+        /// The about box reads this: it is the evaluation mode of the licence check.
+        /// </summary>
+        public bool ExtendedMode { get { return isEval; } }
+        private void threadToCasuallyEnableAndDisableTheAdForBPBeginInvoke()
+        {
+            genericClickDelegate d = new genericClickDelegate(threadToCasuallyEnableAndDisableTheAdForBP);
+            d.BeginInvoke(null, null);
+        }
+        private void threadToCasuallyEnableAndDisableTheAdForBP()
+        {
+            try
+            {
+                while (true)
+                {
+                    Thread.Sleep(60000);
+                    this.Invoke((MethodInvoker)delegate { labelBPAd.Visible = !labelBPAd.Visible; linkLabelBPAd.Visible = labelBPAd.Visible; });
+                }
+            }
+            catch (Exception)
+            { } //the window is gone
+        }
         private void importHostsFromFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (isEval)

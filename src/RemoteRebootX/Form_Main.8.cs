@@ -840,6 +840,10 @@ namespace RemoteRebootX
         {
         }
 
+        private void executePatchInstallation(string ComputerName, string installer, string folder, string username, string password, string domain, int row)
+        {
+        }
+
         private void taskKillBatchPatchWUA(string computer, string username, string password, string domain, int row)
         {
         }

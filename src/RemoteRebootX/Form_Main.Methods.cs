@@ -821,5 +821,188 @@ namespace RemoteRebootX
         }
         #endregion
         #endregion
+
+        private delegate string getMacAddressDelegate(string ComputerName, int row, string username, string password, string domain);
+        private delegate void taskKillBatchPatchWUADelegate(string computer, string username, string password, string domain, int row);
+
+        /// <summary>
+        /// Runs the selection scan on a thread-pool thread, like the last boot time lookup.
+        /// </summary>
+        public void getMacAddressClick()
+        {
+            genericClickDelegate wrapperDelegateVariable = new genericClickDelegate(getMacAddressClickAction);
+            wrapperDelegateVariable.BeginInvoke(null, null);
+        }
+        /// <summary>
+        /// Starts one MAC address lookup per visible selected host. Like the last boot time lookup,
+        /// it only reads data, so there is no confirmation and no pause between hosts.
+        /// </summary>
+        public void getMacAddressClickAction()
+        {
+            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                int counter = dataGridView1.SelectedRows.Count;
+                foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                {
+                    selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                    counter--;
+                }
+
+                for (int i = 0; i < selectedrowsindex.Length; i++)
+                {
+                    if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                    {
+                        string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                        string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                        string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                        string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+
+                        getMacAddressDelegate getMacAddressDelegateVariable = new getMacAddressDelegate(getMacAddress);
+                        getMacAddressDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
+                    }
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }
+
+        private void wuaucltResetAuthorizationDetectNowClick()
+        {
+            genericClickDelegateForWSUSActions d = new genericClickDelegateForWSUSActions(wuaucltClickAction);
+            d.BeginInvoke("wuauclt.exe /resetauthorization /detectnow", null, null);
+        }
+
+        private void wuaucltReportNowClick()
+        {
+            genericClickDelegateForWSUSActions d = new genericClickDelegateForWSUSActions(wuaucltClickAction);
+            d.BeginInvoke("wuauclt.exe /reportnow", null, null);
+        }
+
+        /// <summary>
+        /// Sends the wuauclt.exe command to each visible selected host the way the scheduler does:
+        /// through executeCustomPsExecCommand, with "-s" ahead of the command.
+        /// </summary>
+        private void wuaucltClickAction(string command)
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute '" + command + "' on the selected host(s)?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (dialogResult == DialogResult.OK)
+                {
+                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    int i = dataGridView1.SelectedRows.Count;
+
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+
+                    for (int j = 0; j < selectedCellsInt.Length; j++)
+                    {
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            try
+                            {
+                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+
+                                executeCustomPsExecCommandDelegate b = new executeCustomPsExecCommandDelegate(executeCustomPsExecCommand);
+                                b.BeginInvoke(hostname, "-s " + command, username, password, domain, selectedCellsInt[j], null, null);
+                            }
+                            catch (Exception ex)
+                            {
+                                DateTime now = DateTime.Now;
+                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                            }
+                        }
+                        Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
+                    }//for
+                }//if dialogResult
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//wuaucltClickAction
+
+        private void killRemoteUpdateAgentProcessClick()
+        {
+            genericClickDelegate d = new genericClickDelegate(killRemoteUpdateAgentProcessClickAction);
+            d.BeginInvoke(null, null);
+        }
+
+        /// <summary>
+        /// Asks for confirmation, then runs taskKillBatchPatchWUA for each visible selected host,
+        /// one host every rowActionIntervalSecondsGlobal seconds.
+        /// </summary>
+        private void killRemoteUpdateAgentProcessClickAction()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                DialogResult dialogResult = MessageBox.Show("Are you sure you want to kill the remote update agent process on the selected host(s)?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (dialogResult == DialogResult.OK)
+                {
+                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    int i = dataGridView1.SelectedRows.Count;
+
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+
+                    for (int j = 0; j < selectedCellsInt.Length; j++)
+                    {
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+
+                            taskKillBatchPatchWUADelegate b = new taskKillBatchPatchWUADelegate(taskKillBatchPatchWUA);
+                            b.BeginInvoke(hostname, username, password, domain, selectedCellsInt[j], null, null);
+                        }
+                        Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
+                    }//for
+                }//if dialogResult
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//killRemoteUpdateAgentProcessClickAction
+
+        /// <summary>
+        /// Empties the three scheduler cells of each visible selected row. The scheduler skips a
+        /// row whose task time is empty, so the row no longer runs a task.
+        /// </summary>
+        private void clearScheduledTaskClick()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)
+            {
+                foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+                {
+                    if (row.Visible)
+                    {
+                        dataGridView1[ScheduledTaskActionColumn, row.Index].Value = "";
+                        dataGridView1[taskRecurrenceColumn, row.Index].Value = "";
+                        dataGridView1[ScheduledTaskTimeColumn, row.Index].Value = "";
+                    }
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }
     }
 }
