@@ -1,4 +1,7 @@
+using System;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using RemoteRebootX;
 
 namespace RemoteRebootX.Tests
@@ -15,5 +18,35 @@ namespace RemoteRebootX.Tests
         public static int Const(string name) => (int)typeof(Form_Main).GetField(name, All).GetValue(null);
 
         public static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method, All).Invoke(target, args);
+
+        /// <summary>The main window as Main creates it, shown (so that worker threads can Invoke on its grid).</summary>
+        public static Form_Main Open()
+        {
+            var form = new Form_Main();
+            form.showGettingStartedFormBool = false;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static DataGridView Grid(Form_Main form) => Get<DataGridView>(form, "dataGridView1");
+
+        public static string Cell(Form_Main form, int row, string column) => Convert.ToString(Grid(form)[Const(column), row].Value);
+
+        /// <summary>Pumps the window's messages until done() holds; false when it never did.</summary>
+        public static bool WaitFor(Func<bool> done, int seconds = 20)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > until)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
     }
 }
