@@ -531,6 +531,115 @@ namespace RemoteRebootX
         }
 
         /// <summary>
+        /// Sets the Winlogon values that log the host on by itself at its next start (AutoAdminLogon
+        /// "1", DefaultUserName, DefaultPassword, DefaultDomainName) through the WMI registry provider
+        /// StdRegProv of the host. The result goes to the row's messages.
+        /// </summary>
+        private void insertAutoLogonRegistryKeys(string ComputerName, int row, string username, string password, string domain, string autoLogonUserName, string autoLogonPassword, string autoLogonDomainName)
+        {
+            bool customCredentials = true;
+            if (username == "" || password == "" || domain == "") //either credentials.vbExcluded or failed to import
+            {
+                customCredentials = false;
+            }
+
+            try
+            {
+                ConnectionOptions options = new ConnectionOptions();
+                options.Username = username;
+                options.Password = password;
+                options.Authority = "ntlmdomain:" + domain; //windows domain
+
+                ManagementScope scope;
+                if (!customCredentials)
+                {
+                    scope = new System.Management.ManagementScope(@"\\" + ComputerName + @"\root\default");
+                }
+                else
+                {
+                    scope = new System.Management.ManagementScope(@"\\" + ComputerName + @"\root\default", options);
+                }
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: Attempting to insert autologon registry keys...", row, "Black", DateTime.Now });
+                scope.Connect();
+                ManagementClass registry = new ManagementClass(scope, new ManagementPath("StdRegProv"), null);
+                string[,] values = { { "AutoAdminLogon", "1" }, { "DefaultUserName", autoLogonUserName }, { "DefaultPassword", autoLogonPassword }, { "DefaultDomainName", autoLogonDomainName } };
+                for (int i = 0; i < values.GetLength(0); i++)
+                {
+                    ManagementBaseObject inParams = registry.GetMethodParameters("SetStringValue");
+                    inParams["hDefKey"] = 0x80000002; //HKEY_LOCAL_MACHINE
+                    inParams["sSubKeyName"] = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Winlogon";
+                    inParams["sValueName"] = values[i, 0];
+                    inParams["sValue"] = values[i, 1];
+                    ManagementBaseObject outParams = registry.InvokeMethod("SetStringValue", inParams, null);
+                    if (Convert.ToInt32(outParams["ReturnValue"]) != 0)
+                    {
+                        dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: Failed to set " + values[i, 0] + ".  SetStringValue returned '" + Convert.ToInt32(outParams["ReturnValue"]) + "'", row, "Orange", DateTime.Now });
+                        return;
+                    }
+                }
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: Autologon registry keys inserted successfully", row, "Black", DateTime.Now });
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: " + ex.Message, row, "Orange", DateTime.Now });
+            }
+        }
+
+        /// <summary>
+        /// Deletes the four Winlogon values that insertAutoLogonRegistryKeys sets. A value that is not
+        /// there (2) counts as removed. Returns 0 when all are gone, 1 otherwise.
+        /// </summary>
+        private int removeAutoLogonRegistryKeys(string ComputerName, int row, string username, string password, string domain)
+        {
+            bool customCredentials = true;
+            if (username == "" || password == "" || domain == "") //either credentials.vbExcluded or failed to import
+            {
+                customCredentials = false;
+            }
+
+            try
+            {
+                ConnectionOptions options = new ConnectionOptions();
+                options.Username = username;
+                options.Password = password;
+                options.Authority = "ntlmdomain:" + domain; //windows domain
+
+                ManagementScope scope;
+                if (!customCredentials)
+                {
+                    scope = new System.Management.ManagementScope(@"\\" + ComputerName + @"\root\default");
+                }
+                else
+                {
+                    scope = new System.Management.ManagementScope(@"\\" + ComputerName + @"\root\default", options);
+                }
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: Attempting to remove autologon registry keys...", row, "Black", DateTime.Now });
+                scope.Connect();
+                ManagementClass registry = new ManagementClass(scope, new ManagementPath("StdRegProv"), null);
+                foreach (string valueName in new string[] { "AutoAdminLogon", "DefaultUserName", "DefaultPassword", "DefaultDomainName" })
+                {
+                    ManagementBaseObject inParams = registry.GetMethodParameters("DeleteValue");
+                    inParams["hDefKey"] = 0x80000002; //HKEY_LOCAL_MACHINE
+                    inParams["sSubKeyName"] = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Winlogon";
+                    inParams["sValueName"] = valueName;
+                    ManagementBaseObject outParams = registry.InvokeMethod("DeleteValue", inParams, null);
+                    if (Convert.ToInt32(outParams["ReturnValue"]) != 0 && Convert.ToInt32(outParams["ReturnValue"]) != 2)
+                    {
+                        dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: Failed to remove " + valueName + ".  DeleteValue returned '" + Convert.ToInt32(outParams["ReturnValue"]) + "'", row, "Orange", DateTime.Now });
+                        return 1;
+                    }
+                }
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: Autologon registry keys removed successfully", row, "Black", DateTime.Now });
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(this.updateDataGridView_AllMessages), new object[] { "Autologon: " + ex.Message, row, "Orange", DateTime.Now });
+                return 1;
+            }
+        }
+
+        /// <summary>
         /// Connects to the default instance named by ComputerName, using the Windows identity of
         /// this process. Only SqlException is caught. Any other exception, such as a failed Invoke,
         /// leaves this method, though finally still closes the connection.

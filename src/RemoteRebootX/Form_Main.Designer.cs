@@ -1126,11 +1126,13 @@ namespace RemoteRebootX
             // 
             this.insertAutologonRegistryKeysToolStripMenuItem1.Name = "insertAutologonRegistryKeysToolStripMenuItem1";
             this.insertAutologonRegistryKeysToolStripMenuItem1.Text = "Insert autologon registry keys...";
+            this.insertAutologonRegistryKeysToolStripMenuItem1.Click += (s, e) => this.showAutoLogonCredentialsFormClick();
             // 
             // removeAutologonRegistryKeysToolStripMenuItem1
             // 
             this.removeAutologonRegistryKeysToolStripMenuItem1.Name = "removeAutologonRegistryKeysToolStripMenuItem1";
             this.removeAutologonRegistryKeysToolStripMenuItem1.Text = "Remove autologon registry keys";
+            this.removeAutologonRegistryKeysToolStripMenuItem1.Click += (s, e) => this.removeAutologonRegistryKeysClick();
             // 
             // toolStripSeparator26
             // 
@@ -1829,11 +1831,13 @@ namespace RemoteRebootX
             // 
             this.insertAutologonRegistryKeysToolStripMenuItem.Name = "insertAutologonRegistryKeysToolStripMenuItem";
             this.insertAutologonRegistryKeysToolStripMenuItem.Text = "Insert autologon registry keys...";
+            this.insertAutologonRegistryKeysToolStripMenuItem.Click += (s, e) => this.showAutoLogonCredentialsFormClick();
             // 
             // removeAutologonRegistryKeysToolStripMenuItem
             // 
             this.removeAutologonRegistryKeysToolStripMenuItem.Name = "removeAutologonRegistryKeysToolStripMenuItem";
             this.removeAutologonRegistryKeysToolStripMenuItem.Text = "Remove autologon registry keys";
+            this.removeAutologonRegistryKeysToolStripMenuItem.Click += (s, e) => this.removeAutologonRegistryKeysClick();
             // 
             // toolsToolStripMenuItem
             // 

@@ -869,6 +869,123 @@ namespace RemoteRebootX
             }
         }
 
+        private delegate void autoLogonClickDelegate(string autoLogonUserName, string autoLogonPassword, string autoLogonDomainName);
+
+        /// <summary>
+        /// Opens the autologon credentials window for the selected hosts; its OK starts
+        /// insertAutologonRegistryKeysClick.
+        /// </summary>
+        private void showAutoLogonCredentialsFormClick()
+        {
+            if ((dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))
+            {
+                if (autoLogonCredentialsForm == null || autoLogonCredentialsForm.IsDisposed)
+                {
+                    autoLogonCredentialsForm = new Form_AutoLogonCredentials(this);
+                    autoLogonCredentialsForm.StartPosition = FormStartPosition.Manual;
+                    autoLogonCredentialsForm.Owner = this;
+                    autoLogonCredentialsForm.Location = new System.Drawing.Point(autoLogonCredentialsForm.Owner.Location.X + ((autoLogonCredentialsForm.Owner.Width - autoLogonCredentialsForm.Width) / 2), autoLogonCredentialsForm.Owner.Location.Y + ((autoLogonCredentialsForm.Owner.Height - autoLogonCredentialsForm.Height) / 2));
+                    autoLogonCredentialsForm.Show();
+                }
+                else
+                {
+                    autoLogonCredentialsForm.Focus();
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }
+
+        public void insertAutologonRegistryKeysClick(string autoLogonUserName, string autoLogonPassword, string autoLogonDomainName)
+        {
+            autoLogonClickDelegate wrapperDelegateVariable = new autoLogonClickDelegate(insertAutologonRegistryKeysClickAction);
+            wrapperDelegateVariable.BeginInvoke(autoLogonUserName, autoLogonPassword, autoLogonDomainName, null, null);
+        }
+        /// <summary>
+        /// Inserts the autologon keys on each visible selected host, one host every
+        /// rowActionIntervalSecondsGlobal seconds. The OK of the credentials window is the confirmation.
+        /// </summary>
+        public void insertAutologonRegistryKeysClickAction(string autoLogonUserName, string autoLogonPassword, string autoLogonDomainName)
+        {
+            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                int counter = dataGridView1.SelectedRows.Count;
+                foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                {
+                    selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                    counter--;
+                }
+
+                for (int i = 0; i < selectedrowsindex.Length; i++)
+                {
+                    if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                    {
+                        string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                        string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                        string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                        string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+
+                        RemoteLogonRequested remoteLogonRequestedVariable = new RemoteLogonRequested(insertAutoLogonRegistryKeys);
+                        remoteLogonRequestedVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, autoLogonUserName, autoLogonPassword, autoLogonDomainName, null, null);
+                    }
+                    System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }
+
+        public void removeAutologonRegistryKeysClick()
+        {
+            genericClickDelegate wrapperDelegateVariable = new genericClickDelegate(removeAutologonRegistryKeysClickAction);
+            wrapperDelegateVariable.BeginInvoke(null, null);
+        }
+        /// <summary>
+        /// Asks for confirmation, then removes the autologon keys on each visible selected host, one
+        /// host every rowActionIntervalSecondsGlobal seconds.
+        /// </summary>
+        public void removeAutologonRegistryKeysClickAction()
+        {
+            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                DialogResult result = MessageBox.Show("Are you sure you want to remove the autologon registry keys on the selected host(s)?", "Confirm Autologon Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (result == DialogResult.OK)
+                {
+                    int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                    int counter = dataGridView1.SelectedRows.Count;
+                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    {
+                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                        counter--;
+                    }
+
+                    for (int i = 0; i < selectedrowsindex.Length; i++)
+                    {
+                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+
+                            RemoteRebootDelegate remoteRebootDelegateVariable = new RemoteRebootDelegate(removeAutoLogonRegistryKeys);
+                            remoteRebootDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
+                        }
+                        System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
+                    }
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }
+
         private void wuaucltResetAuthorizationDetectNowClick()
         {
             genericClickDelegateForWSUSActions d = new genericClickDelegateForWSUSActions(wuaucltClickAction);

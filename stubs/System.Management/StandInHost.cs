@@ -7,6 +7,8 @@
 // State folder: $HOME/.wmi-standin/ (plain text, a try can read and write it)
 //   services.txt   input:  Win32_Service list, one a line: Name|DisplayName|StartMode|State
 //                          e.g. "Spooler|Print Spooler|Auto|Stopped" (missing file: no services)
+//   sessions.txt   input:  users logged on to the stand-in host, one a line: "name" or "name|Locked" (the console
+//                          is locked); an unforced Win32Shutdown then fails as on Windows (1191 / 1271)
 //   shutdown.log   output: one line per Win32Shutdown request: "yyyy-MM-ddTHH:mm:ss host flags"
 //   boottime       state:  fake boot time (UTC, round-trip format) set by a reboot request (flags 2, 6)
 //   registry.txt   state:  StdRegProv values, lines "HKLM\subkey\name=value"
@@ -108,6 +110,10 @@ namespace System.Management
         // Win32Shutdown: 0 logoff, 1 shutdown, 2 reboot, 8 power off; +4 forces. Recorded, never carried out.
         internal static uint Win32Shutdown(string host, int flags)
         {
+            // Without force (4): a locked console refuses with 1271 (ERROR_MACHINE_LOCKED), logged-on users with 1191.
+            string[] sessions = File.Exists(StateFile("sessions.txt")) ? File.ReadAllLines(StateFile("sessions.txt")).Where(l => l.Trim() != "").ToArray() : new string[0];
+            if ((flags & 4) == 0 && sessions.Any(l => l.Trim().EndsWith("|Locked", StringComparison.OrdinalIgnoreCase))) return 1271;
+            if ((flags & 4) == 0 && sessions.Length > 0) return 1191;
             DateTime now = DateTime.Now;
             File.AppendAllText(StateFile("shutdown.log"), now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + " " + host + " " + flags + "\n");
             if ((flags & 2) != 0)

@@ -48,5 +48,25 @@ namespace RemoteRebootX.Tests
             }
             return true;
         }
+
+        /// <summary>The main window with the hosts added as the add-hosts window adds them, and the given rows selected.</summary>
+        public static Form_Main OpenWith(string hosts, params int[] selectedRows)
+        {
+            Form_Main form = Open();
+            form.dataGridView1_Populate(hosts);
+            Grid(form).ClearSelection();
+            foreach (int row in selectedRows)
+            {
+                Grid(form).Rows[row].Selected = true;
+            }
+            return form;
+        }
+
+        /// <summary>The cell's text once a worker has written its result (not empty, not "Attempting..."), or what it holds when none came.</summary>
+        public static string WaitForResult(Form_Main form, int row, string column, int seconds = 20)
+        {
+            WaitFor(() => Cell(form, row, column) != "" && !Cell(form, row, column).StartsWith("Attempting"), seconds);
+            return Cell(form, row, column);
+        }
     }
 }
