@@ -695,13 +695,75 @@ namespace RemoteRebootX
 
         private void setCustomPsExecCommandClick()
         {
-
+            if ((dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))
+            {
+                // One window at a time, centred on the main window, as the credentials window.
+                // It opens with the command of the first selected row, for modifying.
+                if (customPsExecForm == null || customPsExecForm.IsDisposed)
+                {
+                    customPsExecForm = new Form_CustomPsExec(this, Convert.ToString(dataGridView1[customPsExecColumn, dataGridView1.SelectedRows[0].Index].Value));
+                    customPsExecForm.StartPosition = FormStartPosition.Manual;
+                    customPsExecForm.Owner = this;
+                    customPsExecForm.Location = new Point(customPsExecForm.Owner.Location.X + ((customPsExecForm.Owner.Width - customPsExecForm.Width) / 2), customPsExecForm.Owner.Location.Y + ((customPsExecForm.Owner.Height - customPsExecForm.Height) / 2));
+                    customPsExecForm.Show();
+                }
+                else
+                {
+                    customPsExecForm.Focus();
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
         }//setCustomPsExecClick
 
         private void setLocalProcessClick()
         {
-
+            if ((dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))
+            {
+                if (localProcessForm == null || localProcessForm.IsDisposed)
+                {
+                    localProcessForm = new Form_LocalProcess(this, Convert.ToString(dataGridView1[localProcessColumn, dataGridView1.SelectedRows[0].Index].Value));
+                    localProcessForm.StartPosition = FormStartPosition.Manual;
+                    localProcessForm.Owner = this;
+                    localProcessForm.Location = new Point(localProcessForm.Owner.Location.X + ((localProcessForm.Owner.Width - localProcessForm.Width) / 2), localProcessForm.Owner.Location.Y + ((localProcessForm.Owner.Height - localProcessForm.Height) / 2));
+                    localProcessForm.Show();
+                }
+                else
+                {
+                    localProcessForm.Focus();
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
         }//setLocalProcessClick
+
+        private void setCustomPatchDeploymentClick()
+        {
+            if ((dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))
+            {
+                if (customPatchDeploymentForm == null || customPatchDeploymentForm.IsDisposed)
+                {
+                    int first = dataGridView1.SelectedRows[0].Index;
+                    customPatchDeploymentForm = new Form_CustomPatchDeployment(this, Convert.ToString(dataGridView1[customPatchColumn, first].Value), Convert.ToString(dataGridView1[customPatchInstallerColumn, first].Value), Convert.ToString(dataGridView1[customPatchParametersColumn, first].Value));
+                    customPatchDeploymentForm.StartPosition = FormStartPosition.Manual;
+                    customPatchDeploymentForm.Owner = this;
+                    customPatchDeploymentForm.Location = new Point(customPatchDeploymentForm.Owner.Location.X + ((customPatchDeploymentForm.Owner.Width - customPatchDeploymentForm.Width) / 2), customPatchDeploymentForm.Owner.Location.Y + ((customPatchDeploymentForm.Owner.Height - customPatchDeploymentForm.Height) / 2));
+                    customPatchDeploymentForm.Show();
+                }
+                else
+                {
+                    customPatchDeploymentForm.Focus();
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//setCustomPatchDeploymentClick
 
         private void executeCustomPsExecCommandToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -831,21 +893,287 @@ namespace RemoteRebootX
             }
         }//executeLocalProcessClickAction
 
+        private void executePatchInstallationClick()
+        {
+            genericClickDelegate d = new genericClickDelegate(executePatchInstallationClickAction);
+            d.BeginInvoke(null, null);
+        }
 
+        private void executePatchInstallationClickAction()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the patch deployment specified for the selected host(s)?", "Confirm Patch Deployment", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (dialogResult == DialogResult.OK)
+                {
+                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    int i = dataGridView1.SelectedRows.Count;
+
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+
+                    for (int j = 0; j < selectedCellsInt.Length; j++)
+                    {
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            try
+                            {
+                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                                string folder = dataGridView1[customPatchColumn, selectedCellsInt[j]].Value.ToString();
+                                string installer = dataGridView1[customPatchInstallerColumn, selectedCellsInt[j]].Value.ToString();
+
+                                executePatchInstallationDelegate b = new executePatchInstallationDelegate(executePatchInstallation);
+                                b.BeginInvoke(hostname, installer, folder, username, password, domain, selectedCellsInt[j], null, null);
+                            }
+                            catch (Exception ex)
+                            {
+                                DateTime now = DateTime.Now;
+                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                            }
+                        }
+                        Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
+                    }//for
+                }//if dialogResult
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//executePatchInstallationClickAction
+
+        /// <summary>
+        /// Opens a remote desktop session (mstsc.exe, beside this program) to each visible selected
+        /// host.
+        /// </summary>
+        private void remoteDesktopConnectionClick()
+        {
+            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            {
+                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                {
+                    if (selectedRow.Visible)
+                    {
+                        try
+                        {
+                            Process.Start(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "mstsc.exe"), "/v:" + dataGridView1[0, selectedRow.Index].Value.ToString());
+                        }
+                        catch (Exception ex)
+                        {
+                            updateDataGridView_AllMessages("Remote Desktop Error: " + ex.Message, selectedRow.Index, "Orange", DateTime.Now);
+                        }
+                    }
+                }//foreach
+            }//if selectioncount>0
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
+        }//remoteDesktopConnectionClick
+
+
+        /// <summary>
+        /// Runs the command on this machine (the first word, or the part in quotes, is the program,
+        /// the rest its arguments) and writes its exit code and output into the row's messages.
+        /// </summary>
         private void executeLocalProcess(string computer, string command, string username, string password, string domain, int row)
         {
+            try
+            {
+                string fileName = command.Trim();
+                string arguments = "";
+                int end = fileName.StartsWith("\"") ? fileName.IndexOf('"', 1) : fileName.IndexOf(' ');
+                if (end > 0)
+                {
+                    arguments = fileName.Substring(end + 1).Trim();
+                    fileName = fileName.Substring(0, end).Trim('"');
+                }
+
+                string output, errors;
+                int exitCode = runProcess(fileName, arguments, out output, out errors, null);
+
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Local Command: " + processResultText(exitCode, output, errors), row, exitCode == 0 ? "Black" : "Red", DateTime.Now);
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Local Command Error: " + ex.Message, row, "Orange", DateTime.Now);
+            }
         }
 
+        /// <summary>
+        /// Runs "psexec \\computer [-u domain\user -p password] command" (the command may start
+        /// with PsExec's own options, as "-s wuauclt.exe /reportnow") and writes the exit code and
+        /// the output into the row's messages.
+        /// </summary>
         private void executeCustomPsExecCommand(string computer, string command, string username, string password, string domain, int row)
         {
+            try
+            {
+                string output, status;
+                int exitCode = runPsExec(computer, username, password, domain, command, out output, out status, null);
+
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Custom PsExec Command: " + processResultText(exitCode, output, status), row, exitCode == 0 ? "Black" : "Red", DateTime.Now);
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Custom PsExec Error: " + ex.Message, row, "Orange", DateTime.Now);
+            }
         }
 
+        /// <summary>
+        /// Copies the files of the local folder into the target's working directory
+        /// (\\computer\C$\...), then runs the installer there through PsExec with the row's
+        /// patch parameters. Progress, exit code and output go into the row's messages.
+        /// </summary>
         private void executePatchInstallation(string ComputerName, string installer, string folder, string username, string password, string domain, int row)
         {
+            try
+            {
+                string parameters = Convert.ToString(dataGridView1[customPatchParametersColumn, row].Value);
+                string remoteFolder = @"\\" + ComputerName + @"\" + remoteDirectoryDollarSignNotation;
+
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment: Copying " + folder + " to " + remoteFolder, row, "Black", DateTime.Now);
+                int folderLength = folder.TrimEnd('\\', '/').Length;
+                foreach (string subfolder in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories))
+                {
+                    Directory.CreateDirectory(remoteFolder + subfolder.Substring(folderLength));
+                }
+                Directory.CreateDirectory(remoteFolder);
+                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                {
+                    File.Copy(file, remoteFolder + file.Substring(folderLength), true);
+                }
+
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment: Executing " + installer + " " + parameters, row, "Black", DateTime.Now);
+                string output, status;
+                int exitCode = runPsExec(ComputerName, username, password, domain, "-w " + remoteDirectoryColonNotationWithQuotes + " \"" + remoteDirectoryColonNotation + @"\" + installer + "\" " + parameters, out output, out status, null);
+
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment: " + processResultText(exitCode, output, status), row, exitCode == 0 ? "Black" : "Red", DateTime.Now);
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment Error: " + ex.Message, row, "Orange", DateTime.Now);
+            }
         }
 
+        /// <summary>
+        /// Ends the update agent (BatchPatchWUA.exe or BatchPatchWUAv.exe, as the WSUS actions
+        /// start it) on the target with taskkill through PsExec; the result goes into the WSUS
+        /// column.
+        /// </summary>
         private void taskKillBatchPatchWUA(string computer, string username, string password, string domain, int row)
         {
+            try
+            {
+                string output, status;
+                int exitCode = runPsExec(computer, username, password, domain, "taskkill /F /IM BatchPatchWUA*", out output, out status, null);
+
+                dataGridView1.Invoke(new updateRebootExceptionsColumnDelegate(updateDataGridView_WSUSLog), "Kill remote update agent process: " + processResultText(exitCode, output, status), row, exitCode == 0 ? "Black" : "Red");
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateRebootExceptionsColumnDelegate(updateDataGridView_WSUSLog), "Kill remote update agent process failed: " + ex.Message, row, "Orange");
+            }
+        }
+
+        /// <summary>
+        /// Runs psexec.exe, which lies beside this program, on the target:
+        /// "\\computer [-u "domain\user" -p "password"] command". The row's credentials are
+        /// passed only when all three are given; otherwise PsExec runs as the current user. Returns
+        /// PsExec's exit code: the command's, or PsExec's own error code when it could not run it.
+        /// output holds the command's output, status PsExec's last word (its stderr: "... exited on
+        /// computer with error code N." or why it could not start the command); each output line
+        /// also goes to outputLineReceived as it arrives, when one is given.
+        /// </summary>
+        private int runPsExec(string computer, string username, string password, string domain, string command, out string output, out string status, Action<string> outputLineReceived)
+        {
+            string arguments = @"\\" + computer;
+            if (username != "" && password != "" && domain != "")
+            {
+                arguments = arguments + " -u \"" + domain + @"\" + username + "\" -p \"" + password + "\"";
+            }
+
+            string errors;
+            int exitCode = runProcess(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "psexec.exe"), arguments + " " + command, out output, out errors, outputLineReceived);
+
+            // PsExec ends with one line, or with "reason:" and one line, after its banner.
+            string[] lines = errors.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            status = lines.Length == 0 ? "" : lines[lines.Length - 1];
+            if (lines.Length > 1 && lines[lines.Length - 2].EndsWith(":"))
+            {
+                status = lines[lines.Length - 2] + " " + status;
+            }
+            return exitCode;
+        }
+
+        /// <summary>
+        /// Starts the program with no window, waits for it and returns its exit code, with what it
+        /// wrote to stdout in output and to stderr in errors (lines joined with '\n'). Each stdout
+        /// line also goes to outputLineReceived as it arrives, when one is given.
+        /// </summary>
+        private int runProcess(string fileName, string arguments, out string output, out string errors, Action<string> outputLineReceived)
+        {
+            StringBuilder outputText = new StringBuilder();
+            StringBuilder errorText = new StringBuilder();
+
+            ProcessStartInfo startInfo = new ProcessStartInfo(fileName, arguments);
+            startInfo.UseShellExecute = false;
+            startInfo.CreateNoWindow = true;
+            startInfo.RedirectStandardOutput = true;
+            startInfo.RedirectStandardError = true;
+
+            using (Process process = new Process())
+            {
+                process.StartInfo = startInfo;
+                process.OutputDataReceived += (sender, e) =>
+                {
+                    if (e.Data != null)
+                    {
+                        lock (outputText) outputText.Append(e.Data.TrimEnd('\r')).Append('\n');
+                        if (outputLineReceived != null) outputLineReceived(e.Data);
+                    }
+                };
+                process.ErrorDataReceived += (sender, e) =>
+                {
+                    if (e.Data != null)
+                    {
+                        lock (errorText) errorText.Append(e.Data.TrimEnd('\r')).Append('\n');
+                    }
+                };
+                process.Start();
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                // Without a timeout this also waits until both streams have been read to the end.
+                process.WaitForExit();
+
+                output = outputText.ToString().Trim();
+                errors = errorText.ToString().Trim();
+                return process.ExitCode;
+            }
+        }
+
+        /// <summary>
+        /// "Exit Code: 1. &lt;status&gt;. Output: &lt;line&gt; | &lt;line&gt;": the status only for a failure.
+        /// </summary>
+        private string processResultText(int exitCode, string output, string status)
+        {
+            string text = "Exit Code: " + exitCode;
+            if (exitCode != 0 && status != "")
+            {
+                text = text + ". " + status.Replace("\n", " | ").TrimEnd('.');
+            }
+            if (output != "")
+            {
+                // One line, as each entry of the all-messages log is one line.
+                text = text + ". Output: " + output.Replace("\n", " | ");
+            }
+            return text;
         }
 
         private void setCustomPsExecCommandToolStripButton_Click(object sender, EventArgs e)

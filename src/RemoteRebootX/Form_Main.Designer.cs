@@ -1024,11 +1024,13 @@ namespace RemoteRebootX
             // 
             this.createmodifyPatchDeploymentToolStripMenuItem.Name = "createmodifyPatchDeploymentToolStripMenuItem";
             this.createmodifyPatchDeploymentToolStripMenuItem.Text = "Create/modify patch deployment...";
+            this.createmodifyPatchDeploymentToolStripMenuItem.Click += (s, e) => this.setCustomPatchDeploymentClick();
             // 
             // executePatchDeploymentToolStripMenuItem
             // 
             this.executePatchDeploymentToolStripMenuItem.Name = "executePatchDeploymentToolStripMenuItem";
             this.executePatchDeploymentToolStripMenuItem.Text = "Execute patch deployment";
+            this.executePatchDeploymentToolStripMenuItem.Click += (s, e) => this.executePatchInstallationClick();
             // 
             // jobQueueToolStripMenuItem1
             // 
@@ -1097,6 +1099,7 @@ namespace RemoteRebootX
             // 
             this.remoteDesktopConnectionToolStripMenuItem1.Name = "remoteDesktopConnectionToolStripMenuItem1";
             this.remoteDesktopConnectionToolStripMenuItem1.Text = "Remote desktop connection";
+            this.remoteDesktopConnectionToolStripMenuItem1.Click += (s, e) => this.remoteDesktopConnectionClick();
             // 
             // toolStripSeparator25
             // 
@@ -1727,11 +1730,13 @@ namespace RemoteRebootX
             // 
             this.createmodifyPatchInstallationToolStripMenuItem.Name = "createmodifyPatchInstallationToolStripMenuItem";
             this.createmodifyPatchInstallationToolStripMenuItem.Text = "Create/modify patch deployment...";
+            this.createmodifyPatchInstallationToolStripMenuItem.Click += (s, e) => this.setCustomPatchDeploymentClick();
             // 
             // executePatchInstallationToolStripMenuItem
             // 
             this.executePatchInstallationToolStripMenuItem.Name = "executePatchInstallationToolStripMenuItem";
             this.executePatchInstallationToolStripMenuItem.Text = "Execute patch deployment";
+            this.executePatchInstallationToolStripMenuItem.Click += (s, e) => this.executePatchInstallationClick();
             // 
             // jobQueueToolStripMenuItem
             // 
@@ -1800,6 +1805,7 @@ namespace RemoteRebootX
             // 
             this.remoteDesktopConnectionToolStripMenuItem.Name = "remoteDesktopConnectionToolStripMenuItem";
             this.remoteDesktopConnectionToolStripMenuItem.Text = "Remote desktop connection";
+            this.remoteDesktopConnectionToolStripMenuItem.Click += (s, e) => this.remoteDesktopConnectionClick();
             // 
             // toolStripSeparator13
             // 
@@ -2111,6 +2117,7 @@ namespace RemoteRebootX
             // 
             this.toolStripButtonRemoteDesktopConnection.Name = "toolStripButtonRemoteDesktopConnection";
             this.toolStripButtonRemoteDesktopConnection.Text = "Remote desktop";
+            this.toolStripButtonRemoteDesktopConnection.Click += (s, e) => this.remoteDesktopConnectionClick();
             // 
             // removeRowstoolStripButton18
             // 
