@@ -402,7 +402,7 @@ namespace RemoteRebootX
                             {
                                 computerNamesTrim = dataGridView1[0, selectedRowInt[i]].Value.ToString();
                             }
-                            if (dataGridView1[2, selectedRowInt[i]].Value != null && dataGridView1[1, selectedRowInt[i]].Value != "" && dataGridView1[1, selectedRowInt[i]].Value != " ")
+                            if (dataGridView1[2, selectedRowInt[i]].Value != null && dataGridView1[2, selectedRowInt[i]].Value != "" && dataGridView1[2, selectedRowInt[i]].Value != " ")
                             {
                                 wolstringTrim = dataGridView1[2, selectedRowInt[i]].Value.ToString();
                             }
@@ -436,6 +436,22 @@ namespace RemoteRebootX
         private void wakeOnLANrequiresMACToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             wakeOnLanClick();
+        }
+
+        public void showWakeOnLanBroadcastAddressAndPortForm_Click()
+        {
+            if (wakeOnLanBroadcastAddressAndPortForm == null || wakeOnLanBroadcastAddressAndPortForm.IsDisposed)
+            {
+                wakeOnLanBroadcastAddressAndPortForm = new Form_WakeOnLanBroadcastAddressAndPort(this);
+                wakeOnLanBroadcastAddressAndPortForm.StartPosition = FormStartPosition.Manual;
+                wakeOnLanBroadcastAddressAndPortForm.Owner = this;
+                wakeOnLanBroadcastAddressAndPortForm.Location = new System.Drawing.Point(wakeOnLanBroadcastAddressAndPortForm.Owner.Location.X + ((wakeOnLanBroadcastAddressAndPortForm.Owner.Width - wakeOnLanBroadcastAddressAndPortForm.Width) / 2), wakeOnLanBroadcastAddressAndPortForm.Owner.Location.Y + ((wakeOnLanBroadcastAddressAndPortForm.Owner.Height - wakeOnLanBroadcastAddressAndPortForm.Height) / 2));
+                wakeOnLanBroadcastAddressAndPortForm.Show();
+            }
+            else
+            {
+                wakeOnLanBroadcastAddressAndPortForm.Focus();
+            }
         }
 
         /// <summary>

@@ -329,7 +329,7 @@ namespace RemoteRebootX
                                                 wolMac = dataGridView1[0, row.Index].Value.ToString();
                                             }
                                             string wolIp;
-                                            if ((dataGridView1[2, row.Index].Value != null) && (dataGridView1[1, row.Index].Value != "") && (dataGridView1[1, row.Index].Value != " "))
+                                            if ((dataGridView1[2, row.Index].Value != null) && (dataGridView1[2, row.Index].Value != "") && (dataGridView1[2, row.Index].Value != " "))
                                             {
                                                 wolIp = dataGridView1[2, row.Index].Value.ToString();
                                             }

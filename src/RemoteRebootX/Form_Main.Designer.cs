@@ -1092,6 +1092,7 @@ namespace RemoteRebootX
             // 
             this.modifyBroadcastAddressPortToolStripMenuItem1.Name = "modifyBroadcastAddressPortToolStripMenuItem1";
             this.modifyBroadcastAddressPortToolStripMenuItem1.Text = "Modify broadcast address:port...";
+            this.modifyBroadcastAddressPortToolStripMenuItem1.Click += (s, e) => this.showWakeOnLanBroadcastAddressAndPortForm_Click();
             // 
             // remoteDesktopConnectionToolStripMenuItem1
             // 
@@ -1795,6 +1796,7 @@ namespace RemoteRebootX
             // 
             this.modifyBroadcastAddressPortToolStripMenuItem.Name = "modifyBroadcastAddressPortToolStripMenuItem";
             this.modifyBroadcastAddressPortToolStripMenuItem.Text = "Modify broadcast address:port...";
+            this.modifyBroadcastAddressPortToolStripMenuItem.Click += (s, e) => this.showWakeOnLanBroadcastAddressAndPortForm_Click();
             // 
             // remoteDesktopConnectionToolStripMenuItem
             // 
