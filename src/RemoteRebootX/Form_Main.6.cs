@@ -65,9 +65,10 @@ namespace RemoteRebootX
                     //check rowcount in eval mode
                     if (!isEval || dataGridView1.Rows.Count - HiddenHosts <= numberOfHostsAllowedInEvalMode - 1)
                     {
+                        // In evaluation mode the check above is the cap, as when hosts are added.
                         // A license type of 0 means no host cap. Any other value caps the visible
                         // hosts at that number, and hidden rows are not counted.
-                        if (RemoteRebootXLicenseType == 0 || (dataGridView1.Rows.Count - HiddenHosts) <= (RemoteRebootXLicenseType - 1))
+                        if (isEval || RemoteRebootXLicenseType == 0 || (dataGridView1.Rows.Count - HiddenHosts) <= (RemoteRebootXLicenseType - 1))
                         {
                             // The row is added before its cells are written, so dataGridView1[j,
                             // i] refers to the new last row.
