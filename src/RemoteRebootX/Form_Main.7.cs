@@ -811,7 +811,9 @@ namespace RemoteRebootX
             ArrayList hiddenButtons = new ArrayList();
             foreach (ToolStripButton dgvC in toolStrip1.Items)
             {
-                if (dgvC.Visible == true)
+                // Available is the button's own setting; Visible is also false for a button in the
+                // overflow or while the window is hidden in the tray.
+                if (dgvC.Available == true)
                 {
                     visibleButtons.Add(dgvC.Text);
                     continue;

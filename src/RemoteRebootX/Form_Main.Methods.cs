@@ -416,12 +416,12 @@ namespace RemoteRebootX
 
                     // The color is used only when both values exist. Otherwise a fixed light gray
                     // is set.
-                    if ((key.GetValue("AlternatingRowsBackColor") != null) && (key.GetValue("trackbar2Value") != null))
+                    if ((key.GetValue("AlternatingRowsBackColor") != null) && (key.GetValue("trackBar2Value") != null))
                     {
                         int colorAlternatingRows = (int)key.GetValue("AlternatingRowsBackColor");
                         Color color = Color.FromArgb(colorAlternatingRows);
 
-                        int numberTrackBarAmount = (int)key.GetValue("trackbar2Value");
+                        int numberTrackBarAmount = (int)key.GetValue("trackBar2Value");
 
                         setDataGridViewAlternatingRowsBackColor(color, numberTrackBarAmount);
                     }
