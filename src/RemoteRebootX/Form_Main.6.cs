@@ -65,9 +65,10 @@ namespace RemoteRebootX
                     //check rowcount in eval mode
                     if (!isEval || dataGridView1.Rows.Count - HiddenHosts <= numberOfHostsAllowedInEvalMode - 1)
                     {
+                        // In evaluation mode the check above is the cap, as when hosts are added.
                         // A license type of 0 means no host cap. Any other value caps the visible
                         // hosts at that number, and hidden rows are not counted.
-                        if (RemoteRebootXLicenseType == 0 || (dataGridView1.Rows.Count - HiddenHosts) <= (RemoteRebootXLicenseType - 1))
+                        if (isEval || RemoteRebootXLicenseType == 0 || (dataGridView1.Rows.Count - HiddenHosts) <= (RemoteRebootXLicenseType - 1))
                         {
                             // The row is added before its cells are written, so dataGridView1[j,
                             // i] refers to the new last row.
@@ -402,7 +403,7 @@ namespace RemoteRebootX
                             {
                                 computerNamesTrim = dataGridView1[0, selectedRowInt[i]].Value.ToString();
                             }
-                            if (dataGridView1[2, selectedRowInt[i]].Value != null && dataGridView1[1, selectedRowInt[i]].Value != "" && dataGridView1[1, selectedRowInt[i]].Value != " ")
+                            if (dataGridView1[2, selectedRowInt[i]].Value != null && dataGridView1[2, selectedRowInt[i]].Value != "" && dataGridView1[2, selectedRowInt[i]].Value != " ")
                             {
                                 wolstringTrim = dataGridView1[2, selectedRowInt[i]].Value.ToString();
                             }
@@ -436,6 +437,22 @@ namespace RemoteRebootX
         private void wakeOnLANrequiresMACToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             wakeOnLanClick();
+        }
+
+        public void showWakeOnLanBroadcastAddressAndPortForm_Click()
+        {
+            if (wakeOnLanBroadcastAddressAndPortForm == null || wakeOnLanBroadcastAddressAndPortForm.IsDisposed)
+            {
+                wakeOnLanBroadcastAddressAndPortForm = new Form_WakeOnLanBroadcastAddressAndPort(this);
+                wakeOnLanBroadcastAddressAndPortForm.StartPosition = FormStartPosition.Manual;
+                wakeOnLanBroadcastAddressAndPortForm.Owner = this;
+                wakeOnLanBroadcastAddressAndPortForm.Location = new System.Drawing.Point(wakeOnLanBroadcastAddressAndPortForm.Owner.Location.X + ((wakeOnLanBroadcastAddressAndPortForm.Owner.Width - wakeOnLanBroadcastAddressAndPortForm.Width) / 2), wakeOnLanBroadcastAddressAndPortForm.Owner.Location.Y + ((wakeOnLanBroadcastAddressAndPortForm.Owner.Height - wakeOnLanBroadcastAddressAndPortForm.Height) / 2));
+                wakeOnLanBroadcastAddressAndPortForm.Show();
+            }
+            else
+            {
+                wakeOnLanBroadcastAddressAndPortForm.Focus();
+            }
         }
 
         /// <summary>

@@ -329,7 +329,7 @@ namespace RemoteRebootX
                                                 wolMac = dataGridView1[0, row.Index].Value.ToString();
                                             }
                                             string wolIp;
-                                            if ((dataGridView1[2, row.Index].Value != null) && (dataGridView1[1, row.Index].Value != "") && (dataGridView1[1, row.Index].Value != " "))
+                                            if ((dataGridView1[2, row.Index].Value != null) && (dataGridView1[2, row.Index].Value != "") && (dataGridView1[2, row.Index].Value != " "))
                                             {
                                                 wolIp = dataGridView1[2, row.Index].Value.ToString();
                                             }
@@ -811,7 +811,9 @@ namespace RemoteRebootX
             ArrayList hiddenButtons = new ArrayList();
             foreach (ToolStripButton dgvC in toolStrip1.Items)
             {
-                if (dgvC.Visible == true)
+                // Available is the button's own setting; Visible is also false for a button in the
+                // overflow or while the window is hidden in the tray.
+                if (dgvC.Available == true)
                 {
                     visibleButtons.Add(dgvC.Text);
                     continue;

@@ -1094,6 +1094,7 @@ namespace RemoteRebootX
             // 
             this.modifyBroadcastAddressPortToolStripMenuItem1.Name = "modifyBroadcastAddressPortToolStripMenuItem1";
             this.modifyBroadcastAddressPortToolStripMenuItem1.Text = "Modify broadcast address:port...";
+            this.modifyBroadcastAddressPortToolStripMenuItem1.Click += (s, e) => this.showWakeOnLanBroadcastAddressAndPortForm_Click();
             // 
             // remoteDesktopConnectionToolStripMenuItem1
             // 
@@ -1802,6 +1803,7 @@ namespace RemoteRebootX
             // 
             this.modifyBroadcastAddressPortToolStripMenuItem.Name = "modifyBroadcastAddressPortToolStripMenuItem";
             this.modifyBroadcastAddressPortToolStripMenuItem.Text = "Modify broadcast address:port...";
+            this.modifyBroadcastAddressPortToolStripMenuItem.Click += (s, e) => this.showWakeOnLanBroadcastAddressAndPortForm_Click();
             // 
             // remoteDesktopConnectionToolStripMenuItem
             // 
