@@ -284,6 +284,8 @@ namespace RemoteRebootX
             this.columnLocalProcess = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnScheduledTask = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.exportStateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportRowsToDelimitedFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportRowsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.columnScheduledTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnTaskRecurrence = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnAllMessages = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -656,6 +658,7 @@ namespace RemoteRebootX
             this.toolStripSeparator26,
             this.importNotesOrMACAddressesToolStripMenuItem,
             this.expandCollapseRowsRToolStripMenuItem,
+            this.exportRowsToolStripMenuItem,
             this.toolStripSeparator32,
             this.removeSelectedHostsToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
@@ -1274,6 +1277,7 @@ namespace RemoteRebootX
             this.toolStripSeparator2,
             this.importStateToolStripMenuItem,
             this.exportStateToolStripMenuItem,
+            this.exportRowsToDelimitedFileToolStripMenuItem,
             this.toolStripSeparator3,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
@@ -1336,6 +1340,18 @@ namespace RemoteRebootX
             this.exportStateToolStripMenuItem.Name = "exportStateToolStripMenuItem";
             this.exportStateToolStripMenuItem.Text = "Save state...";
             this.exportStateToolStripMenuItem.Click += new System.EventHandler(this.exportStateToolStripMenuItem_Click);
+            // 
+            // exportRowsToDelimitedFileToolStripMenuItem
+            // 
+            this.exportRowsToDelimitedFileToolStripMenuItem.Name = "exportRowsToDelimitedFileToolStripMenuItem";
+            this.exportRowsToDelimitedFileToolStripMenuItem.Text = "Export selected rows to delimited file...";
+            this.exportRowsToDelimitedFileToolStripMenuItem.Click += new System.EventHandler(this.exportRowsToDelimitedFileToolStripMenuItem_Click);
+            // 
+            // exportRowsToolStripMenuItem
+            // 
+            this.exportRowsToolStripMenuItem.Name = "exportRowsToolStripMenuItem";
+            this.exportRowsToolStripMenuItem.Text = "Export rows...";
+            this.exportRowsToolStripMenuItem.Click += new System.EventHandler(this.exportRowsToolStripMenuItem_Click);
             // 
             // toolStripSeparator3
             // 

@@ -411,6 +411,8 @@ namespace RemoteRebootX
         private System.Windows.Forms.DataGridViewTextBoxColumn columnLocalProcess;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnScheduledTask;
         private System.Windows.Forms.ToolStripMenuItem exportStateToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportRowsToDelimitedFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportRowsToolStripMenuItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnScheduledTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnTaskRecurrence;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnAllMessages;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -68,5 +70,34 @@ namespace RemoteRebootX.Tests
             WaitFor(() => Cell(form, row, column) != "" && !Cell(form, row, column).StartsWith("Attempting"), seconds);
             return Cell(form, row, column);
         }
+
+        /// <summary>
+        /// Answers the next modal window the code under test opens (a message box or a file dialog): types
+        /// fileName into its file-name box, if given, and presses the button whose text starts with button.
+        /// </summary>
+        public static void Answer(string button, string fileName = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form modal in Application.OpenForms)
+                {
+                    if (!modal.Modal)
+                    {
+                        continue;
+                    }
+                    timer.Stop();
+                    if (fileName != null)
+                    {
+                        Controls(modal).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = fileName;
+                    }
+                    Controls(modal).OfType<Button>().First(b => b.Text.StartsWith(button)).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
     }
 }
