@@ -973,6 +973,27 @@ namespace RemoteRebootX
         }
         private void createModifyJobQueueClick()
         {
+            if ((dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))
+            {
+                // One window at a time, centred on the main window, opened with the queue of the
+                // first selected row, for modifying.
+                if (jobQueueForm == null || jobQueueForm.IsDisposed)
+                {
+                    jobQueueForm = new Form_JobQueue(this, Convert.ToString(dataGridView1[jobQueueColumn, dataGridView1.SelectedRows[0].Index].Value));
+                    jobQueueForm.StartPosition = FormStartPosition.Manual;
+                    jobQueueForm.Owner = this;
+                    jobQueueForm.Location = new Point(jobQueueForm.Owner.Location.X + ((jobQueueForm.Owner.Width - jobQueueForm.Width) / 2), jobQueueForm.Owner.Location.Y + ((jobQueueForm.Owner.Height - jobQueueForm.Height) / 2));
+                    jobQueueForm.Show();
+                }
+                else
+                {
+                    jobQueueForm.Focus();
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
         }
         public void updateDataGridView_JobQueueColumn(string jobQueue)
         {
