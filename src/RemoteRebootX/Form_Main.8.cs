@@ -92,9 +92,106 @@ namespace RemoteRebootX
 
 
 
+        /// <summary>
+        /// Runs the row's steps in order, each to its end before the next starts: the scheduler's
+        /// actions, called here on this thread, and "Wait N seconds". A step it does not know is
+        /// reported in the row's messages and skipped.
+        /// </summary>
         private void executeJobQueue(string hostname, int row, string username, string password, string domain, string localCommand, string psexecCommand, string patchCommand, string patchInstaller, string[] jobQueueArray)
         {
-            
+            foreach (string jobQueueEntry in jobQueueArray)
+            {
+                // The '\r' of CRLF text is cut off here; blank entries (an empty queue, a trailing newline) are no steps.
+                string job = jobQueueEntry.Trim();
+                if (job == "")
+                {
+                    continue;
+                }
+                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Job Queue: Executing: " + job, row, "Black", DateTime.Now);
+                int secondsToWait;
+                switch (job)
+                {
+                    case "WSUS - download available updates":
+                        WSUSInstallDownloadedUpdates(hostname, row, "BatchPatchWUA.exe", "0", false, false, username, password, domain);
+                        break;
+                    case "WSUS - install downloaded updates":
+                        WSUSInstallDownloadedUpdates(hostname, row, "BatchPatchWUA.exe", "1", false, false, username, password, domain);
+                        break;
+                    case "WSUS - install downloaded updates + reboot if required":
+                        WSUSInstallDownloadedUpdates(hostname, row, "BatchPatchWUA.exe", "1", true, false, username, password, domain);
+                        break;
+                    case "WSUS - download and install updates":
+                        WSUSInstallDownloadedUpdates(hostname, row, "BatchPatchWUA.exe", "2", false, false, username, password, domain);
+                        break;
+                    case "WSUS - download and install updates + reboot if required":
+                        WSUSInstallDownloadedUpdates(hostname, row, "BatchPatchWUA.exe", "2", true, false, username, password, domain);
+                        break;
+                    case "WSUS - install downloaded updates + shutdown":
+                        WSUSInstallDownloadedUpdates(hostname, row, "BatchPatchWUA.exe", "1", false, true, username, password, domain);
+                        break;
+                    case "WSUS - download and install updates + shutdown":
+                        WSUSInstallDownloadedUpdates(hostname, row, "BatchPatchWUA.exe", "2", false, true, username, password, domain);
+                        break;
+                    // As in the scheduler, the row is pinged before a reboot or shutdown.
+                    case "Reboot (normal)":
+                        Invoke(new pingSingleRowDelegate(pingSingleRow), new object[] { row });
+                        RemoteRebootWMI(hostname, row, username, password, domain);
+                        break;
+                    case "Reboot (force, if required)":
+                        Invoke(new pingSingleRowDelegate(pingSingleRow), new object[] { row });
+                        RemoteRebootWMIForceIfRequired(hostname, row, username, password, domain);
+                        break;
+                    case "Reboot (force always)":
+                        Invoke(new pingSingleRowDelegate(pingSingleRow), new object[] { row });
+                        RemoteRebootWMIForce(hostname, row, username, password, domain);
+                        break;
+                    case "Shutdown (normal)":
+                        Invoke(new pingSingleRowDelegate(pingSingleRow), new object[] { row });
+                        RemoteShutdownWMI(hostname, row, username, password, domain);
+                        break;
+                    case "Shutdown (force, if required)":
+                        Invoke(new pingSingleRowDelegate(pingSingleRow), new object[] { row });
+                        RemoteShutdownWMIForceIfRequired(hostname, row, username, password, domain);
+                        break;
+                    case "Shutdown (force always)":
+                        Invoke(new pingSingleRowDelegate(pingSingleRow), new object[] { row });
+                        RemoteShutdownWMIForce(hostname, row, username, password, domain);
+                        break;
+                    case "Wake On LAN":
+                        // The MAC of column 1, or the host name when it is blank, as the scheduler does.
+                        string wolMac = Convert.ToString(dataGridView1[1, row].Value).Trim();
+                        wakeOnLan(wolMac != "" ? wolMac : hostname, Convert.ToString(dataGridView1[2, row].Value), row);
+                        break;
+                    case "Execute custom psexec command":
+                        executeCustomPsExecCommand(hostname, psexecCommand, username, password, domain, row);
+                        break;
+                    case "Execute local command":
+                        executeLocalProcess(hostname, localCommand, username, password, domain, row);
+                        break;
+                    case "Execute patch deployment":
+                        executePatchInstallation(hostname, patchInstaller, patchCommand, username, password, domain, row);
+                        break;
+                    case "WSUS - wuauclt.exe /resetauthorization /detectnow":
+                        executeCustomPsExecCommand(hostname, "-s wuauclt.exe /resetauthorization /detectnow", username, password, domain, row);
+                        break;
+                    case "WSUS - wuauclt.exe /reportnow":
+                        executeCustomPsExecCommand(hostname, "-s wuauclt.exe /reportnow", username, password, domain, row);
+                        break;
+                    default:
+                        // "Wait N seconds", as the job queue window writes it.
+                        if (job.StartsWith("Wait ") && job.EndsWith(" seconds") && int.TryParse(job.Substring(5, job.Length - 13), out secondsToWait))
+                        {
+                            threadWaiter(secondsToWait);
+                            dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Job Queue: Waited " + secondsToWait + " seconds", row, "Black", DateTime.Now);
+                        }
+                        else
+                        {
+                            dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Job Queue: Unknown step skipped: " + job, row, "Red", DateTime.Now);
+                        }
+                        break;
+                }
+            }
+            dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Job Queue: Finished", row, "Black", DateTime.Now);
         }//executeJobQueue
 
 
