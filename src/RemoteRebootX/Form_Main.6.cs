@@ -754,6 +754,9 @@ namespace RemoteRebootX
 
         private void pictureBoxSchedulerEnabled_Click(object sender, EventArgs e)
         {
+            // The hidden twin is put where the shown one is: a hidden control is not moved with
+            // its anchor when the window is resized (Mono), and would show up out of sight.
+            pictureBoxSchedulerDisabled.Location = pictureBoxSchedulerEnabled.Location;
             pictureBoxSchedulerEnabled.Visible = false;
             pictureBoxSchedulerDisabled.Visible = true;
             // Each toggle bumps the generation counter. A running scheduler loop sees the change
@@ -764,6 +767,7 @@ namespace RemoteRebootX
 
         private void pictureBoxSchedulerDisabled_Click(object sender, EventArgs e)
         {
+            pictureBoxSchedulerEnabled.Location = pictureBoxSchedulerDisabled.Location;
             pictureBoxSchedulerEnabled.Visible = true;
             pictureBoxSchedulerDisabled.Visible = false;
             schedulerLauncherInt++;
@@ -805,7 +809,9 @@ namespace RemoteRebootX
             while (var == schedulerLauncherInt)
             {
                 scheduler(dataGridView1);
-                Thread.Sleep(60000);
+                // Sleeps until one second into the next minute, so that every minute is scanned
+                // once: 60 s after a scan would drift by the scan's time and skip a minute now and then.
+                Thread.Sleep(61000 - (int)(DateTime.Now.TimeOfDay.TotalMilliseconds % 60000));
             }
         }
     }

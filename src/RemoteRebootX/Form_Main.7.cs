@@ -116,8 +116,8 @@ namespace RemoteRebootX
                                     String currentDayOfWeek = scanTime.ToString("dddd");
                                     String currentMonth = scanTime.ToString("MM");
                                     String nextMonth = "";
-                                    // The month number is advanced by text. The year is kept from
-                                    // scanTime, including in the December-to-"01" case.
+                                    // The month number is advanced by text. The year is scanTime's, or the
+                                    // next one in the December-to-"01" case.
                                     switch (currentMonth)
                                     {
                                         case "01":
@@ -158,7 +158,7 @@ namespace RemoteRebootX
                                             break;
                                     }
                                     String currentDay = scanTime.ToString("dd");
-                                    String currentYear = scanTime.ToString("yy");
+                                    String currentYear = (currentMonth == "12" ? scanTime.AddYears(1) : scanTime).ToString("yy");
                                     String currentHour = scanTime.ToString("HH");
                                     String currentMinuteForAdvancingMonth = scanTime.ToString("mm");
                                     DateTime dateAdvancedToNextMonth = new DateTime();
