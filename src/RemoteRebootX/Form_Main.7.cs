@@ -116,8 +116,8 @@ namespace RemoteRebootX
                                     String currentDayOfWeek = scanTime.ToString("dddd");
                                     String currentMonth = scanTime.ToString("MM");
                                     String nextMonth = "";
-                                    // The month number is advanced by text. The year is kept from
-                                    // scanTime, including in the December-to-"01" case.
+                                    // The month number is advanced by text. The year is scanTime's, or the
+                                    // next one in the December-to-"01" case.
                                     switch (currentMonth)
                                     {
                                         case "01":
@@ -158,7 +158,7 @@ namespace RemoteRebootX
                                             break;
                                     }
                                     String currentDay = scanTime.ToString("dd");
-                                    String currentYear = scanTime.ToString("yy");
+                                    String currentYear = (currentMonth == "12" ? scanTime.AddYears(1) : scanTime).ToString("yy");
                                     String currentHour = scanTime.ToString("HH");
                                     String currentMinuteForAdvancingMonth = scanTime.ToString("mm");
                                     DateTime dateAdvancedToNextMonth = new DateTime();
@@ -975,6 +975,27 @@ namespace RemoteRebootX
         }
         private void createModifyJobQueueClick()
         {
+            if ((dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))
+            {
+                // One window at a time, centred on the main window, opened with the queue of the
+                // first selected row, for modifying.
+                if (jobQueueForm == null || jobQueueForm.IsDisposed)
+                {
+                    jobQueueForm = new Form_JobQueue(this, Convert.ToString(dataGridView1[jobQueueColumn, dataGridView1.SelectedRows[0].Index].Value));
+                    jobQueueForm.StartPosition = FormStartPosition.Manual;
+                    jobQueueForm.Owner = this;
+                    jobQueueForm.Location = new Point(jobQueueForm.Owner.Location.X + ((jobQueueForm.Owner.Width - jobQueueForm.Width) / 2), jobQueueForm.Owner.Location.Y + ((jobQueueForm.Owner.Height - jobQueueForm.Height) / 2));
+                    jobQueueForm.Show();
+                }
+                else
+                {
+                    jobQueueForm.Focus();
+                }
+            }
+            else
+            {
+                messageBoxSelectionEmpty();
+            }
         }
         public void updateDataGridView_JobQueueColumn(string jobQueue)
         {
