@@ -108,6 +108,7 @@ namespace System.Management
         }
 
         // Win32Shutdown: 0 logoff, 1 shutdown, 2 reboot, 8 power off; +4 forces. Recorded, never carried out.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] // requests for several rows arrive at once
         internal static uint Win32Shutdown(string host, int flags)
         {
             // Without force (4): a locked console refuses with 1271 (ERROR_MACHINE_LOCKED), logged-on users with 1191.
@@ -199,6 +200,7 @@ namespace System.Management
 
         // ---- StdRegProv: registry.txt ----
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] // requests for several rows arrive at once
         internal static Dictionary<string, object> RegistryCall(string method, ManagementBaseObject inParams)
         {
             string key = HiveName(inParams["hDefKey"]) + "\\" + inParams["sSubKeyName"] + "\\" + inParams["sValueName"];
