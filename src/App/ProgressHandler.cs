@@ -5,5 +5,5 @@ namespace App
 	/// <summary>
 	/// Callback for progress text; row picks which computer row receives it.
 	/// </summary>
-	public delegate void ProgressHandler(string progress, int row);
+	public delegate void updateDataGridViewProgressBarColumnDelegate(string progress, int row);
 }

@@ -222,10 +222,56 @@ namespace RemoteRebootX
         /// <summary>
         /// Every action delegate targets this method, and its return value is never read, because
         /// the calls are started with BeginInvoke and no EndInvoke is made.
+        /// Copies the update agent named by script from this program's folder (its bytes are not
+        /// embedded in this build) into the target's working directory, then runs it there through
+        /// PsExec with scriptAction, numberOfUpdatesToInstall and baseFileName (its log). Lines of
+        /// the form text#percent#title#-1#-1#-1 go to the progress column, the others to the WSUS
+        /// column, then the result. The agent exits with 10 when a reboot is required: then a
+        /// reboot follows if rebootIfRequired; a shutdown follows a finished run if
+        /// shutdownAfterUpdates. Returns the agent's exit code (PsExec's when it could not run it),
+        /// or 1 when the agent could not be copied.
         /// </summary>
         private int WSUSInstallDownloadedUpdates(String ComputerName, int row, string script, string scriptAction, bool rebootIfRequired, bool shutdownAfterUpdates, string username, string password, string domain)
         {
-            return 0;
+            try
+            {
+                string remoteFolder = @"\\" + ComputerName + @"\" + remoteDirectoryDollarSignNotation;
+                Directory.CreateDirectory(remoteFolder);
+                File.Copy(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), script), remoteFolder + @"\" + script, true);
+
+                dataGridView1.Invoke(new updateRebootExceptionsColumnDelegate(updateDataGridView_WSUSLog), "Executing " + script, row, "Black");
+                string lastMessage = "";
+                string output, status;
+                int exitCode = runPsExec(ComputerName, username, password, domain, "-w " + remoteDirectoryColonNotationWithQuotes + " \"" + remoteDirectoryColonNotation + @"\" + script + "\" " + scriptAction + " " + numberOfUpdatesToInstall + " \"" + baseFileName + "\"", out output, out status, line =>
+                {
+                    if (line.Contains("#"))
+                    {
+                        dataGridView1.Invoke(new updateDataGridViewProgressBarColumnDelegate(updateDataGridViewProgressBarColumn), line, row);
+                    }
+                    else
+                    {
+                        lastMessage = line;
+                        dataGridView1.Invoke(new updateRebootExceptionsColumnDelegate(updateDataGridView_WSUSLog), line, row, "Black");
+                    }
+                });
+
+                bool finished = exitCode == 0 || exitCode == 10;
+                dataGridView1.Invoke(new updateRebootExceptionsColumnDelegate(updateDataGridView_WSUSLog), processResultText(exitCode, lastMessage, status), row, finished ? "Black" : "Red");
+                if (rebootIfRequired && exitCode == 10)
+                {
+                    RemoteRebootWMI(ComputerName, row, username, password, domain);
+                }
+                if (shutdownAfterUpdates && finished)
+                {
+                    RemoteShutdownWMI(ComputerName, row, username, password, domain);
+                }
+                return exitCode;
+            }
+            catch (Exception ex)
+            {
+                dataGridView1.Invoke(new updateRebootExceptionsColumnDelegate(updateDataGridView_WSUSLog), "Failed to execute " + script + ".  " + ex.Message, row, "Orange");
+                return 1;
+            }
         }
 
 
@@ -286,8 +332,15 @@ namespace RemoteRebootX
             }
         }
 
+        /// <summary>
+        /// Shows the log read from the host in a window of its own, one for each host read.
+        /// </summary>
         private void wSUSLogViewerPopulate(string hostname, string filePath, string notes)
         {
+            logViewerForm = new Form_LogViewer(hostname, @"\\" + hostname + filePath, notes);
+            logViewerForm.StartPosition = FormStartPosition.CenterScreen;
+            logViewerForm.Owner = this;
+            logViewerForm.Show();
         }
 
         private void wSUSViewLogToolStripMenuItem1_Click(object sender, EventArgs e)
