@@ -939,25 +939,23 @@ namespace RemoteRebootX
         }
         private void downloadAvailableUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // These menu items pass "BatchPatchWUAv.exe", while the scheduler and the other menu
-            // always pass "BatchPatchWUA.exe". That name is what tells the two paths apart.
-            wSUSDownloadUpdatesClick("BatchPatchWUAv.exe");
+            wSUSDownloadUpdatesClick("BatchPatchWUA.exe");
         }
         private void installDownloadedUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            wSUSInstallUpdatesClick("BatchPatchWUAv.exe");
+            wSUSInstallUpdatesClick("BatchPatchWUA.exe");
         }
         private void downloadAndInstallUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            wSUSSearchDownloadInstallUpdatesClick("BatchPatchWUAv.exe");
+            wSUSSearchDownloadInstallUpdatesClick("BatchPatchWUA.exe");
         }
         private void installDownloadedUpdatesRebootIfRequiredToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            wSUSInstallUpdatesRebootIfRequiredClick("BatchPatchWUAv.exe");
+            wSUSInstallUpdatesRebootIfRequiredClick("BatchPatchWUA.exe");
         }
         private void downloadAndInstallUpdatesRebootIfRequiredToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            wSUSSearchDownloadInstallUpdatesRebootIfRequiredClick("BatchPatchWUAv.exe");
+            wSUSSearchDownloadInstallUpdatesRebootIfRequiredClick("BatchPatchWUA.exe");
         }
         private void customizeColumnsToolStripMenuItem1_Click(object sender, EventArgs e)
         {

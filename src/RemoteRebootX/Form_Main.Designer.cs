@@ -1572,13 +1572,13 @@ namespace RemoteRebootX
             // 
             this.installDownloadedUpdatesShutdownToolStripMenuItem.Name = "installDownloadedUpdatesShutdownToolStripMenuItem";
             this.installDownloadedUpdatesShutdownToolStripMenuItem.Text = "Install downloaded updates + shutdown";
-            this.installDownloadedUpdatesShutdownToolStripMenuItem.Click += (s, e) => this.wSUSInstallUpdatesPlusShutdownClick("BatchPatchWUAv.exe");
+            this.installDownloadedUpdatesShutdownToolStripMenuItem.Click += (s, e) => this.wSUSInstallUpdatesPlusShutdownClick("BatchPatchWUA.exe");
             // 
             // downloadAndInstallUpdatesShutdownToolStripMenuItem
             // 
             this.downloadAndInstallUpdatesShutdownToolStripMenuItem.Name = "downloadAndInstallUpdatesShutdownToolStripMenuItem";
             this.downloadAndInstallUpdatesShutdownToolStripMenuItem.Text = "Download and install updates + shutdown";
-            this.downloadAndInstallUpdatesShutdownToolStripMenuItem.Click += (s, e) => this.wSUSSearchDownloadInstallUpdatesPlusShutdownClick("BatchPatchWUAv.exe");
+            this.downloadAndInstallUpdatesShutdownToolStripMenuItem.Click += (s, e) => this.wSUSSearchDownloadInstallUpdatesPlusShutdownClick("BatchPatchWUA.exe");
             // 
             // toolStripSeparator9
             // 

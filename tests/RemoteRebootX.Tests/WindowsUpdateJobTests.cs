@@ -82,7 +82,11 @@ namespace RemoteRebootX.Tests
             Updates(0, "KB1|One|5|True\nKB2|Two|7|False\n");
             Updates(1, "KB3|Three|1|False|Installed\n");
 
-            Assert.Equal(new[] { 0, 0 }, Run(("BatchPatchWUA.exe", "0", false, false), ("BatchPatchWUA.exe", "0", false, false)));
+            // Actions > Windows Update > Download available updates, its confirmation answered
+            form.rowActionIntervalSecondsGlobal = 0;
+            Reach.Answer("OK");
+            Reach.Get<ToolStripMenuItem>(form, "downloadAvailableUpdatesToolStripMenuItem").PerformClick();
+            Assert.True(Reach.WaitFor(() => WSUS(0).StartsWith("Exit Code") && WSUS(1).StartsWith("Exit Code"), 60));
 
             Assert.StartsWith("Exit Code: 0. Output: Downloaded 2 updates. - ", WSUS(0));
             Assert.Equal("Download Complete#100#KB2 Two#-1#-1#-1", Progress(0));
