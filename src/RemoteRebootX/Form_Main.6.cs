@@ -257,11 +257,15 @@ namespace RemoteRebootX
         public void enableAutoStopPing()
         {
             autoPingStop = true;
+            autostopPingingAfterRebootToolStripMenuItem.Checked = true;
+            autostopPingingAfterRebootToolStripMenuItem1.Checked = true;
         }
 
         public void disableAutoStopPing()
         {
             autoPingStop = false;
+            autostopPingingAfterRebootToolStripMenuItem.Checked = false;
+            autostopPingingAfterRebootToolStripMenuItem1.Checked = false;
         }
 
         public void toggleAutoStopPing()
@@ -554,10 +558,10 @@ namespace RemoteRebootX
             // stay in step.
             if (e.KeyCode == Keys.U && e.Shift && e.Control)
             {
-                autologonSettingsToolStripMenuItem1.Visible = !autologonSettingsToolStripMenuItem1.Visible;
-                autologonSettingsToolStripMenuItem.Visible = !autologonSettingsToolStripMenuItem.Visible;
-                toolStripSeparator36.Visible = !toolStripSeparator36.Visible;
-                toolStripSeparator37.Visible = !toolStripSeparator37.Visible;
+                autologonSettingsToolStripMenuItem1.Available = !autologonSettingsToolStripMenuItem1.Available;
+                autologonSettingsToolStripMenuItem.Available = !autologonSettingsToolStripMenuItem.Available;
+                toolStripSeparator36.Available = !toolStripSeparator36.Available;
+                toolStripSeparator37.Available = !toolStripSeparator37.Available;
             }
         }
 
