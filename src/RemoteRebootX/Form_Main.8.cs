@@ -563,6 +563,7 @@ namespace RemoteRebootX
                         sb.Append(tempString);
                     }
                 } while (count > 0);
+                resp.Close();
 
                 string newVersionAsString = sb.ToString();
                 string[] completeLastestBuild = newVersionAsString.Split(' ');
