@@ -1883,7 +1883,7 @@ namespace RemoteRebootX
             // setRemoteWorkingDirectoryToolStripMenuItem
             // 
             this.setRemoteWorkingDirectoryToolStripMenuItem.Name = "setRemoteWorkingDirectoryToolStripMenuItem";
-            this.setRemoteWorkingDirectoryToolStripMenuItem.Text = "Set remote working directory...";
+            this.setRemoteWorkingDirectoryToolStripMenuItem.Text = "Settings...";
             this.setRemoteWorkingDirectoryToolStripMenuItem.Click += new System.EventHandler(this.setRemoteWorkingDirectoryToolStripMenuItem_Click);
             // 
             // rowExecutionIntervalToolStripMenuItem
