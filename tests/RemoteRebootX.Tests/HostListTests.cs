@@ -203,6 +203,7 @@ namespace RemoteRebootX.Tests
                     Reach.Call(settings, "buttonOK_Click", null, None);
                     Assert.Equal(300, form.globalMaxColumnWidthAllowedToBeSetByAutoSizeColumnWidths);
                     Assert.False(form.autoPingStop);
+                    Assert.False(AutoStopPingTicked(form));
 
                     var interval = Window(form, "showRowActionIntervalForm_Click", "rowActionIntervalForm");
                     Reach.Get<TextBox>(interval, "textBoxSeconds").Text = "5";
@@ -249,6 +250,7 @@ namespace RemoteRebootX.Tests
                 {
                     Assert.Equal(300, form.globalMaxColumnWidthAllowedToBeSetByAutoSizeColumnWidths);
                     Assert.False(form.autoPingStop);
+                    Assert.False(AutoStopPingTicked(form));
                     Assert.True(form.minToSystemTrayAsDefaultLeftClick);
                     Assert.Equal(pick.ToArgb(), form.getDataGridViewSelectionBackColor().ToArgb());
                     Assert.Equal(Color.FromArgb(215, 215, 215).ToArgb(), Reach.Grid(form).AlternatingRowsDefaultCellStyle.BackColor.ToArgb());
@@ -264,6 +266,11 @@ namespace RemoteRebootX.Tests
                 ForgetSettings();
             }
         }
+
+        /// <summary>Whether the Tools menu's or the row menu's "Auto-stop pinging after reboot" item shows a tick.</summary>
+        static bool AutoStopPingTicked(Form_Main form) =>
+            Reach.Get<ToolStripMenuItem>(form, "autostopPingingAfterRebootToolStripMenuItem").Checked
+            || Reach.Get<ToolStripMenuItem>(form, "autostopPingingAfterRebootToolStripMenuItem1").Checked;
 
         [Fact]
         public void ScheduledTaskIsWrittenToTheSelectedRowsAndCleared()
@@ -328,7 +335,7 @@ namespace RemoteRebootX.Tests
         }
 
         [Fact]
-        public void GridKeysCycleTheBorderStyleExpandRowsAndSizeTheWindow()
+        public void GridKeysCycleTheBorderStyleExpandRowsSizeTheWindowAndToggleTheAutologonItems()
         {
             using (var form = Reach.Open())
             {
@@ -352,6 +359,12 @@ namespace RemoteRebootX.Tests
                 form.Width = 1000;
                 press(Keys.H);
                 Assert.Equal(600, form.Height);
+
+                var autologon = Reach.Get<ToolStripMenuItem>(form, "autologonSettingsToolStripMenuItem");
+                press(Keys.Control | Keys.Shift | Keys.U);
+                Assert.True(autologon.Available);
+                press(Keys.Control | Keys.Shift | Keys.U);
+                Assert.False(autologon.Available);
             }
         }
 
@@ -359,25 +372,24 @@ namespace RemoteRebootX.Tests
         public void CheckForUpdatesShowsTheNewBuildWindowForANewerBuildAndOnRequestForTheSameBuild()
         {
             IWebProxy proxy = WebRequest.DefaultWebProxy;
+            // One loopback server, as the web proxy, answers all four checks: a response left open holds its
+            // connection, and Mono keeps at most two to one proxy.
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
             try
             {
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
                 using (var form = Reach.Open())
                 {
                     string build = Reach.Get<string>(form, "buildDateTime");
                     string newer = (int.Parse(build.Split('.')[0]) + 1) + build.Substring(build.IndexOf('.'));
-                    // Each check gets its own loopback server as the web proxy: the program never closes the
-                    // response, and Mono keeps at most two such connections to one proxy.
                     Func<string, bool, bool> check = (version, isStartupCheck) =>
                     {
-                        var server = new TcpListener(IPAddress.Loopback, 0);
-                        server.Start();
-                        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
                         var answer = new Thread(() => Answer(server, "RemoteRebootX latest " + version + "\r\n"));
                         answer.Start();
                         Reach.Set(form, "newBuildAvailableForm", null);
                         Reach.Call(form, "checkForUpdates", isStartupCheck);
                         answer.Join();
-                        server.Stop();
                         var shown = Reach.Get<Form>(form, "newBuildAvailableForm");
                         shown?.Close();
                         return shown != null;
@@ -391,6 +403,7 @@ namespace RemoteRebootX.Tests
             }
             finally
             {
+                server.Stop();
                 WebRequest.DefaultWebProxy = proxy;
             }
         }
