@@ -446,7 +446,7 @@ namespace RemoteRebootX
                         }
 
                         if (downloadedText != "")
-                            toolTip1.Show(downloadedText, this, e.X + dataGridView1.Location.X + 8, e.Y + dataGridView1.Location.Y + taskRecurrenceColumn);
+                            toolTip1.Show(downloadedText, this, e.X + dataGridView1.Location.X + 8, e.Y + dataGridView1.Location.Y + 8);
                     }
                     else
                     {
@@ -637,36 +637,45 @@ namespace RemoteRebootX
         {
             // Unlike ping, an action needs both a selection and at least one host that is not
             // hidden. Otherwise the user gets the empty-selection hint.
-            if (dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)
+            // This runs on a pool thread: the grid is read and written on its own thread through
+            // Invoke, and only the confirmation box and the waits stay here.
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)))
             {
                 if (MessageBox.Show("Are you sure you want to reboot the selected host(s)?", "Confirm Reboot", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    Array selectArray = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    Array selectArray = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectArray.SetValue(selectedRow.Index, i - 1);
-                        i--;
-                    }
+                        selectArray = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectArray.SetValue(selectedRow.Index, i - 1);
+                            i--;
+                        }
+                    }));
                     for (int j = 0; j < selectArray.Length; j++)
                     {
-                        if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            pingSingleRow((int)selectArray.GetValue(j));
+                            if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                            {
+                                pingSingleRow((int)selectArray.GetValue(j));
 
-                            // The credentials come from the row's own columns, so each host can
-                            // use different credentials.
-                            String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteRebootWMI);
-                            // Each reboot is started asynchronously, and the loop does not wait
-                            // for it to finish. The interval below is the only spacing between
-                            // hosts.
-                            rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
-                        }
+                                // The credentials come from the row's own columns, so each host can
+                                // use different credentials.
+                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteRebootWMI);
+                                // Each reboot is started asynchronously, and the loop does not wait
+                                // for it to finish. The interval below is the only spacing between
+                                // hosts.
+                                rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
+                            }
+                        }));
                         // The wait is in seconds, so an interval of 5 gives 5000 ms between hosts.
                         // It also runs after a row that is not visible and after the last row.
                         Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);

@@ -36,6 +36,21 @@ namespace RemoteRebootX.Tests
             }
         }
 
+        // As the Actions menu starts it: the action runs on a pool thread and writes the grid only through Invoke.
+        [Fact]
+        public void RebootFromTheMenuWritesTheGridOnlyOnItsOwnThread()
+        {
+            using (Form_Main form = Reach.OpenWith("localhost", 0))
+            {
+                bool offThread = false;
+                Reach.Grid(form).CellValueChanged += (s, e) => offThread |= Reach.Grid(form).InvokeRequired;
+                Reach.Answer("OK");
+                form.rebootWMIClick();
+                Assert.StartsWith("Reboot initiated successfully - ", Reach.WaitForResult(form, 0, "RebootMessagesColumn"));
+                Assert.False(offThread);
+            }
+        }
+
         // Without force the stand-in host refuses while users are logged on (1191) or the console is locked (1271).
         [Theory]
         [InlineData("RemoteRebootWMIForceIfRequired", "localhost", "alice", 1191, "Reboot (force) initiated successfully", "localhost 6")]
