@@ -291,6 +291,7 @@ namespace RemoteRebootX
             SolidBrush b18 = new SolidBrush(custom12);
             e.Graphics.FillRectangles(b18, new RectangleF[] { colorBox06 });
             b18.Dispose();
+            p.Dispose();
         }
 
         private void Form_ColorPalette_Click(object sender, EventArgs e)
@@ -425,7 +426,7 @@ namespace RemoteRebootX
                 }
             }
             //custom 7
-            if (cur2.X > 10 && cur2.X < 40 && cur2.Y > 90 && cur2.Y < 130)
+            if (cur2.X > 10 && cur2.X < 40 && cur2.Y > 90 && cur2.Y < 120)
             {
                 if (custom7 != Color.White)
                 {
@@ -443,7 +444,7 @@ namespace RemoteRebootX
                 }
             }
             //custom 8
-            if (cur2.X > 50 && cur2.X < 80 && cur2.Y > 90 && cur2.Y < 130)
+            if (cur2.X > 50 && cur2.X < 80 && cur2.Y > 90 && cur2.Y < 120)
             {
                 if (custom8 != Color.White)
                 {
@@ -462,7 +463,7 @@ namespace RemoteRebootX
                 }
             }
             //custom 9
-            if (cur2.X > 90 && cur2.X < 120 && cur2.Y > 90 && cur2.Y < 130)
+            if (cur2.X > 90 && cur2.X < 120 && cur2.Y > 90 && cur2.Y < 120)
             {
                 if (custom9 != Color.White)
                 {
@@ -482,7 +483,7 @@ namespace RemoteRebootX
                 }
             }
             //custom 10
-            if (cur2.X > 120 && cur2.X < 160 && cur2.Y > 90 && cur2.Y < 130)
+            if (cur2.X > 130 && cur2.X < 160 && cur2.Y > 90 && cur2.Y < 120)
             {
                 if (custom10 != Color.White)
                 {
@@ -503,13 +504,14 @@ namespace RemoteRebootX
                 }
             }
             //custom 11
-            if (cur2.X > 170 && cur2.X < 200 && cur2.Y > 90 && cur2.Y < 130)
+            if (cur2.X > 170 && cur2.X < 200 && cur2.Y > 90 && cur2.Y < 120)
             {
                 if (custom11 != Color.White)
                 {
                     parentForm.setDataGridViewSelectionBackColor(custom11);
                     Color tempColor = custom11;
                     custom11 = custom10;
+                    custom10 = custom9;
                     custom9 = custom8;
                     custom8 = custom7;
                     custom7 = custom6;
@@ -524,7 +526,7 @@ namespace RemoteRebootX
                 }
             }
             //custom 12
-            if (cur2.X > 210 && cur2.X < 240 && cur2.Y > 90 && cur2.Y < 130)
+            if (cur2.X > 210 && cur2.X < 240 && cur2.Y > 90 && cur2.Y < 120)
             {
                 // custom12 is a fixed colour set in its field initializer. It never takes part in
                 // the shifting, so picking it leaves the recent list's order unchanged.
@@ -599,6 +601,7 @@ namespace RemoteRebootX
 
         private void loadCustomColorsFromRegistry()
         {
+            Microsoft.Win32.RegistryKey rk3 = null;
             try
             {
                 Microsoft.Win32.RegistryKey rk1 = Microsoft.Win32.Registry.CurrentUser;
@@ -607,7 +610,8 @@ namespace RemoteRebootX
                 // works on a machine where the tool has never run.
                 Microsoft.Win32.RegistryKey rk2 = rk1.CreateSubKey("Software");
 
-                Microsoft.Win32.RegistryKey rk3 = rk2.CreateSubKey("RemoteRebootX");
+                rk3 = rk2.CreateSubKey("RemoteRebootX");
+                rk2.Close();
 
                 // The value is absent until the first save, so on a first run every custom slot
                 // keeps its White default.
@@ -670,8 +674,6 @@ namespace RemoteRebootX
                         custom11 = Color.FromArgb(Convert.ToInt32(colors[10]));
                     }
                 }
-               
-                rk3.Close();
 
             }
             catch (Exception exc)
@@ -679,6 +681,13 @@ namespace RemoteRebootX
                 // Registry and parse failures are shown as a message box but do not stop the form
                 // from opening.
                 MessageBox.Show(exc.Message);
+            }
+            finally
+            {
+                if (rk3 != null)
+                {
+                    rk3.Close();
+                }
             }
         }
 
@@ -689,6 +698,7 @@ namespace RemoteRebootX
                 Microsoft.Win32.RegistryKey rk1 = Microsoft.Win32.Registry.CurrentUser;
                 Microsoft.Win32.RegistryKey rk2 = rk1.CreateSubKey("Software");
                 Microsoft.Win32.RegistryKey rk3 = rk2.CreateSubKey("RemoteRebootX");
+                rk2.Close();
                 object[] objectArray = { custom1, custom2, custom3, custom4, custom5, custom6, custom7, custom8, custom9, custom10, custom11, custom12 };
 
                 // The whole list is rewritten on every save, so the registry order always matches

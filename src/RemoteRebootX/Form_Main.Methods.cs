@@ -232,13 +232,14 @@ namespace RemoteRebootX
         /// </summary>
         public void saveSettingsToRegistry() //remoteworkingdirectory, globalmaxcolumnwidth, globalmaxwindowwidth, 
         {
+            RegistryKey key = null;
             try
             {
                 //Write the remote working directory to the registry
                 RegistryKey rk = Registry.CurrentUser;
                 RegistryKey sk1 = rk.CreateSubKey("Software");
-                RegistryKey key;
                 key = sk1.CreateSubKey("RemoteRebootX");
+                sk1.Close();
 
                 key.SetValue("RemoteWorkingDirectory", remoteDirectoryColonNotation);
                 key.SetValue("AutoStopPing", autoPingStop, Microsoft.Win32.RegistryValueKind.DWord);
@@ -315,14 +316,19 @@ namespace RemoteRebootX
                 }
                 key.SetValue("VisibleToolBarButtons", builder4.ToString());
 
-                key.Close();
-
             }
             catch (Exception e)
             {
                 // A failure at any point stops the save and is shown to the user. Values written
                 // before the failure stay in the registry.
                 MessageBox.Show(e.ToString());
+            }
+            finally
+            {
+                if (key != null)
+                {
+                    key.Close();
+                }
             }
         }
 
@@ -333,14 +339,15 @@ namespace RemoteRebootX
         /// </summary>
         private void retrieveSettingsFromRegistry()
         {
+            RegistryKey key = null;
             try
             {
                 try
                 {
                     RegistryKey rk = Registry.CurrentUser;
                     RegistryKey sk1 = rk.CreateSubKey("Software");
-                    RegistryKey key;
                     key = sk1.CreateSubKey("RemoteRebootX");
+                    sk1.Close();
 
                     if (key.GetValue("RemoteWorkingDirectory") != null) //remote working directory
                     {
@@ -536,13 +543,15 @@ namespace RemoteRebootX
                     {
                         autoUnHideColumnsBool = Convert.ToBoolean((int)key.GetValue("AutoUnHideColumnBool"));
                     }
-
-                    key.Close();
                 }
                 catch (Exception) {  }
             }
             finally
             {
+                if (key != null)
+                {
+                    key.Close();
+                }
                 setAutoSizeColumnMode();
             }
         }
