@@ -183,8 +183,13 @@ namespace RemoteRebootX
             // OK simply does nothing and the dialog stays open.
             if (textBoxLowDiskSpaceWarningThreshold.Text == "" || textBoxGlobalMaxColumnWidthAutoReSize.Text == "" || textBoxGlobalMaxWindowWidthAutoResize.Text == "" || textBoxGlobalMinWindowWidthAutoResize.Text == "") { return; }
             // Char.IsNumber also accepts non-ASCII digits such as Arabic-Indic ones, and a long
-            // digit string can be larger than Int32.MaxValue. Convert.ToInt32 throws on either,
-            // even though the check above passed.
+            // digit string can be larger than Int32.MaxValue. Convert.ToInt32 throws on either, so
+            // each field must also parse as an Int32 before any value is written.
+            int parsed;
+            if (!Int32.TryParse(textBoxLowDiskSpaceWarningThreshold.Text, out parsed)) { MessageBox.Show("Value for 'textBoxLowDiskSpaceWarningThreshold' must be a number"); return; }
+            if (!Int32.TryParse(textBoxGlobalMaxColumnWidthAutoReSize.Text, out parsed)) { MessageBox.Show("Value for 'textBoxGlobalMaxColumnWidthAutoReSize' must be a number"); return; }
+            if (!Int32.TryParse(textBoxGlobalMaxWindowWidthAutoResize.Text, out parsed)) { MessageBox.Show("Value for 'textBoxGlobalMaxWindowWidthAutoResize' must be a number"); return; }
+            if (!Int32.TryParse(textBoxGlobalMinWindowWidthAutoResize.Text, out parsed)) { MessageBox.Show("Value for 'textBoxGlobalMinWindowWidthAutoResize' must be a number"); return; }
             parentForm.globalCDriveSpaceWarningThreshold = Convert.ToInt32(textBoxLowDiskSpaceWarningThreshold.Text);
             parentForm.globalMaxColumnWidthAllowedToBeSetByAutoSizeColumnWidths = Convert.ToInt32(textBoxGlobalMaxColumnWidthAutoReSize.Text);
             parentForm.globalMaxWindoWidthAllowedToBeSetByAutoSizeWindowWidth = Convert.ToInt32(textBoxGlobalMaxWindowWidthAutoResize.Text);
