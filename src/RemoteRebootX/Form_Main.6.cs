@@ -20,7 +20,7 @@ namespace RemoteRebootX
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Title = "Save state";
-            saveFileDialog1.InitialDirectory = "c:\\documents and settings\\%username%\\desktop";
+            saveFileDialog1.InitialDirectory = Environment.ExpandEnvironmentVariables("c:\\documents and settings\\%username%\\desktop");
             saveFileDialog1.Filter = "RemoteRebootX State file(*.rrx)|*.rrx";
             saveFileDialog1.FilterIndex = 2;
             saveFileDialog1.RestoreDirectory = true;
@@ -32,7 +32,7 @@ namespace RemoteRebootX
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Title = "Load state";
-            openFileDialog1.InitialDirectory = "c:\\documents and settings\\%username%\\desktop";
+            openFileDialog1.InitialDirectory = Environment.ExpandEnvironmentVariables("c:\\documents and settings\\%username%\\desktop");
             openFileDialog1.Filter = "RemoteRebootX State file (*.rrx)|*.rrx";
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
@@ -84,7 +84,7 @@ namespace RemoteRebootX
 
                 // Passwords are stored encrypted in the file. They are decrypted here, once the
                 // import is done, and this also shows the columns that now hold data.
-                loopThroughAllFieldsThenMakeUsedColumnsVisibleAndDecryptPasswordColumn();
+                loopThroughAllFieldsThenMakeUsedColumnsVisibleAndDecryptPasswordColumn(gridViewRowCount);
 
                 if (dataGridView1.SelectedRows.Count > 0 || dataGridView1.Rows.Count - HiddenHosts > 0)//if selection is not empty go ahead
                 {
@@ -126,11 +126,12 @@ namespace RemoteRebootX
         }
 
         /// <summary>
-        /// Runs only over visible rows. It decrypts the password cell in place and shows each
-        /// column that has a value in at least one visible row. An exception in a row leaves the
-        /// rest of that row undone, but the next rows are still processed.
+        /// Runs only over visible rows. It decrypts the password cell in place in the rows from
+        /// firstImportedRow on, and shows each column that has a value in at least one visible
+        /// row. An exception in a row leaves the rest of that row undone, but the next rows are
+        /// still processed.
         /// </summary>
-        private void loopThroughAllFieldsThenMakeUsedColumnsVisibleAndDecryptPasswordColumn()
+        private void loopThroughAllFieldsThenMakeUsedColumnsVisibleAndDecryptPasswordColumn(int firstImportedRow)
         {
             if (dataGridView1.Rows.Count - HiddenHosts > 0)//if selection is not empty go ahead
             {
@@ -142,12 +143,12 @@ namespace RemoteRebootX
                         {
                             foreach (DataGridViewColumn column in dataGridView1.Columns)
                             {
-                                if (column.Index == passwordColumn && dataGridView1[column.Index, row.Index].Value != null &&
+                                if (column.Index == passwordColumn && row.Index >= firstImportedRow && dataGridView1[column.Index, row.Index].Value != null &&
                                     dataGridView1[column.Index, row.Index].Value != "")
                                 {
-                                    // Decrypt is applied to whatever the cell holds, so this must
-                                    // run once per load. Running it a second time would try to
-                                    // decrypt plain text.
+                                    // Decrypt is applied to whatever the cell holds, so only the
+                                    // rows this load added are decrypted. The rows already in the
+                                    // grid hold plain text.
                                     dataGridView1[column.Index, row.Index].Value = Decrypt(dataGridView1[column.Index, row.Index].Value.ToString());
                                 }
                                 // Column 7, column 2, the checkbox, domain and password columns
@@ -216,11 +217,11 @@ namespace RemoteRebootX
                     }
                     // The ping checkbox is always saved as False, so a loaded state never starts
                     // with pinging turned on.
-                    if (row.Cells["columnPingCheckBox"].Value.ToString() == "True")
+                    if (Convert.ToString(row.Cells["columnPingCheckBox"].Value) == "True")
                     {
                         dtrow["columnPingCheckBox"] = "False";
                     }
-                    if (row.Cells["columnPassword"].Value.ToString() != "" && row.Cells["columnPassword"].Value.ToString() != null)
+                    if (Convert.ToString(row.Cells["columnPassword"].Value) != "" && row.Cells["columnPassword"].Value != null)
                     {
                         // Only the saved copy is encrypted. The password shown in the grid stays
                         // in plain text.
@@ -351,10 +352,12 @@ namespace RemoteRebootX
                 }
 
                 // Send packet
-                UdpClient udpClient = new UdpClient();
-                // Connect only sets the default destination for UDP, so no handshake takes place.
-                udpClient.Connect(broadcastIpString, broadcastPortInt);
-                udpClient.Send(magicPacketByteArray.ToArray(), magicPacketByteArray.Count);//send magic packet on the network
+                using (UdpClient udpClient = new UdpClient())
+                {
+                    // Connect only sets the default destination for UDP, so no handshake takes place.
+                    udpClient.Connect(broadcastIpString, broadcastPortInt);
+                    udpClient.Send(magicPacketByteArray.ToArray(), magicPacketByteArray.Count);//send magic packet on the network
+                }
             }
             catch (Exception exception)
             {
@@ -377,51 +380,62 @@ namespace RemoteRebootX
 
         private void wakeOnLanClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)
+            // This runs on a pool thread: the grid is read on its own thread through Invoke.
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)))
             {
-                // Filled from the end, so the row indexes are stored in the reverse of the order
-                // SelectedRows enumerates them.
-                int[] selectedRowInt = new int[dataGridView1.SelectedRows.Count];
-                int selectedRowsCount = dataGridView1.SelectedRows.Count;
-                foreach (DataGridViewRow r in dataGridView1.SelectedRows)
+                int[] selectedRowInt = null;
+                dataGridView1.Invoke(new genericClickDelegate(delegate
                 {
-                    selectedRowInt[selectedRowsCount - 1] = r.Index;
-                    selectedRowsCount--;
-                }
+                    // Filled from the end, so the row indexes are stored in the reverse of the order
+                    // SelectedRows enumerates them.
+                    selectedRowInt = new int[dataGridView1.SelectedRows.Count];
+                    int selectedRowsCount = dataGridView1.SelectedRows.Count;
+                    foreach (DataGridViewRow r in dataGridView1.SelectedRows)
+                    {
+                        selectedRowInt[selectedRowsCount - 1] = r.Index;
+                        selectedRowsCount--;
+                    }
+                }));
                 for (int i = 0; i < selectedRowInt.Length; i++)
                 {
-                    if (dataGridView1.Rows[selectedRowInt[i]].Visible)
+                    try
                     {
-                        try
+                        string computerNamesTrim = null;
+                        string wolstringTrim = null;
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            string computerNamesTrim;
-                            string wolstringTrim;
-                            // Column 1 is used as the MAC when it has a value. Otherwise column 0
-                            // is used.
-                            if (dataGridView1[1, selectedRowInt[i]].Value != null && dataGridView1[1, selectedRowInt[i]].Value != "" && dataGridView1[1, selectedRowInt[i]].Value != " ")
+                            if (dataGridView1.Rows[selectedRowInt[i]].Visible)
                             {
-                                computerNamesTrim = dataGridView1[1, selectedRowInt[i]].Value.ToString();
+                                // Column 1 is used as the MAC when it has a value. Otherwise column 0
+                                // is used.
+                                if (dataGridView1[1, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[1, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[1, selectedRowInt[i]].Value) != " ")
+                                {
+                                    computerNamesTrim = dataGridView1[1, selectedRowInt[i]].Value.ToString();
 
+                                }
+                                else
+                                {
+                                    computerNamesTrim = Convert.ToString(dataGridView1[0, selectedRowInt[i]].Value);
+                                }
+                                if (dataGridView1[2, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[2, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[2, selectedRowInt[i]].Value) != " ")
+                                {
+                                    wolstringTrim = dataGridView1[2, selectedRowInt[i]].Value.ToString();
+                                }
+                                else
+                                {
+                                    // Used when column 2 is empty. This is the same target wakeOnLan
+                                    // falls back to on a parse failure.
+                                    wolstringTrim = "255.255.255.255:7";//default broadcast and port
+                                }
                             }
-                            else
-                            {
-                                computerNamesTrim = dataGridView1[0, selectedRowInt[i]].Value.ToString();
-                            }
-                            if (dataGridView1[2, selectedRowInt[i]].Value != null && dataGridView1[2, selectedRowInt[i]].Value != "" && dataGridView1[2, selectedRowInt[i]].Value != " ")
-                            {
-                                wolstringTrim = dataGridView1[2, selectedRowInt[i]].Value.ToString();
-                            }
-                            else
-                            {
-                                // Used when column 2 is empty. This is the same target wakeOnLan
-                                // falls back to on a parse failure.
-                                wolstringTrim = "255.255.255.255:7";//default broadcast and port
-                            }
+                        }));
+                        if (computerNamesTrim != null)
+                        {
                             wakeOnLan(computerNamesTrim, wolstringTrim, selectedRowInt[i]);
                         }
-                        catch (Exception)
-                        { }
                     }
+                    catch (Exception)
+                    { }
                     // The sleep runs after every selected row, including hidden ones, so the total
                     // time is the number of selected rows multiplied by the interval.
                     System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);//sleep after/before row action(s)
