@@ -99,25 +99,29 @@ namespace RemoteRebootX
         /// </summary>
         public void wSUSSearchDownloadInstallUpdatesPlusShutdownClickAction(string script)
         {
-            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to search for, download, and install updates on the selected host(s) and then initiate a remote shutdown?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    int[] selectedRows = new int[dataGridView1.SelectedRows.Count];
-
-                    //First step is to step through the selected rows and copy the values into the array, which will exactly match the index of the control
-                    //This is done by parsing the index from the last element to the first index value of the datagridview row collection and placing those
-                    //values into an incrementally indexed integer array
-
-                    int b = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow n in dataGridView1.SelectedRows)
+                    int[] selectedRows = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        // The same reversal as in the reboot variant: the last enumerated row goes
-                        // to index 0.
-                        selectedRows[b - 1] = n.Index;
-                        b--;
-                    }
+                        selectedRows = new int[dataGridView1.SelectedRows.Count];
+
+                        //First step is to step through the selected rows and copy the values into the array, which will exactly match the index of the control
+                        //This is done by parsing the index from the last element to the first index value of the datagridview row collection and placing those
+                        //values into an incrementally indexed integer array
+
+                        int b = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow n in dataGridView1.SelectedRows)
+                        {
+                            // The same reversal as in the reboot variant: the last enumerated row goes
+                            // to index 0.
+                            selectedRows[b - 1] = n.Index;
+                            b--;
+                        }
+                    }));
 
                     //Second step in the process is to loop through the array of incrementally indexed data grid view rows and execute the remote actions,
                     //waiting the configured row action interval between executions
@@ -125,17 +129,20 @@ namespace RemoteRebootX
                     for (int j = 0; j < selectedRows.Length; j++)
                     {
                         //only rows that are visible and not filtered out by the search filter are processed
-                        if (dataGridView1.Rows[selectedRows[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
-                            String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
-                            String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
-                            String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
-                            String scriptAction = "2";
-                            WSUSInstallationDelegate WSUSInstallDownloadedUpdatesRC = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                            // The flags are (false, true): no reboot, shut down after updates.
-                            WSUSInstallDownloadedUpdatesRC.BeginInvoke(hostname, selectedRows[j], script, scriptAction, false, true, username, password, domain, null, null);
-                        }
+                            if (dataGridView1.Rows[selectedRows[j]].Visible)
+                            {
+                                String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
+                                String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
+                                String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
+                                String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
+                                String scriptAction = "2";
+                                WSUSInstallationDelegate WSUSInstallDownloadedUpdatesRC = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
+                                // The flags are (false, true): no reboot, shut down after updates.
+                                WSUSInstallDownloadedUpdatesRC.BeginInvoke(hostname, selectedRows[j], script, scriptAction, false, true, username, password, domain, null, null);
+                            }
+                        }));
                         // This waits between hosts even when a row was skipped as hidden.
                         Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
@@ -379,9 +386,10 @@ namespace RemoteRebootX
                     // FileShare.ReadWrite allows the file to open while another process still has
                     // it open for writing.
                     FileStream fs = File.Open(fullPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite);
-                    StreamReader f = new StreamReader(fs);
-                    notes = f.ReadToEnd();
-                    f.Close();
+                    using (StreamReader f = new StreamReader(fs))
+                    {
+                        notes = f.ReadToEnd();
+                    }
                     wSUSLogViewerPopulateDelegate WSUSLogViewerPopulateRC = new wSUSLogViewerPopulateDelegate(wSUSLogViewerPopulate);
                     // Invoke blocks this worker until the UI thread has handled the log text.
                     this.Invoke(WSUSLogViewerPopulateRC, new object[] { hostname, filePath, notes });
@@ -422,14 +430,16 @@ namespace RemoteRebootX
                     context = identity.Impersonate();
 
                     FileStream fs = File.Open(fullPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite);
-                    StreamReader f = new StreamReader(fs);
-                    notes = f.ReadToEnd();
-                    f.Close();
+                    using (StreamReader f = new StreamReader(fs))
+                    {
+                        notes = f.ReadToEnd();
+                    }
                     // Impersonation is ended before the UI Invoke, so the UI-thread callback runs
                     // as the process's own user.
                     context.Undo();
                     if (userToken != IntPtr.Zero)
                         CloseHandle(userToken);
+                    userToken = IntPtr.Zero;
                     wSUSLogViewerPopulateDelegate WSUSLogViewerPopulateRC = new wSUSLogViewerPopulateDelegate(wSUSLogViewerPopulate);
                     //invoke
                     this.Invoke(WSUSLogViewerPopulateRC, new object[] { hostname, filePath, notes });
@@ -440,6 +450,8 @@ namespace RemoteRebootX
                     // so that this pool thread does not keep the other identity.
                     if (context != null)
                         context.Undo();
+                    if (userToken != IntPtr.Zero)
+                        CloseHandle(userToken);
 
                     updateRebootExceptionsColumnDelegate wsusactioncolumnRC = updateDataGridView_WSUSLog;
                     dataGridView1.Invoke(wsusactioncolumnRC, "Failed to read remote WSUS log." + "  " + ex.Message, row, "Orange");
@@ -453,49 +465,50 @@ namespace RemoteRebootX
         /// </summary>
         private void exportFile(string filename) 
         {
-            TextWriter tw = new StreamWriter(filename);
-            string fileHeaderLine;
-            // Grid columns 0, 3, 4, 5, 8 and NotesColumn are written in this order to match these
-            // six header fields.
-            fileHeaderLine = "Host|Ping Reply|Reboot Result|WSUS Result|Last Boot Time|Notes";
-            tw.WriteLine(fileHeaderLine);
-            foreach (DataGridViewRow rows in this.dataGridView1.SelectedRows)
+            using (TextWriter tw = new StreamWriter(filename))
             {
-                if (rows.Visible)
+                string fileHeaderLine;
+                // Grid columns 0, 3, 4, 5, 8 and NotesColumn are written in this order to match these
+                // six header fields.
+                fileHeaderLine = "Host|Ping Reply|Reboot Result|WSUS Result|Last Boot Time|Notes";
+                tw.WriteLine(fileHeaderLine);
+                foreach (DataGridViewRow rows in this.dataGridView1.SelectedRows)
                 {
-                    // A null cell is written as the literal text "null", so every line keeps six
-                    // fields.
-                    if (dataGridView1[0, rows.Index].Value != null)
-                        fileHeaderLine = dataGridView1[0, rows.Index].Value.ToString() + "|";
-                    else
-                        fileHeaderLine = "null" + "|";
-                    if (dataGridView1[3, rows.Index].Value != null)
-                        fileHeaderLine = fileHeaderLine + dataGridView1[3, rows.Index].Value.ToString() + "|";
-                    else
-                        fileHeaderLine = fileHeaderLine + "null" + "|";
-                    if (dataGridView1[4, rows.Index].Value != null)
-                        fileHeaderLine = fileHeaderLine + dataGridView1[4, rows.Index].Value.ToString() + "|";
-                    else
-                        fileHeaderLine = fileHeaderLine + "null" + "|";
-                    if (dataGridView1[5, rows.Index].Value != null)
-                        fileHeaderLine = fileHeaderLine + dataGridView1[5, rows.Index].Value.ToString() + "|";
-                    else
-                        fileHeaderLine = fileHeaderLine + "null" + "|";
-                    if (dataGridView1[8, rows.Index].Value != null)
-                        fileHeaderLine = fileHeaderLine + dataGridView1[8, rows.Index].Value.ToString() + "|";
-                    else
-                        fileHeaderLine = fileHeaderLine + "null" + "|";
-                    // The last field has no trailing delimiter, which matches the header line.
-                    if (dataGridView1[NotesColumn, rows.Index].Value != null)
-                        fileHeaderLine = fileHeaderLine + dataGridView1[NotesColumn, rows.Index].Value.ToString();
-                    else
-                        fileHeaderLine = fileHeaderLine + "null";
-                    // Cell text is written unchanged, so a value that contains '|' or a line break
-                    // will shift or split the fields when the file is read back.
-                    tw.WriteLine(fileHeaderLine);
+                    if (rows.Visible)
+                    {
+                        // A null cell is written as the literal text "null", so every line keeps six
+                        // fields.
+                        if (dataGridView1[0, rows.Index].Value != null)
+                            fileHeaderLine = dataGridView1[0, rows.Index].Value.ToString() + "|";
+                        else
+                            fileHeaderLine = "null" + "|";
+                        if (dataGridView1[3, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[3, rows.Index].Value.ToString() + "|";
+                        else
+                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                        if (dataGridView1[4, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[4, rows.Index].Value.ToString() + "|";
+                        else
+                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                        if (dataGridView1[5, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[5, rows.Index].Value.ToString() + "|";
+                        else
+                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                        if (dataGridView1[8, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[8, rows.Index].Value.ToString() + "|";
+                        else
+                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                        // The last field has no trailing delimiter, which matches the header line.
+                        if (dataGridView1[NotesColumn, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[NotesColumn, rows.Index].Value.ToString();
+                        else
+                            fileHeaderLine = fileHeaderLine + "null";
+                        // Cell text is written unchanged, so a value that contains '|' or a line break
+                        // will shift or split the fields when the file is read back.
+                        tw.WriteLine(fileHeaderLine);
+                    }
                 }
             }
-            tw.Close();
         }
 
         public void exportRowsClick() 
@@ -505,7 +518,7 @@ namespace RemoteRebootX
             {
                 SaveFileDialog fsaUploadCsv = new SaveFileDialog();
                 fsaUploadCsv.Title = "Export rows to pipe delimited file";
-                fsaUploadCsv.InitialDirectory = @"c:\documents and settings\%username%\desktop";
+                fsaUploadCsv.InitialDirectory = Environment.ExpandEnvironmentVariables(@"c:\documents and settings\%username%\desktop");
                 fsaUploadCsv.Filter = "Text (*.txt)|*.txt";
                 // The filter string has only one entry, so index 2 has no matching entry in the
                 // dialog.
@@ -543,7 +556,7 @@ namespace RemoteRebootX
                 OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
                 openFileDialog1.Title = "Import notes file";
-                openFileDialog1.InitialDirectory = @"c:\documents and settings\%username%\desktop";
+                openFileDialog1.InitialDirectory = Environment.ExpandEnvironmentVariables(@"c:\documents and settings\%username%\desktop");
                 openFileDialog1.Filter = "All files (*.*)|*.*|All files (*.*)|*.*";
                 openFileDialog1.FilterIndex = 2;
                 openFileDialog1.RestoreDirectory = true;
@@ -642,7 +655,7 @@ namespace RemoteRebootX
                 OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
                 openFileDialog1.Title = "Import MAC Addresses file";
-                openFileDialog1.InitialDirectory = @"c:\documents and settings\%username%\desktop";
+                openFileDialog1.InitialDirectory = Environment.ExpandEnvironmentVariables(@"c:\documents and settings\%username%\desktop");
                 openFileDialog1.Filter = "All files (*.*)|*.*|All files (*.*)|*.*";
                 openFileDialog1.FilterIndex = 2;
                 openFileDialog1.RestoreDirectory = true;

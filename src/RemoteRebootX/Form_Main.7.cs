@@ -320,7 +320,7 @@ namespace RemoteRebootX
                                             // Column 1 is preferred for the MAC. When it is empty
                                             // or blank, the host cell in column 0 is used as the
                                             // value passed on instead.
-                                            if ((dataGridView1[1, row.Index].Value != null) && (dataGridView1[1, row.Index].Value != "") && (dataGridView1[1, row.Index].Value != " "))
+                                            if ((dataGridView1[1, row.Index].Value != null) && (Convert.ToString(dataGridView1[1, row.Index].Value) != "") && (Convert.ToString(dataGridView1[1, row.Index].Value) != " "))
                                             {
                                                 wolMac = dataGridView1[1, row.Index].Value.ToString();
                                             }
@@ -329,7 +329,7 @@ namespace RemoteRebootX
                                                 wolMac = dataGridView1[0, row.Index].Value.ToString();
                                             }
                                             string wolIp;
-                                            if ((dataGridView1[2, row.Index].Value != null) && (dataGridView1[2, row.Index].Value != "") && (dataGridView1[2, row.Index].Value != " "))
+                                            if ((dataGridView1[2, row.Index].Value != null) && (Convert.ToString(dataGridView1[2, row.Index].Value) != "") && (Convert.ToString(dataGridView1[2, row.Index].Value) != " "))
                                             {
                                                 wolIp = dataGridView1[2, row.Index].Value.ToString();
                                             }
@@ -873,36 +873,43 @@ namespace RemoteRebootX
         /// </summary>
         private void wSUSDownloadUpdatesClickAction(string script)
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && (dataGridView1.Rows.Count - HiddenHosts > 0))))
             {
                 DialogResult dialogResult = MessageBox.Show("Are you sure you want to download updates on the selected host(s)?", "Confirm WSUS Action",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 {
                     if (dialogResult == DialogResult.OK)
                     {
-                        int[] rowIndexesArray = new int[dataGridView1.SelectedRows.Count];
-                        // SelectedRows lists rows in the reverse of the order they were selected.
-                        // Filling the array from the end puts them back in selection order.
-                        int SArrayIndex = dataGridView1.SelectedRows.Count;
-                        foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+                        int[] rowIndexesArray = null;
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            rowIndexesArray[SArrayIndex - 1] = row.Index;
-                            SArrayIndex = SArrayIndex - 1;
-                        }
+                            rowIndexesArray = new int[dataGridView1.SelectedRows.Count];
+                            // SelectedRows lists rows in the reverse of the order they were selected.
+                            // Filling the array from the end puts them back in selection order.
+                            int SArrayIndex = dataGridView1.SelectedRows.Count;
+                            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+                            {
+                                rowIndexesArray[SArrayIndex - 1] = row.Index;
+                                SArrayIndex = SArrayIndex - 1;
+                            }
+                        }));
                         for (int i = 0; i < rowIndexesArray.Length; i++)
                         {
                             // Rows hidden by a filter are skipped, but the wait below still
                             // happens for them.
-                            if (dataGridView1.Rows[rowIndexesArray[i]].Visible)
+                            dataGridView1.Invoke(new genericClickDelegate(delegate
                             {
-                                string hostName = dataGridView1[0, rowIndexesArray[i]].Value.ToString();
-                                string logonUser = dataGridView1[usernameColumn, rowIndexesArray[i]].Value.ToString();
-                                string logonPass = dataGridView1[passwordColumn, rowIndexesArray[i]].Value.ToString();
-                                string logonDomain = dataGridView1[domainColumn, rowIndexesArray[i]].Value.ToString();
-                                string downloadString = "0";
-                                WSUSInstallationDelegate del = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                                del.BeginInvoke(hostName, rowIndexesArray[i], script, downloadString, false, false, logonUser, logonPass, logonDomain, null, null);
-                            }
+                                if (dataGridView1.Rows[rowIndexesArray[i]].Visible)
+                                {
+                                    string hostName = dataGridView1[0, rowIndexesArray[i]].Value.ToString();
+                                    string logonUser = dataGridView1[usernameColumn, rowIndexesArray[i]].Value.ToString();
+                                    string logonPass = dataGridView1[passwordColumn, rowIndexesArray[i]].Value.ToString();
+                                    string logonDomain = dataGridView1[domainColumn, rowIndexesArray[i]].Value.ToString();
+                                    string downloadString = "0";
+                                    WSUSInstallationDelegate del = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
+                                    del.BeginInvoke(hostName, rowIndexesArray[i], script, downloadString, false, false, logonUser, logonPass, logonDomain, null, null);
+                                }
+                            }));
                             // The interval is in seconds and is applied after every row, including
                             // the last one. With 3 rows and 10 seconds, the loop takes 30 seconds,
                             // not counting the confirmation prompt.
