@@ -33,49 +33,56 @@ namespace RemoteRebootX
         {
             // Rows.Count minus HiddenHosts guards against a selection made up only of hidden rows.
             // Hidden rows are also skipped one by one below.
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 // MessageBox is shown from a pool thread here, so it has no owner window.
                 DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the job queue specified for the selected host(s)?", "Confirm Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.OK)
                 {
-                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                    // Rows are written into the array back to front, so they end up in the reverse
-                    // of SelectedRows enumeration order. Indices are captured up front so later
-                    // grid changes do not shift this loop.
-                    int i = dataGridView1.SelectedRows.Count;
-
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    int[] selectedCellsInt = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedCellsInt[(i - 1)] = selectedRow.Index;
-                        i--;
-                    }//foreach
+                        selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                        // Rows are written into the array back to front, so they end up in the reverse
+                        // of SelectedRows enumeration order. Indices are captured up front so later
+                        // grid changes do not shift this loop.
+                        int i = dataGridView1.SelectedRows.Count;
+
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectedCellsInt[(i - 1)] = selectedRow.Index;
+                            i--;
+                        }//foreach
+                    }));
 
                     for (int j = 0; j < selectedCellsInt.Length; j++)
                     {
-                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                            string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                            string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                            string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
-                            string psexecCommand = dataGridView1[customPsExecColumn, selectedCellsInt[j]].Value.ToString();
-                            string localCommand = dataGridView1[localProcessColumn, selectedCellsInt[j]].Value.ToString();
-                            string patchCommand = dataGridView1[customPatchColumn, selectedCellsInt[j]].Value.ToString();
-                            string patchInstaller = dataGridView1[customPatchInstallerColumn, selectedCellsInt[j]].Value.ToString();
+                            if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                            {
+                                string hostname = Convert.ToString(dataGridView1[0, selectedCellsInt[j]].Value);
+                                string username = Convert.ToString(dataGridView1[usernameColumn, selectedCellsInt[j]].Value);
+                                string password = Convert.ToString(dataGridView1[passwordColumn, selectedCellsInt[j]].Value);
+                                string domain = Convert.ToString(dataGridView1[domainColumn, selectedCellsInt[j]].Value);
+                                string psexecCommand = Convert.ToString(dataGridView1[customPsExecColumn, selectedCellsInt[j]].Value);
+                                string localCommand = Convert.ToString(dataGridView1[localProcessColumn, selectedCellsInt[j]].Value);
+                                string patchCommand = Convert.ToString(dataGridView1[customPatchColumn, selectedCellsInt[j]].Value);
+                                string patchInstaller = Convert.ToString(dataGridView1[customPatchInstallerColumn, selectedCellsInt[j]].Value);
 
-                            // Queue entries are separated by '\n'. A trailing '\r' from CRLF text
-                            // stays on each entry.
-                            string[] jobQueueArray = dataGridView1[jobQueueColumn, selectedCellsInt[j]].Value.ToString().Split(new char[] { '\n' });
+                                // Queue entries are separated by '\n'. A trailing '\r' from CRLF text
+                                // stays on each entry.
+                                string[] jobQueueArray = Convert.ToString(dataGridView1[jobQueueColumn, selectedCellsInt[j]].Value).Split(new char[] { '\n' });
 
 
-                            jobQueueLauncherDelegate b = new jobQueueLauncherDelegate(executeJobQueue);
-                            // Each host's queue starts asynchronously. This loop does not wait for
-                            // one host to finish before starting the next, and only the launch is
-                            // paced.
-                            b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, localCommand, psexecCommand, patchCommand, patchInstaller, jobQueueArray, null, null);
-                        }
+                                jobQueueLauncherDelegate b = new jobQueueLauncherDelegate(executeJobQueue);
+                                // Each host's queue starts asynchronously. This loop does not wait for
+                                // one host to finish before starting the next, and only the launch is
+                                // paced.
+                                b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, localCommand, psexecCommand, patchCommand, patchInstaller, jobQueueArray, null, null);
+                            }
+                        }));
                         
                         // The sleep applies after every selected index, hidden rows included, and
                         // launches are staggered by the global interval in seconds.
@@ -326,6 +333,8 @@ namespace RemoteRebootX
 
                     dataGridView1.Invoke(new updateDataGridViewDiskSpaceColumnDelegate(updateDataGridViewDiskSpaceColumn), result, row); 
                 }//foreach
+                queryCollection.Dispose();
+                searcher.Dispose();
 
                 return result;
             }
@@ -441,6 +450,8 @@ namespace RemoteRebootX
                         result = result + m["DisplayName"].ToString() + " (" + m["Status"].ToString() + ")\n";
                     }//if stopping or starting
                 }//foreach
+                queryCollection.Dispose();
+                searcher.Dispose();
 
                 // An empty result means no matching service, so the row shows OK in black. Any
                 // entries show in red, and errors use orange.
@@ -532,8 +543,8 @@ namespace RemoteRebootX
         }
 
         /// <summary>
-        /// This runs on a thread-pool thread via BeginInvoke. Any network or parse failure is
-        /// swallowed, so a failed check shows nothing, even when the user asked for it.
+        /// This runs on a thread-pool thread via BeginInvoke. A network or parse failure is shown
+        /// when the user asked for the check, and passed over on the startup check.
         /// </summary>
         private void checkForUpdates(bool isStartupCheck)
         {
@@ -544,32 +555,31 @@ namespace RemoteRebootX
                 byte[] BufferBytes = new byte[8192];
 
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://updates.example/files/version.txt");
-                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-
-                Stream stmResponse = resp.GetResponseStream();
-
-                string tempString = null;
-                int count = 0;
-
-                // Read returns 0 only at end of stream, so this reads the whole body in 8 KB
-                // chunks. Bytes are decoded as ASCII.
-                do
+                using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+                using (Stream stmResponse = resp.GetResponseStream())
                 {
-                    count = stmResponse.Read(BufferBytes, 0, BufferBytes.Length);
+                    string tempString = null;
+                    int count = 0;
 
-                    if (count != 0)
+                    // Read returns 0 only at end of stream, so this reads the whole body in 8 KB
+                    // chunks. Bytes are decoded as ASCII.
+                    do
                     {
-                        tempString = Encoding.ASCII.GetString(BufferBytes, 0, count);
-                        sb.Append(tempString);
-                    }
-                } while (count > 0);
-                resp.Close();
+                        count = stmResponse.Read(BufferBytes, 0, BufferBytes.Length);
+
+                        if (count != 0)
+                        {
+                            tempString = Encoding.ASCII.GetString(BufferBytes, 0, count);
+                            sb.Append(tempString);
+                        }
+                    } while (count > 0);
+                }
 
                 string newVersionAsString = sb.ToString();
                 string[] completeLastestBuild = newVersionAsString.Split(' ');
 
                 // The third space-separated token of the downloaded text is taken as the newest
-                // build; fewer than three tokens throws, and the empty catch below swallows it.
+                // build; fewer than three tokens throws, and the catch below reports it.
                 string newBuildVersion = completeLastestBuild[2];
 
                 bool newBuildIsAvailable = false;
@@ -625,8 +635,13 @@ namespace RemoteRebootX
                     dataGridView1.Invoke(new launchNewBuildAvailableFormDelegate(launchNewBuildAvailableForm), newBuildIsAvailable, newBuildVersion);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // A startup check stays quiet; a manual check tells the user it failed.
+                if (!isStartupCheck)
+                {
+                    MessageBox.Show("Could not check for updates: " + ex.Message, "Check for updates", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }//checkForUpdates
 

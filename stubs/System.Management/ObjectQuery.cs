@@ -19,7 +19,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly ManagementScope scope;
         private readonly ObjectQuery query;
@@ -28,6 +28,11 @@ namespace System.Management
         {
             this.scope = scope;
             this.query = query;
+        }
+
+        // The stand-in holds no connection: nothing to release.
+        public void Dispose()
+        {
         }
 
         public ManagementObjectCollection Get()
@@ -124,7 +129,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
@@ -136,6 +141,11 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return objects.GetEnumerator();
+        }
+
+        // The stand-in's answers are plain objects in memory: nothing to release.
+        public void Dispose()
+        {
         }
     }
 }
