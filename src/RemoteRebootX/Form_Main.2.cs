@@ -329,7 +329,15 @@ namespace RemoteRebootX
                                 }
                                 catch (Exception)
                                 {
-                                    //DO NOTHING
+                                    // '|' before '#': the notes come before the ping text.
+                                    if (server.IndexOf('|') < server.IndexOf('#'))
+                                    {
+                                        string[] s21 = server.Split(new char[] { '|', '#' });
+                                        server_FirstPartOfString = s21[0].Trim();
+                                        server_Notes_EXTRATEXT = s21[1].Trim();
+                                        server_Pingable_EXTRATEXT = s21[2].Trim();
+                                        hasExtraTextInServerListAtEnd_Server_Notes = true; hasExtraTextInServerListAtEnd_OnlyServer = true;
+                                    }
                                 }
                             }
                             //else if (it has '#' or '|' , go to else if statements
@@ -450,7 +458,7 @@ namespace RemoteRebootX
             string rowsString;
             OpenFileDialog importHostsFileDialog = new OpenFileDialog();
             importHostsFileDialog.Title = "Import hosts file";
-            importHostsFileDialog.InitialDirectory = "c:\\documents and settings\\%username%\\desktop";
+            importHostsFileDialog.InitialDirectory = Environment.ExpandEnvironmentVariables("c:\\documents and settings\\%username%\\desktop");
             importHostsFileDialog.Filter = "All files (*.*)|*.*|All files (*.*)|*.*";
             importHostsFileDialog.FilterIndex = 2;
             importHostsFileDialog.RestoreDirectory = true;
@@ -604,7 +612,7 @@ namespace RemoteRebootX
                 catch (Exception)
                 {
                     dataGridView1.Invoke(new updatePingReplyColumnDelegate(updateDataGridView_PingReply), new object[] { "Ping Failed: Could not find host.", row, "Orange" });
-                    this.dataGridView1.Rows[row].Cells[7].Value = false;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate { this.dataGridView1.Rows[row].Cells[7].Value = false; }));
                     break;
 
                 }
@@ -627,6 +635,7 @@ namespace RemoteRebootX
 
                 System.Threading.Thread.Sleep(1500);
             }
+            pingSender.Dispose();
         }   //endThread
 
         private int RemoteRebootWMI(String ComputerName, int row, string username, string password, string domain)
