@@ -611,7 +611,7 @@ namespace RemoteRebootX
                 // A string with too few '#' fields shows up as an index error. The cell is then
                 // set to a failure string with -1 in every numeric field, so the cell keeps the
                 // same six-field shape.
-                if (ex.Message == "Index was outside the bounds of the array.")
+                if (ex is IndexOutOfRangeException)
                 {
                     updateDataGridView_AllMessages("Get C: disk space: Failed to retrieve data", row, "Black", dateTime);
                     dataGridView1[diskSpaceColumn, row].Value = "Failed to retrieve data#-1#-1#-1#-1#-1";
@@ -662,7 +662,9 @@ namespace RemoteRebootX
                 dataGridView1[16, row].Style.ForeColor = System.Drawing.Color.Black;
                 dataGridView1[16, row].Style.SelectionForeColor = System.Drawing.Color.Black;
                 System.Drawing.Font fontNoItalic = new System.Drawing.Font(dataGridView1.DefaultCellStyle.Font, System.Drawing.FontStyle.Regular);
+                System.Drawing.Font replacedFont = dataGridView1[16, row].Style.Font;
                 dataGridView1[16, row].Style.Font = fontNoItalic;
+                if (replacedFont != null) { replacedFont.Dispose(); }
             }
             if (color == "Red")
             {
@@ -679,7 +681,9 @@ namespace RemoteRebootX
                 dataGridView1[16, row].Style.ForeColor = System.Drawing.Color.Orange;
                 dataGridView1[16, row].Style.SelectionForeColor = System.Drawing.Color.Orange;
                 System.Drawing.Font fontItalic = new System.Drawing.Font(dataGridView1.DefaultCellStyle.Font, System.Drawing.FontStyle.Italic);
+                System.Drawing.Font replacedFont = dataGridView1[16, row].Style.Font;
                 dataGridView1[16, row].Style.Font = fontItalic;
+                if (replacedFont != null) { replacedFont.Dispose(); }
             }
         }
 
