@@ -138,9 +138,11 @@ namespace RemoteRebootX.Tests
                 form.dataGridView1_Populate("pc1#00:11:22:33:44:55|rack 1\npc2");
                 Reach.Grid(form).SelectAll();
                 form.populateCredentialsColumns("admin", "s3cret", "CORP", false);
+                Reach.Grid(form).Rows.Add("pc3");   // its ping and password cells were never set
                 Reach.Call(form, "exportQuickBootToXML", file);
             }
             string saved = File.ReadAllText(file);
+            Assert.Contains("<columnHost>pc3</columnHost>", saved);
             Assert.DoesNotContain("s3cret", saved);
             Assert.Contains("<columnPassword>" + Form_Main.Encrypt("s3cret") + "</columnPassword>", saved);
 
@@ -196,6 +198,13 @@ namespace RemoteRebootX.Tests
                 using (var form = Reach.Open())
                 {
                     var settings = Window(form, "showSettingsForm_Click", "settingsForm");
+                    int threshold = form.globalCDriveSpaceWarningThreshold;
+                    Reach.Get<TextBox>(settings, "textBoxLowDiskSpaceWarningThreshold").Text = "1000";
+                    Reach.Get<TextBox>(settings, "textBoxGlobalMaxColumnWidthAutoReSize").Text = "99999999999";   // past Int32
+                    Reach.Answer("OK");
+                    Reach.Call(settings, "buttonOK_Click", null, None);
+                    Assert.Equal(threshold, form.globalCDriveSpaceWarningThreshold);
+                    Reach.Get<TextBox>(settings, "textBoxLowDiskSpaceWarningThreshold").Text = threshold.ToString();
                     Reach.Get<TextBox>(settings, "textBoxGlobalMaxColumnWidthAutoReSize").Text = "300";
                     Reach.Get<CheckBox>(settings, "checkBoxAutoStopPingingAfterReboot").Checked = false;
                     Reach.Get<CheckBox>(settings, "checkBoxMinToTray").Checked = true;
@@ -210,7 +219,21 @@ namespace RemoteRebootX.Tests
                     Reach.Call(interval, "buttonOK_Click", null, None);
                     Assert.Equal(5, form.rowActionIntervalSecondsGlobal);
 
+                    // Picking the eleventh recent colour puts it first and moves the ten before it on by one.
+                    int[] recent = Enumerable.Range(1, 11).Select(i => Color.FromArgb(i, i, i).ToArgb()).ToArray();
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\RemoteRebootX"))
+                    {
+                        key.SetValue("customColors", string.Join(" ", recent) + " ");
+                    }
                     var palette = Window(form, "changeRowColorToolStripMenuItem_Click", "colorPaletteForm", null, None);
+                    Cursor.Position = palette.PointToScreen(new Point(185, 105));
+                    Reach.Call(palette, "Form_ColorPalette_Click", null, None);
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\RemoteRebootX"))
+                    {
+                        Assert.Equal(recent.Skip(10).Concat(recent.Take(10)), ((string)key.GetValue("customColors")).Split(' ').Take(11).Select(int.Parse));
+                    }
+
+                    palette = Window(form, "changeRowColorToolStripMenuItem_Click", "colorPaletteForm", null, None);
                     Cursor.Position = palette.PointToScreen(new Point(145, 25));   // the fourth preset
                     Reach.Call(palette, "Form_ColorPalette_Click", null, None);
                     Assert.Equal(pick.ToArgb(), Reach.Grid(form).DefaultCellStyle.SelectionBackColor.ToArgb());

@@ -83,6 +83,24 @@ namespace RemoteRebootX.Tests
             }
         }
 
+        // As the Actions menu starts it, on every selected row: a cell that was never set reads as empty.
+        [Fact]
+        public void JobQueueFromTheMenuRunsOnEachSelectedRowThoughACellIsUnset()
+        {
+            using (Form_Main form = Reach.OpenWith("localhost 127.0.0.1", 0, 1))
+            {
+                form.rowActionIntervalSecondsGlobal = 0;
+                form.updateDataGridView_LocalProcessColumn("sh -c \"echo both\"");
+                form.updateDataGridView_JobQueueColumn("Execute local command");
+                Reach.Grid(form)[Reach.Const("customPatchColumn"), 0].Value = null;
+                Reach.Answer("OK");
+                Reach.Call(form, "executeJobQueueClick");
+
+                Assert.True(Finished(form, 0, 1));
+                Assert.Contains("Local Command: Exit Code: 0. Output: both", Messages(form, 0));
+            }
+        }
+
         [Fact]
         public void JobQueueReportsAStepItDoesNotKnowAndGoesOnWithTheNext()
         {
