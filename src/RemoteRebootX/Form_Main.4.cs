@@ -704,31 +704,38 @@ namespace RemoteRebootX
 
         public void shutdownWMIClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)))
             {
                 if (MessageBox.Show("Are you sure you want to shutdown the selected host(s)?", "Confirm Shutdown", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    Array selectArray = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    Array selectArray = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectArray.SetValue(selectedRow.Index, i - 1);
-                        i--;
-                    }
+                        selectArray = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectArray.SetValue(selectedRow.Index, i - 1);
+                            i--;
+                        }
+                    }));
                     for (int j = 0; j < selectArray.Length; j++)
                     {
-                        if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            pingSingleRow((int)selectArray.GetValue(j));
+                            if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                            {
+                                pingSingleRow((int)selectArray.GetValue(j));
 
-                            String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteShutdownWMI);
-                            rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
-                        }
+                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteShutdownWMI);
+                                rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
+                            }
+                        }));
                         Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }
@@ -761,31 +768,38 @@ namespace RemoteRebootX
 
         public void rebootWMIForceClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)))
             {
                 if (MessageBox.Show("Are you sure you want to reboot the selected host(s)?", "Confirm Reboot", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    Array selectArray = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    Array selectArray = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectArray.SetValue(selectedRow.Index, i - 1);
-                        i--;
-                    }
+                        selectArray = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectArray.SetValue(selectedRow.Index, i - 1);
+                            i--;
+                        }
+                    }));
                     for (int j = 0; j < selectArray.Length; j++)
                     {
-                        if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            pingSingleRow((int)selectArray.GetValue(j));
+                            if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                            {
+                                pingSingleRow((int)selectArray.GetValue(j));
 
-                            String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteRebootWMIForce);
-                            rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
-                        }
+                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteRebootWMIForce);
+                                rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
+                            }
+                        }));
                         Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }
@@ -808,31 +822,38 @@ namespace RemoteRebootX
 
         public void shutdownWMIForceClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)))
             {
                 if (MessageBox.Show("Are you sure you want to shutdown the selected host(s)?", "Confirm Shutdown", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    Array selectArray = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    Array selectArray = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectArray.SetValue(selectedRow.Index, i - 1);
-                        i--;
-                    }
+                        selectArray = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectArray.SetValue(selectedRow.Index, i - 1);
+                            i--;
+                        }
+                    }));
                     for (int j = 0; j < selectArray.Length; j++)
                     {
-                        if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            pingSingleRow((int)selectArray.GetValue(j));
+                            if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                            {
+                                pingSingleRow((int)selectArray.GetValue(j));
 
-                            String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteShutdownWMIForce);
-                            rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
-                        }
+                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteShutdownWMIForce);
+                                rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
+                            }
+                        }));
                         Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }
@@ -855,31 +876,38 @@ namespace RemoteRebootX
 
         public void rebootWMIForceIfRequiredClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && (dataGridView1.Rows.Count - HiddenHosts) > 0)))
             {
                 if (MessageBox.Show("Are you sure you want to reboot the selected host(s)?", "Confirm Reboot", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    Array selectArray = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    Array selectArray = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectArray.SetValue(selectedRow.Index, i - 1);
-                        i--;
-                    }
+                        selectArray = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectArray.SetValue(selectedRow.Index, i - 1);
+                            i--;
+                        }
+                    }));
                     for (int j = 0; j < selectArray.Length; j++)
                     {
-                        if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            pingSingleRow((int)selectArray.GetValue(j));
+                            if (dataGridView1.Rows[(int)selectArray.GetValue(j)].Visible)
+                            {
+                                pingSingleRow((int)selectArray.GetValue(j));
 
-                            String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
-                            RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteRebootWMIForceIfRequired);
-                            rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
-                        }
+                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
+                                RemoteRebootDelegate rrhda = new RemoteRebootDelegate(this.RemoteRebootWMIForceIfRequired);
+                                rrhda.BeginInvoke(host, (int)selectArray.GetValue(j), hostUsername, hostPassword, hostDomain, null, null);
+                            }
+                        }));
                         Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }

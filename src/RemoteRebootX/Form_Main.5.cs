@@ -22,27 +22,31 @@ namespace RemoteRebootX
         {
             // Guard for both an empty selection and a grid whose rows are all hidden, since a
             // selection can remain on rows that a filter has hidden.
-            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to search for, download, and install updates on the selected host(s) and then reboot, if required?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
                     // The array is sized to the selection count, so every slot is filled exactly
                     // once by the loop below.
-                    int[] selectedRows = new int[dataGridView1.SelectedRows.Count];
-
-                    //First step is to step through the selected rows and copy the values into the array, which will exactly match the index of the control
-                    //This is done by parsing the index from the last element to the first index value of the datagridview row collection and placing those
-                    //values into an incrementally indexed integer array
-
-                    int b = dataGridView1.SelectedRows.Count;
-                    // The row that SelectedRows enumerates last lands in slot 0. With three
-                    // selected rows enumerated as 7, 4, 2, the array becomes {2, 4, 7}.
-                    foreach (DataGridViewRow n in dataGridView1.SelectedRows)
+                    int[] selectedRows = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedRows[b - 1] = n.Index;
-                        b--;
-                    }
+                        selectedRows = new int[dataGridView1.SelectedRows.Count];
+
+                        //First step is to step through the selected rows and copy the values into the array, which will exactly match the index of the control
+                        //This is done by parsing the index from the last element to the first index value of the datagridview row collection and placing those
+                        //values into an incrementally indexed integer array
+
+                        int b = dataGridView1.SelectedRows.Count;
+                        // The row that SelectedRows enumerates last lands in slot 0. With three
+                        // selected rows enumerated as 7, 4, 2, the array becomes {2, 4, 7}.
+                        foreach (DataGridViewRow n in dataGridView1.SelectedRows)
+                        {
+                            selectedRows[b - 1] = n.Index;
+                            b--;
+                        }
+                    }));
 
                     //Second step in the process is to loop through the array of incrementally indexed data grid view rows and execute the remote actions,
                     //waiting the configured row action interval between executions
@@ -50,26 +54,29 @@ namespace RemoteRebootX
                     for (int j = 0; j < selectedRows.Length; j++)
                     {
                         //only rows that are visible and not filtered out by the search filter are processed
-                        if (dataGridView1.Rows[selectedRows[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            // Column 0 holds the host name. Every cell read here needs a non-null
-                            // value, because ToString is called on it directly.
-                            String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
-                            String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
-                            String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
-                            String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
-                            // This handler and the search-and-shutdown handler pass "2", and the
-                            // install-and-shutdown handler passes "1". The script receives the
-                            // value unchanged.
-                            String scriptAction = "2";
-                            //reboot the remote box if the reboot flag is checked
-                            WSUSInstallationDelegate WSUSInstallDownloadedUpdatesRC = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                            // The flags are (true, false): reboot if required, no shutdown.
-                            // BeginInvoke does not wait, so each host's action runs alongside the
-                            // later ones, and the sleep below only staggers their start times.
-                            WSUSInstallDownloadedUpdatesRC.BeginInvoke(hostname, selectedRows[j], script, scriptAction, true, false, username, password, domain, null, null);
+                            if (dataGridView1.Rows[selectedRows[j]].Visible)
+                            {
+                                // Column 0 holds the host name. Every cell read here needs a non-null
+                                // value, because ToString is called on it directly.
+                                String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
+                                String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
+                                String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
+                                String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
+                                // This handler and the search-and-shutdown handler pass "2", and the
+                                // install-and-shutdown handler passes "1". The script receives the
+                                // value unchanged.
+                                String scriptAction = "2";
+                                //reboot the remote box if the reboot flag is checked
+                                WSUSInstallationDelegate WSUSInstallDownloadedUpdatesRC = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
+                                // The flags are (true, false): reboot if required, no shutdown.
+                                // BeginInvoke does not wait, so each host's action runs alongside the
+                                // later ones, and the sleep below only staggers their start times.
+                                WSUSInstallDownloadedUpdatesRC.BeginInvoke(hostname, selectedRows[j], script, scriptAction, true, false, username, password, domain, null, null);
 
-                        }
+                            }
+                        }));
                         // The sleep runs even for hidden rows, so skipped hosts still add one
                         // interval each. This method is reached through a delegate's BeginInvoke,
                         // so the sleep blocks a pool thread rather than the UI.
@@ -170,23 +177,27 @@ namespace RemoteRebootX
         /// </summary>
         public void wSUSInstallUpdatesPlusShutdownClickAction(string script)
         {
-            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to install downloaded updates on the selected host(s) and then initiate a remote shutdown?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    int[] selectedRows = new int[dataGridView1.SelectedRows.Count];
-
-                    //First step is to step through the selected rows and copy the values into the array, which will exactly match the index of the control
-                    //This is done by parsing the index from the last element to the first index value of the datagridview row collection and placing those
-                    //values into an incrementally indexed integer array
-
-                    int b = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow n in dataGridView1.SelectedRows)
+                    int[] selectedRows = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedRows[b - 1] = n.Index;
-                        b--;
-                    }
+                        selectedRows = new int[dataGridView1.SelectedRows.Count];
+
+                        //First step is to step through the selected rows and copy the values into the array, which will exactly match the index of the control
+                        //This is done by parsing the index from the last element to the first index value of the datagridview row collection and placing those
+                        //values into an incrementally indexed integer array
+
+                        int b = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow n in dataGridView1.SelectedRows)
+                        {
+                            selectedRows[b - 1] = n.Index;
+                            b--;
+                        }
+                    }));
 
                     //Second step in the process is to loop through the array of incrementally indexed data grid view rows and execute the remote actions,
                     //waiting the configured row action interval between executions
@@ -194,18 +205,21 @@ namespace RemoteRebootX
                     for (int j = 0; j < selectedRows.Length; j++)
                     {
                         //only rows that are visible and not filtered out by the search filter are processed
-                        if (dataGridView1.Rows[selectedRows[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
-                            String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
-                            String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
-                            String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
-                            String scriptAction = "1";
-                            WSUSInstallationDelegate WSUSInstallDownloadedUpdatesRC = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                            // As in the search-and-shutdown variant, this passes no reboot and
-                            // shutdown after updates.
-                            WSUSInstallDownloadedUpdatesRC.BeginInvoke(hostname, selectedRows[j], script, scriptAction, false, true, username, password, domain, null, null);
-                        }
+                            if (dataGridView1.Rows[selectedRows[j]].Visible)
+                            {
+                                String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
+                                String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
+                                String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
+                                String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
+                                String scriptAction = "1";
+                                WSUSInstallationDelegate WSUSInstallDownloadedUpdatesRC = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
+                                // As in the search-and-shutdown variant, this passes no reboot and
+                                // shutdown after updates.
+                                WSUSInstallDownloadedUpdatesRC.BeginInvoke(hostname, selectedRows[j], script, scriptAction, false, true, username, password, domain, null, null);
+                            }
+                        }));
                         Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }

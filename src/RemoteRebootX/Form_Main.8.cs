@@ -359,29 +359,36 @@ namespace RemoteRebootX
 
         private void getCdriveSpaceClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
-                int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                int i = dataGridView1.SelectedRows.Count;
-                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                int[] selectedCellsInt = null;
+                dataGridView1.Invoke(new genericClickDelegate(delegate
                 {
-                    selectedCellsInt[(i - 1)] = selectedRow.Index;
-                    i--;
-                }//foreach
+                    selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    int i = dataGridView1.SelectedRows.Count;
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+                }));
 
                 for (int j = 0; j < selectedCellsInt.Length; j++)
                 {
-                    if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                        string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                        string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                        string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
 
-                        getFreeCDriveSpaceDelegate b = new getFreeCDriveSpaceDelegate(getRemoteCdriveSpaceWMI);
-                        b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, null, null);
-                    }
+                            getFreeCDriveSpaceDelegate b = new getFreeCDriveSpaceDelegate(getRemoteCdriveSpaceWMI);
+                            b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, null, null);
+                        }
+                    }));
                 }
             }//if selectioncount>0
             else
@@ -497,29 +504,36 @@ namespace RemoteRebootX
 
         private void getStoppedAutomaticServicesClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count-HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count-HiddenHosts) > 0))))
             {
-                int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                int i = dataGridView1.SelectedRows.Count;
-                foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                int[] selectedCellsInt = null;
+                dataGridView1.Invoke(new genericClickDelegate(delegate
                 {
-                    selectedCellsInt[(i - 1)] = selectedRow.Index;
-                    i--;
-                }//foreach
+                    selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                    int i = dataGridView1.SelectedRows.Count;
+                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    {
+                        selectedCellsInt[(i - 1)] = selectedRow.Index;
+                        i--;
+                    }//foreach
+                }));
 
                 for (int j = 0; j < selectedCellsInt.Length; j++)
                 {
-                    if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                        string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                        string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                        string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
 
-                        getStoppedAutomaticServicesDelegate b = new getStoppedAutomaticServicesDelegate(getStoppedAutomaticServices);
-                        b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, null, null);
-                    }
+                            getStoppedAutomaticServicesDelegate b = new getStoppedAutomaticServicesDelegate(getStoppedAutomaticServices);
+                            b.BeginInvoke(hostname, selectedCellsInt[j], username, password, domain, null, null);
+                        }
+                    }));
                 }
             }//if selectioncount>0
             else
@@ -896,48 +910,55 @@ namespace RemoteRebootX
 
         private void executeCustomPsExecCommandClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the custom PsExec command specified for the selected host(s)?", "Confirm Custom PsExec Command Execution", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.OK)
                 {
-                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    int[] selectedCellsInt = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedCellsInt[(i - 1)] = selectedRow.Index;
-                        i--;
-                    }//foreach
+                        selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectedCellsInt[(i - 1)] = selectedRow.Index;
+                            i--;
+                        }//foreach
+                    }));
 
 
                     for (int j = 0; j < selectedCellsInt.Length; j++)
                     {
-                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            // Reading the cells can throw, for example on a null Value. The error
-                            // is then reported into that row's message column instead of stopping
-                            // the whole batch.
-                            try
+                            if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
-                                string command = dataGridView1[customPsExecColumn, selectedCellsInt[j]].Value.ToString();
+                                // Reading the cells can throw, for example on a null Value. The error
+                                // is then reported into that row's message column instead of stopping
+                                // the whole batch.
+                                try
+                                {
+                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                    string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                    string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                                    string command = dataGridView1[customPsExecColumn, selectedCellsInt[j]].Value.ToString();
 
 
-                                executeCustomPsExecCommandDelegate b = new executeCustomPsExecCommandDelegate(executeCustomPsExecCommand);
-                                b.BeginInvoke(hostname, command, username, password, domain, selectedCellsInt[j], null, null);
+                                    executeCustomPsExecCommandDelegate b = new executeCustomPsExecCommandDelegate(executeCustomPsExecCommand);
+                                    b.BeginInvoke(hostname, command, username, password, domain, selectedCellsInt[j], null, null);
 
+                                }
+                                catch (Exception ex)
+                                {
+                                    DateTime now = DateTime.Now;
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Custom PsExec Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                }
                             }
-                            catch (Exception ex)
-                            {
-                                DateTime now = DateTime.Now;
-                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Custom PsExec Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
-                            }
-                        }
+                        }));
                         Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
                     }//for
                 }//if dialogResult
@@ -956,46 +977,53 @@ namespace RemoteRebootX
 
         private void executeLocalProcessClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the command specified for the selected host(s)?", "Confirm Local Process Execution", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.OK)
                 {
-                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    int[] selectedCellsInt = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedCellsInt[(i - 1)] = selectedRow.Index;
-                        i--;
-                    }//foreach
+                        selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectedCellsInt[(i - 1)] = selectedRow.Index;
+                            i--;
+                        }//foreach
+                    }));
 
 
 
                     for (int j = 0; j < selectedCellsInt.Length; j++)
                     {
-                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            try
+                            if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
-                                string command = dataGridView1[localProcessColumn, selectedCellsInt[j]].Value.ToString();
+                                try
+                                {
+                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                    string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                    string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                                    string command = dataGridView1[localProcessColumn, selectedCellsInt[j]].Value.ToString();
 
 
-                                executeLocalProcessDelegate b = new executeLocalProcessDelegate(executeLocalProcess);
-                                b.BeginInvoke(hostname, command, username, password, domain, selectedCellsInt[j], null, null);
+                                    executeLocalProcessDelegate b = new executeLocalProcessDelegate(executeLocalProcess);
+                                    b.BeginInvoke(hostname, command, username, password, domain, selectedCellsInt[j], null, null);
 
+                                }
+                                catch (Exception ex)
+                                {
+                                    DateTime now = DateTime.Now;
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                }
                             }
-                            catch (Exception ex)
-                            {
-                                DateTime now = DateTime.Now;
-                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
-                            }
-                        }
+                        }));
                         Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
                     }//for
                 }//if dialogResult
@@ -1014,43 +1042,50 @@ namespace RemoteRebootX
 
         private void executePatchInstallationClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute the patch deployment specified for the selected host(s)?", "Confirm Patch Deployment", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.OK)
                 {
-                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    int[] selectedCellsInt = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedCellsInt[(i - 1)] = selectedRow.Index;
-                        i--;
-                    }//foreach
+                        selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectedCellsInt[(i - 1)] = selectedRow.Index;
+                            i--;
+                        }//foreach
+                    }));
 
                     for (int j = 0; j < selectedCellsInt.Length; j++)
                     {
-                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            try
+                            if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
-                                string folder = dataGridView1[customPatchColumn, selectedCellsInt[j]].Value.ToString();
-                                string installer = dataGridView1[customPatchInstallerColumn, selectedCellsInt[j]].Value.ToString();
+                                try
+                                {
+                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                    string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                    string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                                    string folder = dataGridView1[customPatchColumn, selectedCellsInt[j]].Value.ToString();
+                                    string installer = dataGridView1[customPatchInstallerColumn, selectedCellsInt[j]].Value.ToString();
 
-                                executePatchInstallationDelegate b = new executePatchInstallationDelegate(executePatchInstallation);
-                                b.BeginInvoke(hostname, installer, folder, username, password, domain, selectedCellsInt[j], null, null);
+                                    executePatchInstallationDelegate b = new executePatchInstallationDelegate(executePatchInstallation);
+                                    b.BeginInvoke(hostname, installer, folder, username, password, domain, selectedCellsInt[j], null, null);
+                                }
+                                catch (Exception ex)
+                                {
+                                    DateTime now = DateTime.Now;
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                }
                             }
-                            catch (Exception ex)
-                            {
-                                DateTime now = DateTime.Now;
-                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
-                            }
-                        }
+                        }));
                         Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
                     }//for
                 }//if dialogResult

@@ -22,7 +22,7 @@ namespace RemoteRebootX
             // Rows.Count minus HiddenHosts is the number of hosts still shown, because removed
             // rows are only hidden, not deleted. With 10 rows and 10 hidden, nothing is left to
             // act on even if hidden rows are still selected.
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to shutdown the selected host(s)?", "Confirm Shutdown", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
@@ -30,40 +30,47 @@ namespace RemoteRebootX
                     // SelectedRows is filled from the back so the first-selected row lands at
                     // index 0. Hosts are then acted on in the order the user picked them, not in
                     // grid order.
-                    int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                    int counter = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    int[] selectedrowsindex = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        // counter starts at the number of selected rows and goes down by one each
-                        // pass, so slots are written from the last one to the first. With three
-                        // rows selected, the writes go to slots 2, 1 and 0.
-                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                        counter--;
-                    }
+                        selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                        int counter = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                        {
+                            // counter starts at the number of selected rows and goes down by one each
+                            // pass, so slots are written from the last one to the first. With three
+                            // rows selected, the writes go to slots 2, 1 and 0.
+                            selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                            counter--;
+                        }
+                    }));
 
                     for (int i = 0; i < selectedrowsindex.Length; i++)
                     {
                         // Hidden rows stand for removed hosts. They stay in the selection array
                         // but are skipped here. The sleep below still runs for them, so each
                         // hidden row also adds one interval of delay.
-                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            // The row is pinged before the shutdown call is queued. The ping runs
-                            // on this thread, so each selected host adds its ping time to the
-                            // loop.
-                            pingSingleRow(selectedrowsindex[i]);
+                            if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                            {
+                                // The row is pinged before the shutdown call is queued. The ping runs
+                                // on this thread, so each selected host adds its ping time to the
+                                // loop.
+                                pingSingleRow(selectedrowsindex[i]);
 
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
 
-                            RemoteRebootDelegate remoteRebootDelegateVariable = new RemoteRebootDelegate(RemoteShutdownWMIForceIfRequired);
-                            // BeginInvoke runs the shutdown on a thread-pool thread. No callback
-                            // is given, so this loop never waits for the result or sees whether it
-                            // failed.
-                            remoteRebootDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
-                        }
+                                RemoteRebootDelegate remoteRebootDelegateVariable = new RemoteRebootDelegate(RemoteShutdownWMIForceIfRequired);
+                                // BeginInvoke runs the shutdown on a thread-pool thread. No callback
+                                // is given, so this loop never waits for the result or sees whether it
+                                // failed.
+                                remoteRebootDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
+                            }
+                        }));
                         // This pause is taken between hosts so the remote actions are spread out.
                         // With an interval of 5 and four hosts, the loop takes at least 20
                         // seconds. When this method is called on the UI thread, the form does not
@@ -102,28 +109,35 @@ namespace RemoteRebootX
         /// </summary>
         public void getLastBootTimeClickAction()
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
-                int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                int counter = dataGridView1.SelectedRows.Count;
-                foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                int[] selectedrowsindex = null;
+                dataGridView1.Invoke(new genericClickDelegate(delegate
                 {
-                    selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                    counter--;
-                }
+                    selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                    int counter = dataGridView1.SelectedRows.Count;
+                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    {
+                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                        counter--;
+                    }
+                }));
 
                 for (int i = 0; i < selectedrowsindex.Length; i++)
                 {
-                    if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                        string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                        string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                        string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
 
-                        LastBootUpTimeDelegate lastBootUpTimeDelegateVariable = new LastBootUpTimeDelegate(LastBootUpTime);
-                        lastBootUpTimeDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
-                    }
+                            LastBootUpTimeDelegate lastBootUpTimeDelegateVariable = new LastBootUpTimeDelegate(LastBootUpTime);
+                            lastBootUpTimeDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
+                        }
+                    }));
                 }
             }
             else
@@ -700,34 +714,41 @@ namespace RemoteRebootX
         }
         public void wSUSInstallUpdatesClickAction(string script)
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to install downloaded updates on the selected host(s)?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                    int counter = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    int[] selectedrowsindex = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                        counter--;
-                    }
+                        selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                        int counter = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                        {
+                            selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                            counter--;
+                        }
+                    }));
 
                     for (int i = 0; i < selectedrowsindex.Length; i++)
                     {
-                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
-                            // Action "1" installs updates that are already downloaded. The
-                            // search-download-install variant passes "2".
-                            string actionToTake = "1";
+                            if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                            {
+                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                                // Action "1" installs updates that are already downloaded. The
+                                // search-download-install variant passes "2".
+                                string actionToTake = "1";
 
-                            WSUSInstallationDelegate WSUSDelegateVariable = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                            WSUSDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], script, actionToTake, false, false, username, password, domain, null, null);
-                        }
+                                WSUSInstallationDelegate WSUSDelegateVariable = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
+                                WSUSDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], script, actionToTake, false, false, username, password, domain, null, null);
+                            }
+                        }));
                         System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }
@@ -745,32 +766,39 @@ namespace RemoteRebootX
         }
         public void wSUSSearchDownloadInstallUpdatesClickAction(string script)
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to search for, download and install updates on the selected host(s)?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                    int counter = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    int[] selectedrowsindex = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                        counter--;
-                    }
+                        selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                        int counter = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                        {
+                            selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                            counter--;
+                        }
+                    }));
 
                     for (int i = 0; i < selectedrowsindex.Length; i++)
                     {
-                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
-                            string actionToTake = "2";
+                            if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                            {
+                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                                string actionToTake = "2";
 
-                            WSUSInstallationDelegate WSUSDelegateVariable = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                            WSUSDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], script, actionToTake, false, false, username, password, domain, null, null);
-                        }
+                                WSUSInstallationDelegate WSUSDelegateVariable = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
+                                WSUSDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], script, actionToTake, false, false, username, password, domain, null, null);
+                            }
+                        }));
                         System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }
@@ -788,35 +816,42 @@ namespace RemoteRebootX
         }
         public void wSUSInstallUpdatesRebootIfRequiredClickAction(string script)
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to install downloaded updates on the selected host(s) and then reboot, if required?", 
                     "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                    int counter = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    int[] selectedrowsindex = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                        counter--;
-                    }
+                        selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                        int counter = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                        {
+                            selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                            counter--;
+                        }
+                    }));
 
                     for (int i = 0; i < selectedrowsindex.Length; i++)
                     {
-                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
-                            string actionToTake = "1";
+                            if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                            {
+                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                                string actionToTake = "1";
 
-                            WSUSInstallationDelegate WSUSDelegateVariable = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                            // The fifth argument is true only in the reboot-if-required variants.
-                            // This is the only difference from wSUSInstallUpdatesClickAction.
-                            WSUSDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], script, actionToTake, true, false, username, password, domain, null, null);
-                        }
+                                WSUSInstallationDelegate WSUSDelegateVariable = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
+                                // The fifth argument is true only in the reboot-if-required variants.
+                                // This is the only difference from wSUSInstallUpdatesClickAction.
+                                WSUSDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], script, actionToTake, true, false, username, password, domain, null, null);
+                            }
+                        }));
                         System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }
@@ -852,28 +887,35 @@ namespace RemoteRebootX
         /// </summary>
         public void getMacAddressClickAction()
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
-                int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                int counter = dataGridView1.SelectedRows.Count;
-                foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                int[] selectedrowsindex = null;
+                dataGridView1.Invoke(new genericClickDelegate(delegate
                 {
-                    selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                    counter--;
-                }
+                    selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                    int counter = dataGridView1.SelectedRows.Count;
+                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    {
+                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                        counter--;
+                    }
+                }));
 
                 for (int i = 0; i < selectedrowsindex.Length; i++)
                 {
-                    if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                        string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                        string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                        string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
 
-                        getMacAddressDelegate getMacAddressDelegateVariable = new getMacAddressDelegate(getMacAddress);
-                        getMacAddressDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
-                    }
+                            getMacAddressDelegate getMacAddressDelegateVariable = new getMacAddressDelegate(getMacAddress);
+                            getMacAddressDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
+                        }
+                    }));
                 }
             }
             else
@@ -922,28 +964,35 @@ namespace RemoteRebootX
         /// </summary>
         public void insertAutologonRegistryKeysClickAction(string autoLogonUserName, string autoLogonPassword, string autoLogonDomainName)
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
-                int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                int counter = dataGridView1.SelectedRows.Count;
-                foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                int[] selectedrowsindex = null;
+                dataGridView1.Invoke(new genericClickDelegate(delegate
                 {
-                    selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                    counter--;
-                }
+                    selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                    int counter = dataGridView1.SelectedRows.Count;
+                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    {
+                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                        counter--;
+                    }
+                }));
 
                 for (int i = 0; i < selectedrowsindex.Length; i++)
                 {
-                    if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                        string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                        string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                        string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        {
+                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
 
-                        RemoteLogonRequested remoteLogonRequestedVariable = new RemoteLogonRequested(insertAutoLogonRegistryKeys);
-                        remoteLogonRequestedVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, autoLogonUserName, autoLogonPassword, autoLogonDomainName, null, null);
-                    }
+                            RemoteLogonRequested remoteLogonRequestedVariable = new RemoteLogonRequested(insertAutoLogonRegistryKeys);
+                            remoteLogonRequestedVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, autoLogonUserName, autoLogonPassword, autoLogonDomainName, null, null);
+                        }
+                    }));
                     System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                 }
             }
@@ -964,31 +1013,38 @@ namespace RemoteRebootX
         /// </summary>
         public void removeAutologonRegistryKeysClickAction()
         {
-            if ((dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => (dataGridView1.SelectedRows.Count > 0) && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult result = MessageBox.Show("Are you sure you want to remove the autologon registry keys on the selected host(s)?", "Confirm Autologon Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.OK)
                 {
-                    int[] selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
-                    int counter = dataGridView1.SelectedRows.Count;
-                    foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                    int[] selectedrowsindex = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedrowsindex[(counter - 1)] = dgvRow.Index;
-                        counter--;
-                    }
+                        selectedrowsindex = new int[dataGridView1.SelectedRows.Count];
+                        int counter = dataGridView1.SelectedRows.Count;
+                        foreach (DataGridViewRow dgvRow in dataGridView1.SelectedRows)
+                        {
+                            selectedrowsindex[(counter - 1)] = dgvRow.Index;
+                            counter--;
+                        }
+                    }));
 
                     for (int i = 0; i < selectedrowsindex.Length; i++)
                     {
-                        if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
-                            string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
-                            string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
-                            string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
+                            if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
+                            {
+                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
 
-                            RemoteRebootDelegate remoteRebootDelegateVariable = new RemoteRebootDelegate(removeAutoLogonRegistryKeys);
-                            remoteRebootDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
-                        }
+                                RemoteRebootDelegate remoteRebootDelegateVariable = new RemoteRebootDelegate(removeAutoLogonRegistryKeys);
+                                remoteRebootDelegateVariable.BeginInvoke(hostname, selectedrowsindex[i], username, password, domain, null, null);
+                            }
+                        }));
                         System.Threading.Thread.Sleep(rowActionIntervalSecondsGlobal * 1000);
                     }
                 }
@@ -1017,41 +1073,48 @@ namespace RemoteRebootX
         /// </summary>
         private void wuaucltClickAction(string command)
         {
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult dialogResult = MessageBox.Show("Are you sure you want to execute '" + command + "' on the selected host(s)?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.OK)
                 {
-                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    int[] selectedCellsInt = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedCellsInt[(i - 1)] = selectedRow.Index;
-                        i--;
-                    }//foreach
+                        selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectedCellsInt[(i - 1)] = selectedRow.Index;
+                            i--;
+                        }//foreach
+                    }));
 
                     for (int j = 0; j < selectedCellsInt.Length; j++)
                     {
-                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            try
+                            if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                                try
+                                {
+                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                    string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                    string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
 
-                                executeCustomPsExecCommandDelegate b = new executeCustomPsExecCommandDelegate(executeCustomPsExecCommand);
-                                b.BeginInvoke(hostname, "-s " + command, username, password, domain, selectedCellsInt[j], null, null);
+                                    executeCustomPsExecCommandDelegate b = new executeCustomPsExecCommandDelegate(executeCustomPsExecCommand);
+                                    b.BeginInvoke(hostname, "-s " + command, username, password, domain, selectedCellsInt[j], null, null);
+                                }
+                                catch (Exception ex)
+                                {
+                                    DateTime now = DateTime.Now;
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                }
                             }
-                            catch (Exception ex)
-                            {
-                                DateTime now = DateTime.Now;
-                                dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
-                            }
-                        }
+                        }));
                         Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
                     }//for
                 }//if dialogResult
@@ -1074,33 +1137,40 @@ namespace RemoteRebootX
         /// </summary>
         private void killRemoteUpdateAgentProcessClickAction()
         {
-            if (dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))
+            if ((bool)dataGridView1.Invoke(new Func<bool>(() => dataGridView1.SelectedRows.Count > 0 && ((dataGridView1.Rows.Count - HiddenHosts) > 0))))
             {
                 DialogResult dialogResult = MessageBox.Show("Are you sure you want to kill the remote update agent process on the selected host(s)?", "Confirm WSUS Action", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.OK)
                 {
-                    int[] selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
-
-                    int i = dataGridView1.SelectedRows.Count;
-
-                    foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                    int[] selectedCellsInt = null;
+                    dataGridView1.Invoke(new genericClickDelegate(delegate
                     {
-                        selectedCellsInt[(i - 1)] = selectedRow.Index;
-                        i--;
-                    }//foreach
+                        selectedCellsInt = new int[dataGridView1.SelectedRows.Count];
+
+                        int i = dataGridView1.SelectedRows.Count;
+
+                        foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
+                        {
+                            selectedCellsInt[(i - 1)] = selectedRow.Index;
+                            i--;
+                        }//foreach
+                    }));
 
                     for (int j = 0; j < selectedCellsInt.Length; j++)
                     {
-                        if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                        dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
-                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
-                            string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
-                            string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
-                            string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
+                            if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
+                            {
+                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
+                                string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
+                                string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
 
-                            taskKillBatchPatchWUADelegate b = new taskKillBatchPatchWUADelegate(taskKillBatchPatchWUA);
-                            b.BeginInvoke(hostname, username, password, domain, selectedCellsInt[j], null, null);
-                        }
+                                taskKillBatchPatchWUADelegate b = new taskKillBatchPatchWUADelegate(taskKillBatchPatchWUA);
+                                b.BeginInvoke(hostname, username, password, domain, selectedCellsInt[j], null, null);
+                            }
+                        }));
                         Thread.Sleep((rowActionIntervalSecondsGlobal * 1000));
                     }//for
                 }//if dialogResult
