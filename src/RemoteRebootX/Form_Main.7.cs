@@ -326,7 +326,7 @@ namespace RemoteRebootX
                                             }
                                             else
                                             {
-                                                wolMac = dataGridView1[0, row.Index].Value.ToString();
+                                                wolMac = Convert.ToString(dataGridView1[0, row.Index].Value);
                                             }
                                             string wolIp;
                                             if ((dataGridView1[2, row.Index].Value != null) && (Convert.ToString(dataGridView1[2, row.Index].Value) != "") && (Convert.ToString(dataGridView1[2, row.Index].Value) != " "))
