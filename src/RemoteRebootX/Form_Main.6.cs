@@ -843,7 +843,9 @@ namespace RemoteRebootX
             int var = schedulerLauncherInt;
             while (var == schedulerLauncherInt)
             {
-                scheduler(dataGridView1);
+                // The scan reads and writes the grid, so it runs on the grid's own thread; the
+                // waits stay on this pool thread.
+                dataGridView1.Invoke(new genericClickDelegate(delegate { scheduler(dataGridView1); }));
                 // Sleeps until one second into the next minute, so that every minute is scanned
                 // once: 60 s after a scan would drift by the scan's time and skip a minute now and then.
                 Thread.Sleep(61000 - (int)(DateTime.Now.TimeOfDay.TotalMilliseconds % 60000));
