@@ -15,8 +15,20 @@ namespace MstscStandIn
             if (string.IsNullOrEmpty(home)) home = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
             string folder = Path.Combine(home, ".mstsc-standin");
             Directory.CreateDirectory(folder);
-            File.AppendAllText(Path.Combine(folder, "sessions.log"),
-                DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + " " + string.Join(" ", args) + Environment.NewLine);
+            byte[] line = System.Text.Encoding.UTF8.GetBytes(DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + " " + string.Join(" ", args) + Environment.NewLine);
+            using (var log = new FileStream(Path.Combine(folder, "sessions.log"), FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite))
+            {
+                // Sessions for several rows start at once: each waits for the others' lines before it appends its own.
+                while (true)
+                {
+                    try { log.Lock(0, 1); break; }
+                    catch (IOException) { System.Threading.Thread.Sleep(10); }
+                }
+                log.Seek(0, SeekOrigin.End);
+                log.Write(line, 0, line.Length);
+                log.Flush();
+                log.Unlock(0, 1);
+            }
             return 0;
         }
     }
