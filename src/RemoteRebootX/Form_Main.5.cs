@@ -453,7 +453,6 @@ namespace RemoteRebootX
                     context.Undo();
                     if (userToken != IntPtr.Zero)
                         CloseHandle(userToken);
-                    userToken = IntPtr.Zero;
                     wSUSLogViewerPopulateDelegate WSUSLogViewerPopulateRC = new wSUSLogViewerPopulateDelegate(wSUSLogViewerPopulate);
                     //invoke
                     this.Invoke(WSUSLogViewerPopulateRC, new object[] { hostname, filePath, notes });
@@ -464,8 +463,6 @@ namespace RemoteRebootX
                     // so that this pool thread does not keep the other identity.
                     if (context != null)
                         context.Undo();
-                    if (userToken != IntPtr.Zero)
-                        CloseHandle(userToken);
 
                     updateRebootExceptionsColumnDelegate wsusactioncolumnRC = updateDataGridView_WSUSLog;
                     dataGridView1.Invoke(wsusactioncolumnRC, "Failed to read remote WSUS log." + "  " + ex.Message, row, "Orange");
