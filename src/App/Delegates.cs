@@ -3,6 +3,14 @@ namespace App
     using System;
 
     public delegate void updateDataGridViewDiskSpaceColumnDelegate(string progress, int row);
+    public delegate void genericClickDelegate();
+    public delegate string LastBootUpTimeDelegate(string ComputerName, int row, string username, string password, string domain);
+    public delegate void genericClickDelegateForWSUSActions(string script);
+
+    /// <summary>
+    /// Row picks the display line to overwrite; colour is passed as text.
+    /// </summary>
+    public delegate void updateLastBootTimeColumnDelegate(string text, int row, string color);
 
     internal sealed class SharedStateHolder
     {

@@ -1,7 +1,7 @@
 namespace App
 {
     /// <summary>
-    /// Same signature as NotifyCallback, yet C# won't assign one delegate type to the other.
+    /// Same signature as autoSizeColumnWidthsDelegate, yet C# won't assign one delegate type to the other.
     /// </summary>
     public delegate void VoidCallback2();
 }

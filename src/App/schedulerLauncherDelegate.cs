@@ -1,7 +1,5 @@
 namespace App
 {
-    using System.Runtime.CompilerServices;
-
     /// <summary>
     /// Takes no arguments and returns nothing, the same shape as System.Action.
     /// </summary>

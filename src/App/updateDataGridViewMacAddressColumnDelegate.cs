@@ -1,7 +1,5 @@
 namespace App
 {
-    using System.Runtime.CompilerServices;
-
     /// <summary>
     /// Carries one status message, its target row index and its colour as a string.
     /// </summary>

@@ -1,9 +1,7 @@
-using App;
-
 namespace App
 {
 	/// <summary>
-	/// Same signature as ColoredTextWriter, so one method can be bound to either delegate.
+	/// Same signature as updatePingReplyColumnDelegate, so one method can be bound to either delegate.
 	/// </summary>
 	public delegate void updateRebootExceptionsColumnDelegate(string text, int row, string color);
 }

@@ -1,9 +1,7 @@
-using App;
-
 namespace App
 {
 	/// <summary>
-	/// Row comes last here but second in UpdateScriptRunner, so match argument order carefully.
+	/// Row comes last here but second in WSUSInstallationDelegate, so match argument order carefully.
 	/// </summary>
 	public delegate void executeCustomPsExecCommandDelegate(string computer, string command, string username, string password, string domain, int row);
 }
