@@ -140,7 +140,7 @@ namespace App
 namespace App
 {
     /// <summary>
-    /// Result dialog. The success and failure cases show different sets of controls.
+    /// Result dialog of the update check. A newer build and no newer build show different sets of controls.
     /// </summary>
     public sealed class Form_NewBuildAvailable : global::System.Windows.Forms.Form
     {
@@ -158,14 +158,14 @@ namespace App
 
         [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        public Form_NewBuildAvailable(bool succeeded, string message)
+        public Form_NewBuildAvailable(bool newBuildAvailable, string version)
         {
             // The controls must exist before the visibility calls below, so InitializeComponent
             // runs first.
             this.InitializeComponent();
-            // On success the method returns early. The error label and both links then keep their
-            // designer state.
-            if (succeeded)
+            // With a newer build the method returns early. The error label and both links then keep
+            // their designer state.
+            if (newBuildAvailable)
             {
                 ControlVisibility.Apply(this.successLabel, LayoutValues.Get(296) != 0);
                 return;
@@ -398,7 +398,7 @@ namespace App
         [global::System.Diagnostics.DebuggerNonUserCode()]
         public DataGridViewProgressColumn()
         {
-            ColumnTemplate.Apply(this, new DataGridImageCell());
+            ColumnTemplate.Apply(this, new DataGridViewProgressCell());
         }
     }
 }
@@ -415,7 +415,7 @@ namespace App
 
         private global::System.Windows.Forms.DateTimePicker startTimePicker;
 
-        private global::System.Windows.Forms.ComboBox startMonthCombo;
+        private global::System.Windows.Forms.ComboBox recurrenceCombo;
 
         private global::System.Windows.Forms.Button closeButton;
 
@@ -429,19 +429,19 @@ namespace App
 
         private global::System.Windows.Forms.Label timeZoneLabel;
 
-        private global::System.Windows.Forms.Label noteLabel;
+        private global::System.Windows.Forms.Label recurrenceLabel;
 
         private global::System.Windows.Forms.Label durationLabel;
 
         private global::System.Windows.Forms.Label unitsLabel;
 
-        private global::System.Windows.Forms.Label extraLabel;
+        private global::System.Windows.Forms.Label actionLabel;
 
         private global::System.Windows.Forms.CheckBox lockChangesCheckBox;
 
         private global::System.Windows.Forms.RichTextBox descriptionText;
 
-        private global::System.Windows.Forms.ComboBox scheduleCombo;
+        private global::System.Windows.Forms.ComboBox actionCombo;
 
         private global::System.Windows.Forms.Label startLabel;
 
@@ -460,7 +460,7 @@ namespace App
         [global::System.Diagnostics.DebuggerStepThrough()]
         private void SaveButton_Click(object sender, global::System.EventArgs e)
         {
-            this.mainForm.populateTaskColumn(this.scheduleCombo.Text, this.startMonthCombo.Text, this.startTimePicker.Value.ToString("dddd - MM/dd/yy - HH:mm"));
+            this.mainForm.populateTaskColumn(this.actionCombo.Text, this.recurrenceCombo.Text, this.startTimePicker.Value.ToString("dddd - MM/dd/yy - HH:mm"));
             this.Close();
         }
 
@@ -477,7 +477,7 @@ namespace App
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCode()]
         [global::System.Diagnostics.DebuggerStepThrough()]
-        private void ApplyChanges(object sender, global::System.EventArgs e)
+        private void UpdatePreview(object sender, global::System.EventArgs e)
         {
             // Shows what Save will write, and how long until the chosen start (local time).
             System.TimeSpan untilStart = this.startTimePicker.Value - System.DateTime.Now;
@@ -488,7 +488,7 @@ namespace App
             this.hoursText.Text = ((int)untilStart.TotalHours).ToString();
             this.minutesText.Text = untilStart.Minutes.ToString();
             this.timeZoneText.Text = System.TimeZoneInfo.Local.StandardName;
-            this.descriptionText.Text = this.scheduleCombo.Text + "\n" + this.startMonthCombo.Text + "\n" + this.startTimePicker.Value.ToString("dddd - MM/dd/yy - HH:mm");
+            this.descriptionText.Text = this.actionCombo.Text + "\n" + this.recurrenceCombo.Text + "\n" + this.startTimePicker.Value.ToString("dddd - MM/dd/yy - HH:mm");
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode()]
@@ -506,10 +506,10 @@ namespace App
         [global::System.Diagnostics.DebuggerNonUserCode()]
         private void InitializeComponent()
         {
-            this.extraLabel = new System.Windows.Forms.Label();
-            this.scheduleCombo = new System.Windows.Forms.ComboBox();
-            this.noteLabel = new System.Windows.Forms.Label();
-            this.startMonthCombo = new System.Windows.Forms.ComboBox();
+            this.actionLabel = new System.Windows.Forms.Label();
+            this.actionCombo = new System.Windows.Forms.ComboBox();
+            this.recurrenceLabel = new System.Windows.Forms.Label();
+            this.recurrenceCombo = new System.Windows.Forms.ComboBox();
             this.startLabel = new System.Windows.Forms.Label();
             this.startTimePicker = new System.Windows.Forms.DateTimePicker();
             this.durationLabel = new System.Windows.Forms.Label();
@@ -524,19 +524,19 @@ namespace App
             this.closeButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // extraLabel
+            // actionLabel
             // 
-            this.extraLabel.AutoSize = true;
-            this.extraLabel.Location = new System.Drawing.Point(12, 15);
-            this.extraLabel.Name = "extraLabel";
-            this.extraLabel.TabIndex = 0;
-            this.extraLabel.Text = "Action:";
+            this.actionLabel.AutoSize = true;
+            this.actionLabel.Location = new System.Drawing.Point(12, 15);
+            this.actionLabel.Name = "actionLabel";
+            this.actionLabel.TabIndex = 0;
+            this.actionLabel.Text = "Action:";
             // 
-            // scheduleCombo
+            // actionCombo
             // 
-            this.scheduleCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.scheduleCombo.FormattingEnabled = true;
-            this.scheduleCombo.Items.AddRange(new object[] {
+            this.actionCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.actionCombo.FormattingEnabled = true;
+            this.actionCombo.Items.AddRange(new object[] {
             "WSUS - download available updates",
             "WSUS - install downloaded updates",
             "WSUS - install downloaded updates + reboot if required",
@@ -557,34 +557,34 @@ namespace App
             "Execute job queue",
             "WSUS - wuauclt.exe /resetauthorization /detectnow",
             "WSUS - wuauclt.exe /reportnow"});
-            this.scheduleCombo.Location = new System.Drawing.Point(100, 12);
-            this.scheduleCombo.Name = "scheduleCombo";
-            this.scheduleCombo.Size = new System.Drawing.Size(322, 21);
-            this.scheduleCombo.TabIndex = 1;
-            this.scheduleCombo.SelectedIndexChanged += new System.EventHandler(this.ApplyChanges);
+            this.actionCombo.Location = new System.Drawing.Point(100, 12);
+            this.actionCombo.Name = "actionCombo";
+            this.actionCombo.Size = new System.Drawing.Size(322, 21);
+            this.actionCombo.TabIndex = 1;
+            this.actionCombo.SelectedIndexChanged += new System.EventHandler(this.UpdatePreview);
             // 
-            // noteLabel
+            // recurrenceLabel
             // 
-            this.noteLabel.AutoSize = true;
-            this.noteLabel.Location = new System.Drawing.Point(12, 42);
-            this.noteLabel.Name = "noteLabel";
-            this.noteLabel.TabIndex = 2;
-            this.noteLabel.Text = "Recurrence:";
+            this.recurrenceLabel.AutoSize = true;
+            this.recurrenceLabel.Location = new System.Drawing.Point(12, 42);
+            this.recurrenceLabel.Name = "recurrenceLabel";
+            this.recurrenceLabel.TabIndex = 2;
+            this.recurrenceLabel.Text = "Recurrence:";
             // 
-            // startMonthCombo
+            // recurrenceCombo
             // 
-            this.startMonthCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.startMonthCombo.FormattingEnabled = true;
-            this.startMonthCombo.Items.AddRange(new object[] {
+            this.recurrenceCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.recurrenceCombo.FormattingEnabled = true;
+            this.recurrenceCombo.Items.AddRange(new object[] {
             "None",
             "Daily",
             "Weekly",
             "Monthly"});
-            this.startMonthCombo.Location = new System.Drawing.Point(100, 39);
-            this.startMonthCombo.Name = "startMonthCombo";
-            this.startMonthCombo.Size = new System.Drawing.Size(322, 21);
-            this.startMonthCombo.TabIndex = 3;
-            this.startMonthCombo.SelectedIndexChanged += new System.EventHandler(this.ApplyChanges);
+            this.recurrenceCombo.Location = new System.Drawing.Point(100, 39);
+            this.recurrenceCombo.Name = "recurrenceCombo";
+            this.recurrenceCombo.Size = new System.Drawing.Size(322, 21);
+            this.recurrenceCombo.TabIndex = 3;
+            this.recurrenceCombo.SelectedIndexChanged += new System.EventHandler(this.UpdatePreview);
             // 
             // startLabel
             // 
@@ -602,7 +602,7 @@ namespace App
             this.startTimePicker.Name = "startTimePicker";
             this.startTimePicker.Size = new System.Drawing.Size(322, 20);
             this.startTimePicker.TabIndex = 5;
-            this.startTimePicker.ValueChanged += new System.EventHandler(this.ApplyChanges);
+            this.startTimePicker.ValueChanged += new System.EventHandler(this.UpdatePreview);
             // 
             // durationLabel
             // 
@@ -706,16 +706,16 @@ namespace App
             this.Controls.Add(this.durationLabel);
             this.Controls.Add(this.startTimePicker);
             this.Controls.Add(this.startLabel);
-            this.Controls.Add(this.startMonthCombo);
-            this.Controls.Add(this.noteLabel);
-            this.Controls.Add(this.scheduleCombo);
-            this.Controls.Add(this.extraLabel);
+            this.Controls.Add(this.recurrenceCombo);
+            this.Controls.Add(this.recurrenceLabel);
+            this.Controls.Add(this.actionCombo);
+            this.Controls.Add(this.actionLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Form_TaskScheduler";
             this.Text = "Create/Modify Scheduled Task";
-            this.Load += new System.EventHandler(this.ApplyChanges);
+            this.Load += new System.EventHandler(this.UpdatePreview);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -304,8 +304,8 @@ namespace RemoteRebootX.Tests
                 Select(form, 0, 1);
                 var dialog = Window(form, "createModifyScheduledTaskClick", "taskSchedulerForm");
                 var start = new DateTime(2031, 5, 6, 7, 8, 0);
-                Reach.Get<ComboBox>(dialog, "scheduleCombo").SelectedItem = "Reboot (normal)";
-                Reach.Get<ComboBox>(dialog, "startMonthCombo").SelectedItem = "Weekly";
+                Reach.Get<ComboBox>(dialog, "actionCombo").SelectedItem = "Reboot (normal)";
+                Reach.Get<ComboBox>(dialog, "recurrenceCombo").SelectedItem = "Weekly";
                 Reach.Get<DateTimePicker>(dialog, "startTimePicker").Value = start;
                 Reach.Call(dialog, "SaveButton_Click", null, None);
 

@@ -10,7 +10,7 @@ namespace App
     /// disk space column the third field is True/False (low space): True draws the bar OrangeRed,
     /// False Yellow; in the progress column it is the update's title and the bar is green.
     /// </summary>
-    public class DataGridImageCell : DataGridViewImageCell
+    public class DataGridViewProgressCell : DataGridViewImageCell
     {
         /// <summary>
         /// The value is a string, not an Image, so no image is formatted from it; Paint draws it.
