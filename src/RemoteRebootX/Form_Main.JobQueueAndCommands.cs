@@ -62,7 +62,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                             {
-                                string hostname = Convert.ToString(dataGridView1[0, selectedCellsInt[j]].Value);
+                                string hostname = Convert.ToString(dataGridView1[HostColumn, selectedCellsInt[j]].Value);
                                 string username = Convert.ToString(dataGridView1[usernameColumn, selectedCellsInt[j]].Value);
                                 string password = Convert.ToString(dataGridView1[passwordColumn, selectedCellsInt[j]].Value);
                                 string domain = Convert.ToString(dataGridView1[domainColumn, selectedCellsInt[j]].Value);
@@ -166,8 +166,8 @@ namespace RemoteRebootX
                         break;
                     case "Wake On LAN":
                         // The MAC of column 1, or the host name when it is blank, as the scheduler does.
-                        string wolMac = Convert.ToString(dataGridView1[1, row].Value).Trim();
-                        wakeOnLan(wolMac != "" ? wolMac : hostname, Convert.ToString(dataGridView1[2, row].Value), row);
+                        string wolMac = Convert.ToString(dataGridView1[macAddressColumn, row].Value).Trim();
+                        wakeOnLan(wolMac != "" ? wolMac : hostname, Convert.ToString(dataGridView1[wakeOnLanBroadcastAndPortColumn, row].Value), row);
                         break;
                     case "Execute custom psexec command":
                         executeCustomPsExecCommand(hostname, psexecCommand, username, password, domain, row);
@@ -380,7 +380,7 @@ namespace RemoteRebootX
                     {
                         if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                         {
-                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                            string hostname = dataGridView1[HostColumn, selectedCellsInt[j]].Value.ToString();
                             string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
                             string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
                             string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
@@ -525,7 +525,7 @@ namespace RemoteRebootX
                     {
                         if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                         {
-                            string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                            string hostname = dataGridView1[HostColumn, selectedCellsInt[j]].Value.ToString();
                             string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
                             string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
                             string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
@@ -941,7 +941,7 @@ namespace RemoteRebootX
                                 // the whole batch.
                                 try
                                 {
-                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string hostname = dataGridView1[HostColumn, selectedCellsInt[j]].Value.ToString();
                                     string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
                                     string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
                                     string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
@@ -1006,7 +1006,7 @@ namespace RemoteRebootX
                             {
                                 try
                                 {
-                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string hostname = dataGridView1[HostColumn, selectedCellsInt[j]].Value.ToString();
                                     string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
                                     string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
                                     string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
@@ -1069,7 +1069,7 @@ namespace RemoteRebootX
                             {
                                 try
                                 {
-                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string hostname = dataGridView1[HostColumn, selectedCellsInt[j]].Value.ToString();
                                     string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
                                     string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
                                     string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
@@ -1110,7 +1110,7 @@ namespace RemoteRebootX
                     {
                         try
                         {
-                            Process.Start(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "mstsc.exe"), "/v:" + dataGridView1[0, selectedRow.Index].Value.ToString());
+                            Process.Start(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "mstsc.exe"), "/v:" + dataGridView1[HostColumn, selectedRow.Index].Value.ToString());
                         }
                         catch (Exception ex)
                         {

@@ -59,7 +59,7 @@ namespace RemoteRebootX
                                 // loop.
                                 pingSingleRow(selectedrowsindex[i]);
 
-                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                                 string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                                 string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                                 string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -129,7 +129,7 @@ namespace RemoteRebootX
                     {
                         if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                         {
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                            string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                             string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                             string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                             string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -168,7 +168,7 @@ namespace RemoteRebootX
                 {
                     if (dgvRow.Visible)
                     {
-                        string hostname = dataGridView1[0, dgvRow.Index].Value.ToString();
+                        string hostname = dataGridView1[HostColumn, dgvRow.Index].Value.ToString();
 
                         SQLStatusDelegate SQLStatusDelegateVariable = new SQLStatusDelegate(GetSQLVersion);
                         SQLStatusDelegateVariable.BeginInvoke(hostname, dgvRow.Index, null, null); //hostname
@@ -576,10 +576,10 @@ namespace RemoteRebootX
         /// </summary>
         private void updateDataGridViewProgressBarColumn(String progress, int row)
         {
-            dataGridView1[6, row].Value = progress;
-            if ((autoUnHideColumnsBool == true) && (this.dataGridView1.Columns[6].Visible == false))
+            dataGridView1[progressBarColumn, row].Value = progress;
+            if ((autoUnHideColumnsBool == true) && (this.dataGridView1.Columns[progressBarColumn].Visible == false))
             {
-                dataGridView1.Columns[6].Visible = true;
+                dataGridView1.Columns[progressBarColumn].Visible = true;
                 setAutoSizeColumnMode();
             }
         }
@@ -643,9 +643,9 @@ namespace RemoteRebootX
         /// </summary>
         private void updateDataGridViewServicesColumn(String services, int row, String color)
         {
-            if ((autoUnHideColumnsBool == true) && (this.dataGridView1.Columns[16].Visible == false))
+            if ((autoUnHideColumnsBool == true) && (this.dataGridView1.Columns[servicesColumn].Visible == false))
             {
-                dataGridView1.Columns[16].Visible = true;
+                dataGridView1.Columns[servicesColumn].Visible = true;
                 setAutoSizeColumnMode();
             }
             DateTime dateTime = DateTime.Now;
@@ -662,7 +662,7 @@ namespace RemoteRebootX
                     updateDataGridView_AllMessages("Get stopped automatic services:\n" + services, row, "Black", dateTime);
                 }
 
-                dataGridView1[16, row].Value = services;
+                dataGridView1[servicesColumn, row].Value = services;
             }
             catch (Exception ex)
             {
@@ -673,30 +673,30 @@ namespace RemoteRebootX
             // style left by an Orange one. Red and Blue leave the current font as it is.
             if (color == "Black")
             {
-                dataGridView1[16, row].Style.ForeColor = System.Drawing.Color.Black;
-                dataGridView1[16, row].Style.SelectionForeColor = System.Drawing.Color.Black;
+                dataGridView1[servicesColumn, row].Style.ForeColor = System.Drawing.Color.Black;
+                dataGridView1[servicesColumn, row].Style.SelectionForeColor = System.Drawing.Color.Black;
                 System.Drawing.Font fontNoItalic = new System.Drawing.Font(dataGridView1.DefaultCellStyle.Font, System.Drawing.FontStyle.Regular);
-                System.Drawing.Font replacedFont = dataGridView1[16, row].Style.Font;
-                dataGridView1[16, row].Style.Font = fontNoItalic;
+                System.Drawing.Font replacedFont = dataGridView1[servicesColumn, row].Style.Font;
+                dataGridView1[servicesColumn, row].Style.Font = fontNoItalic;
                 if (replacedFont != null) { replacedFont.Dispose(); }
             }
             if (color == "Red")
             {
-                dataGridView1[16, row].Style.ForeColor = System.Drawing.Color.Red;
-                dataGridView1[16, row].Style.SelectionForeColor = System.Drawing.Color.Red;
+                dataGridView1[servicesColumn, row].Style.ForeColor = System.Drawing.Color.Red;
+                dataGridView1[servicesColumn, row].Style.SelectionForeColor = System.Drawing.Color.Red;
             }
             if (color == "Blue")
             {
-                dataGridView1[16, row].Style.ForeColor = System.Drawing.Color.Blue;
-                dataGridView1[16, row].Style.SelectionForeColor = System.Drawing.Color.Blue;
+                dataGridView1[servicesColumn, row].Style.ForeColor = System.Drawing.Color.Blue;
+                dataGridView1[servicesColumn, row].Style.SelectionForeColor = System.Drawing.Color.Blue;
             }
             if (color == "Orange")
             {
-                dataGridView1[16, row].Style.ForeColor = System.Drawing.Color.Orange;
-                dataGridView1[16, row].Style.SelectionForeColor = System.Drawing.Color.Orange;
+                dataGridView1[servicesColumn, row].Style.ForeColor = System.Drawing.Color.Orange;
+                dataGridView1[servicesColumn, row].Style.SelectionForeColor = System.Drawing.Color.Orange;
                 System.Drawing.Font fontItalic = new System.Drawing.Font(dataGridView1.DefaultCellStyle.Font, System.Drawing.FontStyle.Italic);
-                System.Drawing.Font replacedFont = dataGridView1[16, row].Style.Font;
-                dataGridView1[16, row].Style.Font = fontItalic;
+                System.Drawing.Font replacedFont = dataGridView1[servicesColumn, row].Style.Font;
+                dataGridView1[servicesColumn, row].Style.Font = fontItalic;
                 if (replacedFont != null) { replacedFont.Dispose(); }
             }
         }
@@ -737,7 +737,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                                 string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                                 string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                                 string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -789,7 +789,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                                 string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                                 string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                                 string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -840,7 +840,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                                 string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                                 string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                                 string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -907,7 +907,7 @@ namespace RemoteRebootX
                     {
                         if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                         {
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                            string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                             string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                             string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                             string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -984,7 +984,7 @@ namespace RemoteRebootX
                     {
                         if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                         {
-                            string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                            string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                             string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                             string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                             string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -1036,7 +1036,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedrowsindex[i]].Value.ToString();
+                                string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
                                 string username = dataGridView1[usernameColumn, selectedrowsindex[i]].Value.ToString();
                                 string password = dataGridView1[passwordColumn, selectedrowsindex[i]].Value.ToString();
                                 string domain = dataGridView1[domainColumn, selectedrowsindex[i]].Value.ToString();
@@ -1100,7 +1100,7 @@ namespace RemoteRebootX
                             {
                                 try
                                 {
-                                    string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                    string hostname = dataGridView1[HostColumn, selectedCellsInt[j]].Value.ToString();
                                     string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
                                     string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
                                     string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();
@@ -1162,7 +1162,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedCellsInt[j]].Visible)
                             {
-                                string hostname = dataGridView1[0, selectedCellsInt[j]].Value.ToString();
+                                string hostname = dataGridView1[HostColumn, selectedCellsInt[j]].Value.ToString();
                                 string username = dataGridView1[usernameColumn, selectedCellsInt[j]].Value.ToString();
                                 string password = dataGridView1[passwordColumn, selectedCellsInt[j]].Value.ToString();
                                 string domain = dataGridView1[domainColumn, selectedCellsInt[j]].Value.ToString();

@@ -23,9 +23,9 @@ namespace RemoteRebootX
             // once, when the column first becomes visible, not on every update.
             if (autoUnHideColumnsBool)
             {
-                if (!dataGridView1.Columns[4].Visible)
+                if (!dataGridView1.Columns[RebootMessagesColumn].Visible)
                 {
-                    dataGridView1.Columns[4].Visible = true;
+                    dataGridView1.Columns[RebootMessagesColumn].Visible = true;
                     setAutoSizeColumnMode();
                 }
             }
@@ -41,35 +41,35 @@ namespace RemoteRebootX
 
             // The cell keeps only the latest message. The history lives in the all-messages
             // column.
-            dataGridView1[4, row].Value = text + " - " + currentTime.ToString("HH:mm:ss");
+            dataGridView1[RebootMessagesColumn, row].Value = text + " - " + currentTime.ToString("HH:mm:ss");
 
             if (color == "Black")
             {
-                dataGridView1[4, row].Style.ForeColor = Color.Black;
-                dataGridView1[4, row].Style.SelectionForeColor = Color.Black;
+                dataGridView1[RebootMessagesColumn, row].Style.ForeColor = Color.Black;
+                dataGridView1[RebootMessagesColumn, row].Style.SelectionForeColor = Color.Black;
                 Font regularFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
-                dataGridView1[4, row].Style.Font = regularFont;
+                dataGridView1[RebootMessagesColumn, row].Style.Font = regularFont;
             }
             // The Red branch leaves the font alone, so a cell that was italic from an earlier
             // Orange message stays italic.
             if (color == "Red")
             {
-                dataGridView1[4, row].Style.ForeColor = Color.Red;
-                dataGridView1[4, row].Style.SelectionForeColor = Color.Red;
+                dataGridView1[RebootMessagesColumn, row].Style.ForeColor = Color.Red;
+                dataGridView1[RebootMessagesColumn, row].Style.SelectionForeColor = Color.Red;
             }
             if (color == "Blue")
             {
-                dataGridView1[4, row].Style.ForeColor = Color.Blue;
-                dataGridView1[4, row].Style.SelectionForeColor = Color.Blue;
+                dataGridView1[RebootMessagesColumn, row].Style.ForeColor = Color.Blue;
+                dataGridView1[RebootMessagesColumn, row].Style.SelectionForeColor = Color.Blue;
                 Font regularFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
-                dataGridView1[4, row].Style.Font = regularFont;
+                dataGridView1[RebootMessagesColumn, row].Style.Font = regularFont;
             }
             if (color == "Orange")
             {
-                dataGridView1[4, row].Style.ForeColor = Color.Orange;
-                dataGridView1[4, row].Style.SelectionForeColor = Color.Orange;
+                dataGridView1[RebootMessagesColumn, row].Style.ForeColor = Color.Orange;
+                dataGridView1[RebootMessagesColumn, row].Style.SelectionForeColor = Color.Orange;
                 Font newFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
-                dataGridView1[4, row].Style.Font = newFont;
+                dataGridView1[RebootMessagesColumn, row].Style.Font = newFont;
             }
 
             // Resizing runs after the text is set so the widths and heights fit the new content.
@@ -91,9 +91,9 @@ namespace RemoteRebootX
         {
             if (autoUnHideColumnsBool)
             {
-                if (!dataGridView1.Columns[5].Visible)
+                if (!dataGridView1.Columns[WSUSLogColumn].Visible)
                 {
-                    dataGridView1.Columns[5].Visible = true;
+                    dataGridView1.Columns[WSUSLogColumn].Visible = true;
                     setAutoSizeColumnMode();
                 }
             }
@@ -105,33 +105,33 @@ namespace RemoteRebootX
             // Update all messages columns
             updateDataGridView_AllMessages(str, row, "Black", currentTime);
 
-            dataGridView1[5, row].Value = text + " - " + currentTime.ToString("HH:mm:ss");
+            dataGridView1[WSUSLogColumn, row].Value = text + " - " + currentTime.ToString("HH:mm:ss");
 
             if (color == "Black")
             {
-                dataGridView1[5, row].Style.ForeColor = Color.Black;
-                dataGridView1[5, row].Style.SelectionForeColor = Color.Black;
+                dataGridView1[WSUSLogColumn, row].Style.ForeColor = Color.Black;
+                dataGridView1[WSUSLogColumn, row].Style.SelectionForeColor = Color.Black;
                 Font regularFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
-                dataGridView1[5, row].Style.Font = regularFont;
+                dataGridView1[WSUSLogColumn, row].Style.Font = regularFont;
             }
             if (color == "Red")
             {
-                dataGridView1[5, row].Style.ForeColor = Color.Red;
-                dataGridView1[5, row].Style.SelectionForeColor = Color.Red;
+                dataGridView1[WSUSLogColumn, row].Style.ForeColor = Color.Red;
+                dataGridView1[WSUSLogColumn, row].Style.SelectionForeColor = Color.Red;
             }
             if (color == "Blue")
             {
-                dataGridView1[5, row].Style.ForeColor = Color.Blue;
-                dataGridView1[5, row].Style.SelectionForeColor = Color.Blue;
+                dataGridView1[WSUSLogColumn, row].Style.ForeColor = Color.Blue;
+                dataGridView1[WSUSLogColumn, row].Style.SelectionForeColor = Color.Blue;
                 Font regularFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
-                dataGridView1[5, row].Style.Font = regularFont;
+                dataGridView1[WSUSLogColumn, row].Style.Font = regularFont;
             }
             if (color == "Orange")
             {
-                dataGridView1[5, row].Style.ForeColor = Color.Orange;
-                dataGridView1[5, row].Style.SelectionForeColor = Color.Orange;
+                dataGridView1[WSUSLogColumn, row].Style.ForeColor = Color.Orange;
+                dataGridView1[WSUSLogColumn, row].Style.SelectionForeColor = Color.Orange;
                 Font newFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
-                dataGridView1[5, row].Style.Font = newFont;
+                dataGridView1[WSUSLogColumn, row].Style.Font = newFont;
             }
             if (autoSizeColumnWidthBool)
                 autoSizeColumnWidths();
@@ -151,9 +151,9 @@ namespace RemoteRebootX
         {
             if (autoUnHideColumnsBool)
             {
-                if (!dataGridView1.Columns[8].Visible)
+                if (!dataGridView1.Columns[LastBootTimeColumn].Visible)
                 {
-                    dataGridView1.Columns[8].Visible = true;
+                    dataGridView1.Columns[LastBootTimeColumn].Visible = true;
                     setAutoSizeColumnMode();
                 }
             }
@@ -165,31 +165,31 @@ namespace RemoteRebootX
             // Update all messages columns
             updateDataGridView_AllMessages(str, row, "Black", currentTime);
 
-            dataGridView1[8, row].Value = text;
+            dataGridView1[LastBootTimeColumn, row].Value = text;
             if (color == "Black")
             {
-                dataGridView1[8, row].Style.ForeColor = Color.Black;
-                dataGridView1[8, row].Style.SelectionForeColor = Color.Black;
+                dataGridView1[LastBootTimeColumn, row].Style.ForeColor = Color.Black;
+                dataGridView1[LastBootTimeColumn, row].Style.SelectionForeColor = Color.Black;
                 Font regularFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
-                dataGridView1[8, row].Style.Font = regularFont;
+                dataGridView1[LastBootTimeColumn, row].Style.Font = regularFont;
             }
             if (color == "Red")
             {
-                dataGridView1[8, row].Style.ForeColor = Color.Red;
-                dataGridView1[8, row].Style.SelectionForeColor = Color.Red;
+                dataGridView1[LastBootTimeColumn, row].Style.ForeColor = Color.Red;
+                dataGridView1[LastBootTimeColumn, row].Style.SelectionForeColor = Color.Red;
             }
             // Unlike the reboot and WSUS columns, Blue here does not reset the font to regular.
             if (color == "Blue")
             {
-                dataGridView1[8, row].Style.ForeColor = Color.Blue;
-                dataGridView1[8, row].Style.SelectionForeColor = Color.Blue;
+                dataGridView1[LastBootTimeColumn, row].Style.ForeColor = Color.Blue;
+                dataGridView1[LastBootTimeColumn, row].Style.SelectionForeColor = Color.Blue;
             }
             if (color == "Orange")
             {
-                dataGridView1[8, row].Style.ForeColor = Color.Orange;
-                dataGridView1[8, row].Style.SelectionForeColor = Color.Orange;
+                dataGridView1[LastBootTimeColumn, row].Style.ForeColor = Color.Orange;
+                dataGridView1[LastBootTimeColumn, row].Style.SelectionForeColor = Color.Orange;
                 Font newFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
-                dataGridView1[8, row].Style.Font = newFont;
+                dataGridView1[LastBootTimeColumn, row].Style.Font = newFont;
             }
             if (autoSizeColumnWidthBool)
                 autoSizeColumnWidths();
@@ -208,9 +208,9 @@ namespace RemoteRebootX
         {
             if (autoUnHideColumnsBool)
             {
-                if (!dataGridView1.Columns[1].Visible)
+                if (!dataGridView1.Columns[macAddressColumn].Visible)
                 {
-                    dataGridView1.Columns[1].Visible = true;
+                    dataGridView1.Columns[macAddressColumn].Visible = true;
                     setAutoSizeColumnMode();
                 }
             }
@@ -222,30 +222,30 @@ namespace RemoteRebootX
             // Update all messages columns
             updateDataGridView_AllMessages(str, row, "Black", currentTime);
 
-            dataGridView1[1, row].Value = text;
+            dataGridView1[macAddressColumn, row].Value = text;
             if (color == "Black")
             {
-                dataGridView1[1, row].Style.ForeColor = Color.Black;
-                dataGridView1[1, row].Style.SelectionForeColor = Color.Black;
+                dataGridView1[macAddressColumn, row].Style.ForeColor = Color.Black;
+                dataGridView1[macAddressColumn, row].Style.SelectionForeColor = Color.Black;
                 Font regularFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
-                dataGridView1[1, row].Style.Font = regularFont;
+                dataGridView1[macAddressColumn, row].Style.Font = regularFont;
             }
             if (color == "Red")
             {
-                dataGridView1[1, row].Style.ForeColor = Color.Red;
-                dataGridView1[1, row].Style.SelectionForeColor = Color.Red;
+                dataGridView1[macAddressColumn, row].Style.ForeColor = Color.Red;
+                dataGridView1[macAddressColumn, row].Style.SelectionForeColor = Color.Red;
             }
             if (color == "Blue")
             {
-                dataGridView1[1, row].Style.ForeColor = Color.Blue;
-                dataGridView1[1, row].Style.SelectionForeColor = Color.Blue;
+                dataGridView1[macAddressColumn, row].Style.ForeColor = Color.Blue;
+                dataGridView1[macAddressColumn, row].Style.SelectionForeColor = Color.Blue;
             }
             if (color == "Orange")
             {
-                dataGridView1[1, row].Style.ForeColor = Color.Orange;
-                dataGridView1[1, row].Style.SelectionForeColor = Color.Orange;
+                dataGridView1[macAddressColumn, row].Style.ForeColor = Color.Orange;
+                dataGridView1[macAddressColumn, row].Style.SelectionForeColor = Color.Orange;
                 Font newFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
-                dataGridView1[1, row].Style.Font = newFont;
+                dataGridView1[macAddressColumn, row].Style.Font = newFont;
             }
             if (autoSizeColumnWidthBool)
                 autoSizeColumnWidths();
@@ -265,9 +265,9 @@ namespace RemoteRebootX
         {
             if (autoUnHideColumnsBool)
             {
-                if (!dataGridView1.Columns[9].Visible)
+                if (!dataGridView1.Columns[SQLStatusColumn].Visible)
                 {
-                    dataGridView1.Columns[9].Visible = true;
+                    dataGridView1.Columns[SQLStatusColumn].Visible = true;
                     setAutoSizeColumnMode();
                 }
             }
@@ -279,31 +279,31 @@ namespace RemoteRebootX
             // Update all messages columns
             updateDataGridView_AllMessages(str, row, "Black", currentTime);
 
-            dataGridView1[9, row].Value = text + " - " + currentTime.ToString("HH:mm:ss");
+            dataGridView1[SQLStatusColumn, row].Value = text + " - " + currentTime.ToString("HH:mm:ss");
 
             if (color == "Black")
             {
-                dataGridView1[9, row].Style.ForeColor = Color.Black;
-                dataGridView1[9, row].Style.SelectionForeColor = Color.Black;
+                dataGridView1[SQLStatusColumn, row].Style.ForeColor = Color.Black;
+                dataGridView1[SQLStatusColumn, row].Style.SelectionForeColor = Color.Black;
                 Font regularFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
-                dataGridView1[9, row].Style.Font = regularFont;
+                dataGridView1[SQLStatusColumn, row].Style.Font = regularFont;
             }
             if (color == "Red")
             {
-                dataGridView1[9, row].Style.ForeColor = Color.Red;
-                dataGridView1[9, row].Style.SelectionForeColor = Color.Red;
+                dataGridView1[SQLStatusColumn, row].Style.ForeColor = Color.Red;
+                dataGridView1[SQLStatusColumn, row].Style.SelectionForeColor = Color.Red;
             }
             if (color == "Blue")
             {
-                dataGridView1[9, row].Style.ForeColor = Color.Blue;
-                dataGridView1[9, row].Style.SelectionForeColor = Color.Blue;
+                dataGridView1[SQLStatusColumn, row].Style.ForeColor = Color.Blue;
+                dataGridView1[SQLStatusColumn, row].Style.SelectionForeColor = Color.Blue;
             }
             if (color == "Orange")
             {
-                dataGridView1[9, row].Style.ForeColor = Color.Orange;
-                dataGridView1[9, row].Style.SelectionForeColor = Color.Orange;
+                dataGridView1[SQLStatusColumn, row].Style.ForeColor = Color.Orange;
+                dataGridView1[SQLStatusColumn, row].Style.SelectionForeColor = Color.Orange;
                 Font newFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
-                dataGridView1[9, row].Style.Font = newFont;
+                dataGridView1[SQLStatusColumn, row].Style.Font = newFont;
             }
 
             if (autoSizeColumnWidthBool)
@@ -416,7 +416,7 @@ namespace RemoteRebootX
 
                     // Column 6 holds "result#percent#progress". A value with fewer than three
                     // parts throws inside the try, and the parts not yet read stay empty.
-                    if (hti.ColumnIndex == 6)
+                    if (hti.ColumnIndex == progressBarColumn)
                     {
                         String progressText = "";
                         String resultText = "";
@@ -551,13 +551,13 @@ namespace RemoteRebootX
                         // Column 7 is the "pinging" flag. Setting it to true before the pinger
                         // starts keeps a repeated call from starting a second pinger for the same
                         // row.
-                        if (dataGridView1[7, (int)selectArray.GetValue(j)].Value.ToString() == "False")
+                        if (dataGridView1[PingCheckBoxColumn, (int)selectArray.GetValue(j)].Value.ToString() == "False")
                         {
-                            dataGridView1[7, (int)selectArray.GetValue(j)].Value = true;
+                            dataGridView1[PingCheckBoxColumn, (int)selectArray.GetValue(j)].Value = true;
                             // A regular font on the status cell marks a row that is being pinged.
                             // stopPinging sets it to italic.
-                            dataGridView1[3, (int)selectArray.GetValue(j)].Style.Font = goodFont;
-                            String val = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                            dataGridView1[PingReplyColumn, (int)selectArray.GetValue(j)].Style.Font = goodFont;
+                            String val = dataGridView1[HostColumn, (int)selectArray.GetValue(j)].Value.ToString();
                             PingerDelegate pa = new PingerDelegate(this.Pinger);
                             // The pinger runs on a thread-pool thread via BeginInvoke, and its
                             // result is never collected.
@@ -576,11 +576,11 @@ namespace RemoteRebootX
         {
             Font goodFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
 
-            if (dataGridView1.Rows[row].Cells[7].Value.ToString() == "False")
+            if (dataGridView1.Rows[row].Cells[PingCheckBoxColumn].Value.ToString() == "False")
             {
-                dataGridView1.Rows[row].Cells[7].Value = true;
-                dataGridView1.Rows[row].Cells[3].Style.Font = goodFont;
-                String val = dataGridView1.Rows[row].Cells[0].Value.ToString();
+                dataGridView1.Rows[row].Cells[PingCheckBoxColumn].Value = true;
+                dataGridView1.Rows[row].Cells[PingReplyColumn].Style.Font = goodFont;
+                String val = dataGridView1.Rows[row].Cells[HostColumn].Value.ToString();
                 PingerDelegate pa = new PingerDelegate(this.Pinger);
                 pa.BeginInvoke(val, row, null, null);
             }
@@ -607,8 +607,8 @@ namespace RemoteRebootX
                 Font goodFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
                 foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
                 {
-                    dataGridView1[7, selectedRow.Index].Value = false;
-                    dataGridView1[3, selectedRow.Index].Style.Font = goodFont;
+                    dataGridView1[PingCheckBoxColumn, selectedRow.Index].Value = false;
+                    dataGridView1[PingReplyColumn, selectedRow.Index].Style.Font = goodFont;
                 }
             }
         }
@@ -665,7 +665,7 @@ namespace RemoteRebootX
 
                                 // The credentials come from the row's own columns, so each host can
                                 // use different credentials.
-                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String host = dataGridView1[HostColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
@@ -728,7 +728,7 @@ namespace RemoteRebootX
                             {
                                 pingSingleRow((int)selectArray.GetValue(j));
 
-                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String host = dataGridView1[HostColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
@@ -792,7 +792,7 @@ namespace RemoteRebootX
                             {
                                 pingSingleRow((int)selectArray.GetValue(j));
 
-                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String host = dataGridView1[HostColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
@@ -846,7 +846,7 @@ namespace RemoteRebootX
                             {
                                 pingSingleRow((int)selectArray.GetValue(j));
 
-                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String host = dataGridView1[HostColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();
@@ -900,7 +900,7 @@ namespace RemoteRebootX
                             {
                                 pingSingleRow((int)selectArray.GetValue(j));
 
-                                String host = dataGridView1[0, (int)selectArray.GetValue(j)].Value.ToString();
+                                String host = dataGridView1[HostColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostUsername = dataGridView1[usernameColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostPassword = dataGridView1[passwordColumn, (int)selectArray.GetValue(j)].Value.ToString();
                                 String hostDomain = dataGridView1[domainColumn, (int)selectArray.GetValue(j)].Value.ToString();

@@ -186,7 +186,7 @@ namespace RemoteRebootX
                                 // Every cell read here is converted with ToString, so each of
                                 // these columns must hold a value in any row that carries a
                                 // scheduled task.
-                                String hostName = myDGV[0, row.Index].Value.ToString();
+                                String hostName = myDGV[HostColumn, row.Index].Value.ToString();
                                 String logonUser = dataGridView1[usernameColumn, row.Index].Value.ToString();
                                 String logonPass = dataGridView1[passwordColumn, row.Index].Value.ToString();
                                 String logonDomain = dataGridView1[domainColumn, row.Index].Value.ToString();
@@ -320,18 +320,18 @@ namespace RemoteRebootX
                                             // Column 1 is preferred for the MAC. When it is empty
                                             // or blank, the host cell in column 0 is used as the
                                             // value passed on instead.
-                                            if ((dataGridView1[1, row.Index].Value != null) && (Convert.ToString(dataGridView1[1, row.Index].Value) != "") && (Convert.ToString(dataGridView1[1, row.Index].Value) != " "))
+                                            if ((dataGridView1[macAddressColumn, row.Index].Value != null) && (Convert.ToString(dataGridView1[macAddressColumn, row.Index].Value) != "") && (Convert.ToString(dataGridView1[macAddressColumn, row.Index].Value) != " "))
                                             {
-                                                wolMac = dataGridView1[1, row.Index].Value.ToString();
+                                                wolMac = dataGridView1[macAddressColumn, row.Index].Value.ToString();
                                             }
                                             else
                                             {
-                                                wolMac = Convert.ToString(dataGridView1[0, row.Index].Value);
+                                                wolMac = Convert.ToString(dataGridView1[HostColumn, row.Index].Value);
                                             }
                                             string wolIp;
-                                            if ((dataGridView1[2, row.Index].Value != null) && (Convert.ToString(dataGridView1[2, row.Index].Value) != "") && (Convert.ToString(dataGridView1[2, row.Index].Value) != " "))
+                                            if ((dataGridView1[wakeOnLanBroadcastAndPortColumn, row.Index].Value != null) && (Convert.ToString(dataGridView1[wakeOnLanBroadcastAndPortColumn, row.Index].Value) != "") && (Convert.ToString(dataGridView1[wakeOnLanBroadcastAndPortColumn, row.Index].Value) != " "))
                                             {
-                                                wolIp = dataGridView1[2, row.Index].Value.ToString();
+                                                wolIp = dataGridView1[wakeOnLanBroadcastAndPortColumn, row.Index].Value.ToString();
                                             }
                                             else
                                             {
@@ -495,25 +495,23 @@ namespace RemoteRebootX
         ////////if enum column names are changed, need to change the toggleColumnVisibility parameter or will be wrong column that is toggled - better to nail the exact name in the parameter instead of using the enum.
         private void hostToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Literal indexes are used for some columns and named constants for others. Either way
-            // the number must point at the column the menu item names.
-            toggleColumnVisibility(0);
+            toggleColumnVisibility(HostColumn);
         }
         private void pingReplyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toggleColumnVisibility(3);
+            toggleColumnVisibility(PingReplyColumn);
         }
         private void rebootMessagesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toggleColumnVisibility(4);
+            toggleColumnVisibility(RebootMessagesColumn);
         }
         private void wSUSMessagesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toggleColumnVisibility(5);
+            toggleColumnVisibility(WSUSLogColumn);
         }
         private void lastBootTimeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toggleColumnVisibility(8);
+            toggleColumnVisibility(LastBootTimeColumn);
         }
         private void notesToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
@@ -612,7 +610,7 @@ namespace RemoteRebootX
         }
         private void sQLServerStatusToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            dataGridView1.Columns[9].Visible = !dataGridView1.Columns[9].Visible;
+            dataGridView1.Columns[SQLStatusColumn].Visible = !dataGridView1.Columns[SQLStatusColumn].Visible;
             setAutoSizeColumnMode();
         }
         private void allMessagesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -901,7 +899,7 @@ namespace RemoteRebootX
                             {
                                 if (dataGridView1.Rows[rowIndexesArray[i]].Visible)
                                 {
-                                    string hostName = dataGridView1[0, rowIndexesArray[i]].Value.ToString();
+                                    string hostName = dataGridView1[HostColumn, rowIndexesArray[i]].Value.ToString();
                                     string logonUser = dataGridView1[usernameColumn, rowIndexesArray[i]].Value.ToString();
                                     string logonPass = dataGridView1[passwordColumn, rowIndexesArray[i]].Value.ToString();
                                     string logonDomain = dataGridView1[domainColumn, rowIndexesArray[i]].Value.ToString();

@@ -288,9 +288,9 @@ namespace RemoteRebootX
             }
 
             //unhide Column[0]
-            if (rows.Count() > 0 && autoUnHideColumnsBool == true && dataGridView1.Columns[0].Visible == false)
+            if (rows.Count() > 0 && autoUnHideColumnsBool == true && dataGridView1.Columns[HostColumn].Visible == false)
             {
-                dataGridView1.Columns[0].Visible = true;
+                dataGridView1.Columns[HostColumn].Visible = true;
                 setAutoSizeColumnMode();  //readjust all the column sizes
             }
 
@@ -364,15 +364,15 @@ namespace RemoteRebootX
                             dataGridView1.Rows.Add();
                             if (server_FirstPartOfString != "")
                             {
-                                dataGridView1[0, j].Value = server_FirstPartOfString;
+                                dataGridView1[HostColumn, j].Value = server_FirstPartOfString;
                             }
                             else
                             {
-                                dataGridView1[0, j].Value = server.Trim();
+                                dataGridView1[HostColumn, j].Value = server.Trim();
                             }
-                            dataGridView1[1, j].Value = server_Pingable_EXTRATEXT;
+                            dataGridView1[macAddressColumn, j].Value = server_Pingable_EXTRATEXT;
                             dataGridView1[NotesColumn, j].Value = server_Notes_EXTRATEXT;
-                            dataGridView1[7, j].Value = false;
+                            dataGridView1[PingCheckBoxColumn, j].Value = false;
                             dataGridView1[RebootCheckBoxColumn, j].Value = false;
 
                             if (isCreateRandomProgressBars == true)
@@ -395,8 +395,8 @@ namespace RemoteRebootX
                                     Progress_InstallingDownloadingCompleteString = "Installing";
                                 } //if 100% then it is always 'Installing'
 
-                                dataGridView1[6, j].Value = (Progress_InstallingDownloadingCompleteString + "#" + Progress_PercentAssignment.ToString() + "#Windows Update KB1324354#-1#-1#-1");
-                                dataGridView1[5, j].Value = "Executing BatchPatchWUA.exe";
+                                dataGridView1[progressBarColumn, j].Value = (Progress_InstallingDownloadingCompleteString + "#" + Progress_PercentAssignment.ToString() + "#Windows Update KB1324354#-1#-1#-1");
+                                dataGridView1[WSUSLogColumn, j].Value = "Executing BatchPatchWUA.exe";
 
                                 string Finished_C_Column_Color;
                                 Finished_C_Column_Color = "False";
@@ -422,7 +422,7 @@ namespace RemoteRebootX
 
                             dataGridView1[jobQueueColumn, j].Value = "";
 
-                            dataGridView1[2, j].Value = "255.255.255.255:7";
+                            dataGridView1[wakeOnLanBroadcastAndPortColumn, j].Value = "255.255.255.255:7";
                             j++;
                         }
                     }
@@ -431,7 +431,7 @@ namespace RemoteRebootX
             }
             if (hasExtraTextInServerListAtEnd_Server_Notes == true)
             {
-                dataGridView1.Columns[1].Visible = true;
+                dataGridView1.Columns[macAddressColumn].Visible = true;
             }
             if (hasExtraTextInServerListAtEnd_OnlyServer == true)
             {
@@ -526,7 +526,7 @@ namespace RemoteRebootX
 
         private string pingCheckBoxGet(int row)
         {
-            string isChecked = dataGridView1.Rows[row].Cells[7].Value.ToString();
+            string isChecked = dataGridView1.Rows[row].Cells[PingCheckBoxColumn].Value.ToString();
             return isChecked;
         }
 
@@ -612,7 +612,7 @@ namespace RemoteRebootX
                 catch (Exception)
                 {
                     dataGridView1.Invoke(new updatePingReplyColumnDelegate(updateDataGridView_PingReply), new object[] { "Ping Failed: Could not find host.", row, "Orange" });
-                    dataGridView1.Invoke(new genericClickDelegate(delegate { this.dataGridView1.Rows[row].Cells[7].Value = false; }));
+                    dataGridView1.Invoke(new genericClickDelegate(delegate { this.dataGridView1.Rows[row].Cells[PingCheckBoxColumn].Value = false; }));
                     break;
 
                 }

@@ -94,10 +94,10 @@ namespace RemoteRebootX
                     {
                         // Column 3 is drawn in gray italic only when it holds something other than
                         // an empty string or a single space.
-                        if (dataGridView1[3, r.Index].Value != null && dataGridView1[3, r.Index].Value != "" && dataGridView1[3, r.Index].Value != " ")
+                        if (dataGridView1[PingReplyColumn, r.Index].Value != null && dataGridView1[PingReplyColumn, r.Index].Value != "" && dataGridView1[PingReplyColumn, r.Index].Value != " ")
                         {
-                            dataGridView1[3, r.Index].Style.ForeColor = Color.Gray;
-                            dataGridView1[3, r.Index].Style.Font = font1;
+                            dataGridView1[PingReplyColumn, r.Index].Style.ForeColor = Color.Gray;
+                            dataGridView1[PingReplyColumn, r.Index].Style.Font = font1;
                         }
                     }
                 }
@@ -153,7 +153,7 @@ namespace RemoteRebootX
                                 }
                                 // Column 7, column 2, the checkbox, domain and password columns
                                 // are never shown by this method, whatever they contain.
-                                if (column.Index != 7 && column.Index != RebootCheckBoxColumn && column.Index != domainColumn && column.Index != passwordColumn && column.Index != 2)
+                                if (column.Index != PingCheckBoxColumn && column.Index != RebootCheckBoxColumn && column.Index != domainColumn && column.Index != passwordColumn && column.Index != wakeOnLanBroadcastAndPortColumn)
                                 {
                                     // A filled username shows the combined logon account column
                                     // instead of the username column itself.
@@ -408,18 +408,18 @@ namespace RemoteRebootX
                             {
                                 // Column 1 is used as the MAC when it has a value. Otherwise column 0
                                 // is used.
-                                if (dataGridView1[1, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[1, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[1, selectedRowInt[i]].Value) != " ")
+                                if (dataGridView1[macAddressColumn, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[macAddressColumn, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[macAddressColumn, selectedRowInt[i]].Value) != " ")
                                 {
-                                    computerNamesTrim = dataGridView1[1, selectedRowInt[i]].Value.ToString();
+                                    computerNamesTrim = dataGridView1[macAddressColumn, selectedRowInt[i]].Value.ToString();
 
                                 }
                                 else
                                 {
-                                    computerNamesTrim = Convert.ToString(dataGridView1[0, selectedRowInt[i]].Value);
+                                    computerNamesTrim = Convert.ToString(dataGridView1[HostColumn, selectedRowInt[i]].Value);
                                 }
-                                if (dataGridView1[2, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[2, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[2, selectedRowInt[i]].Value) != " ")
+                                if (dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value) != " ")
                                 {
-                                    wolstringTrim = dataGridView1[2, selectedRowInt[i]].Value.ToString();
+                                    wolstringTrim = dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value.ToString();
                                 }
                                 else
                                 {

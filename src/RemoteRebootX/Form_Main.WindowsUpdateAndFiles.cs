@@ -60,7 +60,7 @@ namespace RemoteRebootX
                             {
                                 // Column 0 holds the host name. Every cell read here needs a non-null
                                 // value, because ToString is called on it directly.
-                                String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
+                                String hostname = dataGridView1[HostColumn, selectedRows[j]].Value.ToString();
                                 String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
                                 String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
                                 String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
@@ -140,7 +140,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedRows[j]].Visible)
                             {
-                                String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
+                                String hostname = dataGridView1[HostColumn, selectedRows[j]].Value.ToString();
                                 String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
                                 String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
                                 String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
@@ -209,7 +209,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedRows[j]].Visible)
                             {
-                                String hostname = dataGridView1[0, selectedRows[j]].Value.ToString();
+                                String hostname = dataGridView1[HostColumn, selectedRows[j]].Value.ToString();
                                 String username = dataGridView1[usernameColumn, selectedRows[j]].Value.ToString();
                                 String password = dataGridView1[passwordColumn, selectedRows[j]].Value.ToString();
                                 String domain = dataGridView1[domainColumn, selectedRows[j]].Value.ToString();
@@ -307,7 +307,7 @@ namespace RemoteRebootX
                 {
                     if (rows.Visible)
                     {
-                        string hostname = dataGridView1[0, rows.Index].Value.ToString();
+                        string hostname = dataGridView1[HostColumn, rows.Index].Value.ToString();
                         string username = (dataGridView1[usernameColumn, rows.Index].Value.ToString());
                         string password = (dataGridView1[passwordColumn, rows.Index].Value.ToString());
                         string domain = (dataGridView1[domainColumn, rows.Index].Value.ToString());
@@ -337,7 +337,7 @@ namespace RemoteRebootX
                 {
                     if (rows.Visible)
                     {
-                        string hostname = dataGridView1[0, rows.Index].Value.ToString();
+                        string hostname = dataGridView1[HostColumn, rows.Index].Value.ToString();
                         string username = (dataGridView1[usernameColumn, rows.Index].Value.ToString());
                         string password = (dataGridView1[passwordColumn, rows.Index].Value.ToString());
                         string domain = (dataGridView1[domainColumn, rows.Index].Value.ToString());
@@ -489,24 +489,24 @@ namespace RemoteRebootX
                     {
                         // A null cell is written as the literal text "null", so every line keeps six
                         // fields.
-                        if (dataGridView1[0, rows.Index].Value != null)
-                            fileHeaderLine = dataGridView1[0, rows.Index].Value.ToString() + "|";
+                        if (dataGridView1[HostColumn, rows.Index].Value != null)
+                            fileHeaderLine = dataGridView1[HostColumn, rows.Index].Value.ToString() + "|";
                         else
                             fileHeaderLine = "null" + "|";
-                        if (dataGridView1[3, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[3, rows.Index].Value.ToString() + "|";
+                        if (dataGridView1[PingReplyColumn, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[PingReplyColumn, rows.Index].Value.ToString() + "|";
                         else
                             fileHeaderLine = fileHeaderLine + "null" + "|";
-                        if (dataGridView1[4, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[4, rows.Index].Value.ToString() + "|";
+                        if (dataGridView1[RebootMessagesColumn, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[RebootMessagesColumn, rows.Index].Value.ToString() + "|";
                         else
                             fileHeaderLine = fileHeaderLine + "null" + "|";
-                        if (dataGridView1[5, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[5, rows.Index].Value.ToString() + "|";
+                        if (dataGridView1[WSUSLogColumn, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[WSUSLogColumn, rows.Index].Value.ToString() + "|";
                         else
                             fileHeaderLine = fileHeaderLine + "null" + "|";
-                        if (dataGridView1[8, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[8, rows.Index].Value.ToString() + "|";
+                        if (dataGridView1[LastBootTimeColumn, rows.Index].Value != null)
+                            fileHeaderLine = fileHeaderLine + dataGridView1[LastBootTimeColumn, rows.Index].Value.ToString() + "|";
                         else
                             fileHeaderLine = fileHeaderLine + "null" + "|";
                         // The last field has no trailing delimiter, which matches the header line.
@@ -614,7 +614,7 @@ namespace RemoteRebootX
                             {
                                 // Both sides are upper-cased, so "pc1" in the file matches "PC1"
                                 // in the grid.
-                                if (this.dataGridView1[0, rows.Index].Value.ToString().ToUpper() == tempVar[j, 0])
+                                if (this.dataGridView1[HostColumn, rows.Index].Value.ToString().ToUpper() == tempVar[j, 0])
                                 {
                                     dataGridView1[NotesColumn, rows.Index].Value = tempVar[j, 1];
                                 }
@@ -705,18 +705,18 @@ namespace RemoteRebootX
                             // A later line for the same host overwrites an earlier one.
                             for (int j = 0; j < lines.Length; j++)
                             {
-                                if (this.dataGridView1[0, rows.Index].Value.ToString().ToUpper() == tempVar[j, 0])
+                                if (this.dataGridView1[HostColumn, rows.Index].Value.ToString().ToUpper() == tempVar[j, 0])
                                 {
-                                    dataGridView1[1, rows.Index].Value = tempVar[j, 1];
+                                    dataGridView1[macAddressColumn, rows.Index].Value = tempVar[j, 1];
                                 }
                             }
                         }
                     }
                 }
 
-                if (!dataGridView1.Columns[1].Visible)
+                if (!dataGridView1.Columns[macAddressColumn].Visible)
                 {
-                    dataGridView1.Columns[1].Visible = true;
+                    dataGridView1.Columns[macAddressColumn].Visible = true;
                 }
 
                 if (autoSizeColumnWidthBool)
@@ -804,14 +804,14 @@ namespace RemoteRebootX
             {
                 DataGridViewColumn column_ = this.dataGridView1.Columns[i];
 
-                if (column_.Visible && column_.Index != diskSpaceColumn && column_.Index != 6)
+                if (column_.Visible && column_.Index != diskSpaceColumn && column_.Index != progressBarColumn)
                 {
                     int width = column_.GetPreferredWidth(DataGridViewAutoSizeColumnMode.DisplayedCells, true);
                     int headerWidth = column_.Width;
 
                     // Column 3 only grows, and only while it is under 190 pixels wide. The cap is
                     // then applied if the preferred width is over the maximum.
-                    if (column_.Index == 3 && (headerWidth < 190))
+                    if (column_.Index == PingReplyColumn && (headerWidth < 190))
                     {
                         if (width > headerWidth)
                         {
@@ -850,7 +850,7 @@ namespace RemoteRebootX
                 DataGridViewColumn column_ = this.dataGridView1.Columns[i];
                 if (column_.Visible)
                 {
-                    if (column_.Index != diskSpaceColumn && column_.Index != 6)
+                    if (column_.Index != diskSpaceColumn && column_.Index != progressBarColumn)
                     {
                         int width = column_.GetPreferredWidth(DataGridViewAutoSizeColumnMode.DisplayedCells, true);
 
@@ -870,9 +870,9 @@ namespace RemoteRebootX
                         {
                             predefinedWidth = predefinedWidth + dataGridView1.Columns[diskSpaceColumn].Width;
                         }
-                        else if (column_.Index == 6)
+                        else if (column_.Index == progressBarColumn)
                         {
-                            predefinedWidth = predefinedWidth + dataGridView1.Columns[6].Width;
+                            predefinedWidth = predefinedWidth + dataGridView1.Columns[progressBarColumn].Width;
                         }
                     }
                 }

@@ -729,16 +729,16 @@ namespace RemoteRebootX
         {
             // When auto-unhide is on, the first update reveals the hidden ping column and sizes
             // the columns again.
-            if (autoUnHideColumnsBool && !(dataGridView1.Columns[3].Visible))
+            if (autoUnHideColumnsBool && !(dataGridView1.Columns[PingReplyColumn].Visible))
             {
-                dataGridView1.Columns[3].Visible = true;
+                dataGridView1.Columns[PingReplyColumn].Visible = true;
                 this.setAutoSizeColumnMode();
             }
             // "False" clears the checkbox in column 7. The later tests do not match it, so the
             // text is still written in the else branch.
             if (color == "False")
             {
-                dataGridView1.Rows[row].Cells[7].Value = false;
+                dataGridView1.Rows[row].Cells[PingCheckBoxColumn].Value = false;
             }
 
             // to user Gray you must call Gray before defining other colors.
@@ -747,36 +747,36 @@ namespace RemoteRebootX
                 // "Gray" changes only the style and leaves the cell value untouched. The italic
                 // font it sets stays in place until the "Orange" branch sets italic again, because
                 // no branch puts back a regular font.
-                dataGridView1[3, row].Style.ForeColor = Color.Gray;
+                dataGridView1[PingReplyColumn, row].Style.ForeColor = Color.Gray;
                 System.Drawing.Font myFont = new System.Drawing.Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
-                dataGridView1[3, row].Style.Font = myFont;
+                dataGridView1[PingReplyColumn, row].Style.Font = myFont;
             }
             else
             {
-                dataGridView1[3, row].Value = text;
+                dataGridView1[PingReplyColumn, row].Value = text;
 
                 if (color == "Black") // send 
                 {
-                    dataGridView1[3, row].Style.ForeColor = Color.Black;
-                    dataGridView1[3, row].Style.SelectionForeColor = Color.Black;
+                    dataGridView1[PingReplyColumn, row].Style.ForeColor = Color.Black;
+                    dataGridView1[PingReplyColumn, row].Style.SelectionForeColor = Color.Black;
                 }
                 if (color == "Red") // dns error
                 {
-                    dataGridView1[3, row].Style.ForeColor = Color.Red;
-                    dataGridView1[3, row].Style.SelectionForeColor = Color.Red;
+                    dataGridView1[PingReplyColumn, row].Style.ForeColor = Color.Red;
+                    dataGridView1[PingReplyColumn, row].Style.SelectionForeColor = Color.Red;
                 }
                 if (color == "Blue") // in session
                 {
-                    dataGridView1[3, row].Style.ForeColor = Color.Blue;
-                    dataGridView1[3, row].Style.SelectionForeColor = Color.Blue;
+                    dataGridView1[PingReplyColumn, row].Style.ForeColor = Color.Blue;
+                    dataGridView1[PingReplyColumn, row].Style.SelectionForeColor = Color.Blue;
                 }
                 if (color == "Orange") // timeout
                 {
-                    dataGridView1[3, row].Style.ForeColor = Color.Orange;
-                    dataGridView1[3, row].Style.SelectionForeColor = Color.Orange;
+                    dataGridView1[PingReplyColumn, row].Style.ForeColor = Color.Orange;
+                    dataGridView1[PingReplyColumn, row].Style.SelectionForeColor = Color.Orange;
                     // A new Font is created on every orange update and is never disposed here.
                     System.Drawing.Font myFont = new System.Drawing.Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
-                    dataGridView1[3, row].Style.Font = myFont;
+                    dataGridView1[PingReplyColumn, row].Style.Font = myFont;
                 }
             }
         }
