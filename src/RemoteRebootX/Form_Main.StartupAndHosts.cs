@@ -295,8 +295,8 @@ namespace RemoteRebootX
             }
 
             //create row and column for extra text at the end of each computername if it doesn't already exist
-            bool hasExtraTextInServerListAtEnd_Server_Notes = false;
-            bool hasExtraTextInServerListAtEnd_OnlyServer = false;
+            bool hasExtraTextInServerListAtEnd_MacAddress = false;
+            bool hasExtraTextInServerListAtEnd_Notes = false;
 
             int j = dataGridView1.Rows.Count;
             foreach (String server in rows)
@@ -312,7 +312,7 @@ namespace RemoteRebootX
                         if (server != "")
                         {
                             string server_FirstPartOfString = "";
-                            string server_Pingable_EXTRATEXT = "";
+                            string server_MacAddress_EXTRATEXT = "";
                             string server_Notes_EXTRATEXT = "";
 
                             //if it has both '#' and '|'
@@ -320,23 +320,23 @@ namespace RemoteRebootX
                             {
                                 try
                                 {
-                                    string[] s17 = server.Split(new char[] { '#' });
-                                    server_FirstPartOfString = s17[0].Trim();
-                                    string[] s18 = s17[1].Split(new char[] { '|' });
-                                    server_Pingable_EXTRATEXT = s18[0].Trim();
-                                    server_Notes_EXTRATEXT = s18[1].Trim();
-                                    hasExtraTextInServerListAtEnd_Server_Notes = true; hasExtraTextInServerListAtEnd_OnlyServer = true;
+                                    string[] hashParts = server.Split(new char[] { '#' });
+                                    server_FirstPartOfString = hashParts[0].Trim();
+                                    string[] barParts = hashParts[1].Split(new char[] { '|' });
+                                    server_MacAddress_EXTRATEXT = barParts[0].Trim();
+                                    server_Notes_EXTRATEXT = barParts[1].Trim();
+                                    hasExtraTextInServerListAtEnd_MacAddress = true; hasExtraTextInServerListAtEnd_Notes = true;
                                 }
                                 catch (Exception)
                                 {
-                                    // '|' before '#': the notes come before the ping text.
+                                    // '|' before '#': the notes come before the MAC address.
                                     if (server.IndexOf('|') < server.IndexOf('#'))
                                     {
-                                        string[] s21 = server.Split(new char[] { '|', '#' });
-                                        server_FirstPartOfString = s21[0].Trim();
-                                        server_Notes_EXTRATEXT = s21[1].Trim();
-                                        server_Pingable_EXTRATEXT = s21[2].Trim();
-                                        hasExtraTextInServerListAtEnd_Server_Notes = true; hasExtraTextInServerListAtEnd_OnlyServer = true;
+                                        string[] parts = server.Split(new char[] { '|', '#' });
+                                        server_FirstPartOfString = parts[0].Trim();
+                                        server_Notes_EXTRATEXT = parts[1].Trim();
+                                        server_MacAddress_EXTRATEXT = parts[2].Trim();
+                                        hasExtraTextInServerListAtEnd_MacAddress = true; hasExtraTextInServerListAtEnd_Notes = true;
                                     }
                                 }
                             }
@@ -347,17 +347,17 @@ namespace RemoteRebootX
                                 //make server text = everythign before '#'
                                 if (server.Contains("#") == true)
                                 {
-                                    string[] s19 = server.Split(new char[] { '#' });
-                                    server_FirstPartOfString = s19[0].Trim();
-                                    server_Pingable_EXTRATEXT = s19[1].Trim();
-                                    hasExtraTextInServerListAtEnd_Server_Notes = true;
+                                    string[] hashParts = server.Split(new char[] { '#' });
+                                    server_FirstPartOfString = hashParts[0].Trim();
+                                    server_MacAddress_EXTRATEXT = hashParts[1].Trim();
+                                    hasExtraTextInServerListAtEnd_MacAddress = true;
                                 }
                                 else if (server.Contains("|") == true)
                                 {
-                                    string[] s20 = server.Split(new char[] { '|' });
-                                    server_FirstPartOfString = s20[0].Trim();
-                                    server_Notes_EXTRATEXT = s20[1].Trim();
-                                    hasExtraTextInServerListAtEnd_OnlyServer = true;
+                                    string[] barParts = server.Split(new char[] { '|' });
+                                    server_FirstPartOfString = barParts[0].Trim();
+                                    server_Notes_EXTRATEXT = barParts[1].Trim();
+                                    hasExtraTextInServerListAtEnd_Notes = true;
                                 }
                             }
 
@@ -370,7 +370,7 @@ namespace RemoteRebootX
                             {
                                 dataGridView1[HostColumn, j].Value = server.Trim();
                             }
-                            dataGridView1[macAddressColumn, j].Value = server_Pingable_EXTRATEXT;
+                            dataGridView1[macAddressColumn, j].Value = server_MacAddress_EXTRATEXT;
                             dataGridView1[NotesColumn, j].Value = server_Notes_EXTRATEXT;
                             dataGridView1[PingCheckBoxColumn, j].Value = false;
                             dataGridView1[RebootCheckBoxColumn, j].Value = false;
@@ -429,11 +429,11 @@ namespace RemoteRebootX
                 }
 
             }
-            if (hasExtraTextInServerListAtEnd_Server_Notes == true)
+            if (hasExtraTextInServerListAtEnd_MacAddress == true)
             {
                 dataGridView1.Columns[macAddressColumn].Visible = true;
             }
-            if (hasExtraTextInServerListAtEnd_OnlyServer == true)
+            if (hasExtraTextInServerListAtEnd_Notes == true)
             {
                 dataGridView1.Columns[NotesColumn].Visible = true;
             }
@@ -469,8 +469,8 @@ namespace RemoteRebootX
                 rowsString = sr.ReadToEnd();
                 sr.Close();
                 dataGridView1_Populate(rowsString);
-                string[] SplitFarAndWide = importHostsFileDialog.FileName.Split(new char[] { '\\' }); string Server_ThirdDimension = SplitFarAndWide[SplitFarAndWide.Count() - 1];
-                updateTitleBarText(Server_ThirdDimension);
+                string[] pathParts = importHostsFileDialog.FileName.Split(new char[] { '\\' }); string shortFileName = pathParts[pathParts.Count() - 1];
+                updateTitleBarText(shortFileName);
             }
             if (this.autoSizeColumnWidthBool == true)
             {
@@ -508,8 +508,8 @@ namespace RemoteRebootX
                 if (filename.Contains(".rrx") || filename.Contains(".xml"))
                 {
                     importQuickBootXMLFile(filename);
-                    string[] SplitFarAndWide = filename.Split(new char[] { '\\' }); string Server_ThirdDimension = SplitFarAndWide[SplitFarAndWide.Count() - 1];
-                    updateTitleBarText(Server_ThirdDimension);
+                    string[] pathParts = filename.Split(new char[] { '\\' }); string shortFileName = pathParts[pathParts.Count() - 1];
+                    updateTitleBarText(shortFileName);
 
                 }
                 else
@@ -518,16 +518,15 @@ namespace RemoteRebootX
                     rowsString = sr.ReadToEnd();
                     sr.Close();
                     dataGridView1_Populate(rowsString);
-                    string[] SplitFarAndWide = filename.Split(new char[] { '\\' }); string Server_ThirdDimension = SplitFarAndWide[SplitFarAndWide.Count() - 1];
-                    updateTitleBarText(Server_ThirdDimension);
+                    string[] pathParts = filename.Split(new char[] { '\\' }); string shortFileName = pathParts[pathParts.Count() - 1];
+                    updateTitleBarText(shortFileName);
                 }
             }
         }
 
         private string pingCheckBoxGet(int row)
         {
-            string isChecked = dataGridView1.Rows[row].Cells[PingCheckBoxColumn].Value.ToString();
-            return isChecked;
+            return dataGridView1.Rows[row].Cells[PingCheckBoxColumn].Value.ToString();
         }
 
         private void Pinger(string hostname, int row)
@@ -641,8 +640,8 @@ namespace RemoteRebootX
         private int RemoteRebootWMI(String ComputerName, int row, string username, string password, string domain)
         {
 
-            bool checkIntegratedOrNot = true;
-            if (username == "" || password == "" || domain == "") { checkIntegratedOrNot = false; }
+            bool customCredentials = true;
+            if (username == "" || password == "" || domain == "") { customCredentials = false; }
 
 
 
@@ -656,7 +655,7 @@ namespace RemoteRebootX
 
                 //if one of the parameters is blank, set the scope to integrated security.
                 ManagementScope scope;
-                if (checkIntegratedOrNot == false)
+                if (customCredentials == false)
                 {
                     scope = new ManagementScope("\\\\" + ComputerName + "\\root\\cimv2");
                 }

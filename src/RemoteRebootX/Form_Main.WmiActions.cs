@@ -434,31 +434,29 @@ namespace RemoteRebootX
                     // characters. Each Remove below assumes that exact length and throws
                     // ArgumentOutOfRangeException if it is shorter; the catch then shows that
                     // message in the grid. This line keeps only the four-digit year.
-                    string overla_stripz = tempYMD.Remove(4, 21);
+                    string fourDigitYear = tempYMD.Remove(4, 21);
                     // tempYMD now starts at the month, so it is 21 characters long.
                     tempYMD = tempYMD.Remove(0, 4);
                     // Keeps the last two digits of the year.
-                    string uudet_stripz = overla_stripz.Remove(0, 2);
-                    // Takes the first two characters of tempYMD, which are the month digits,
-                    // whatever the variable name says.
-                    string day_stripz = tempYMD.Remove(2, 19);
+                    string twoDigitYear = fourDigitYear.Remove(0, 2);
+                    // Takes the first two characters of tempYMD, which are the month digits.
+                    string month = tempYMD.Remove(2, 19);
                     tempYMD = tempYMD.Remove(0, 2);
                     // After the month is dropped, these two characters are the day of month.
-                    string month_stripz = tempYMD.Remove(2, 17);
+                    string day = tempYMD.Remove(2, 17);
                     tempYMD = tempYMD.Remove(0, 2);
                     // These two characters are the hour. The minute follows in the next piece.
-                    string year_stripz = tempYMD.Remove(2, 15);
+                    string hour = tempYMD.Remove(2, 15);
                     tempYMD = tempYMD.Remove(0, 2);
-                    string taun_stripz = tempYMD.Remove(2, 13);
+                    string minute = tempYMD.Remove(2, 13);
                     tempYMD = tempYMD.Remove(0, 2);
                     // Seconds are cut out here but never used in the text shown.
-                    string liv_stripz = tempYMD.Remove(2, 11);
+                    string second = tempYMD.Remove(2, 11);
                     tempYMD = tempYMD.Remove(0, 2);
 
                     // With the pieces above, a value starting 20231107... gives "11/07/23 08:30"
-                    // in month/day/two-digit-year hour:minute order. The character at index 4+ of
-                    // the raw value fixes the result, not the variable names.
-                    string bootUpTime = (day_stripz + "/" + month_stripz + "/" + uudet_stripz + " " + year_stripz + ":" + taun_stripz);
+                    // in month/day/two-digit-year hour:minute order.
+                    string bootUpTime = (month + "/" + day + "/" + twoDigitYear + " " + hour + ":" + minute);
 
 
                     dataGridView1.Invoke(new updateLastBootTimeColumnDelegate(this.updateDataGridView_LastBootUpTime), new object[] { bootUpTime, row, "Black" });
@@ -512,11 +510,11 @@ namespace RemoteRebootX
                 ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher(scope, query);
                 ManagementObjectCollection coll = searcher.Get();
 
-                foreach (ManagementObject os in coll)
+                foreach (ManagementObject adapter in coll)
                 {
                     // If MacAddress is null on the first adapter, ToString throws here, and the
                     // catch shows that in the grid.
-                    string tempResult = os["MacAddress"].ToString(); // replaces 'IPMAC.MacAddress'
+                    string tempResult = adapter["MacAddress"].ToString(); // replaces 'IPMAC.MacAddress'
                     dataGridView1.Invoke(new updateDataGridViewMacAddressColumnDelegate(this.updateDataGridView_MacAddress), new object[] { tempResult, row, "Black" });
                     result = tempResult;
                     break; // only grab first mac return
@@ -701,22 +699,22 @@ namespace RemoteRebootX
         private static int CountChars(string value)
         {
             int result = 0;
-            bool inWord = false;
+            bool inWhitespace = false;
 
             foreach (char letter in value)
             {
                 if (char.IsWhiteSpace(letter))
                 {
-                    if (!inWord)
+                    if (!inWhitespace)
                     {
                         result++;
                     }
-                    inWord = true;
+                    inWhitespace = true;
                 }
                 else
                 {
                     result++;
-                    inWord = false;
+                    inWhitespace = false;
                 }
             }
             return result;
