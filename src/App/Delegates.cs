@@ -40,7 +40,7 @@ namespace App
     public delegate string pingCheckBoxGetDelegate(int row);
     public delegate void launchNewBuildAvailableFormDelegate(bool newBuildAvailable, string version);
     public delegate void wSUSViewLogDelegate(string hostname, string filePath, int row, string username, string password, string domain);
-    public delegate void wSUSLogViewerPopulateDelegate(string hostname, string filePath, string notes);
+    public delegate void wSUSLogViewerPopulateDelegate(string hostname, string filePath, string logText);
     public delegate void jobQueueLauncherDelegate(string hostname, int row, string username, string password, string domain, string localCommand, string psexecCommand, string patchCommand, string patchInstaller, string[] jobQueueArray);
     public delegate void executePatchInstallationDelegate(string ComputerName, string installer, string folder, string username, string password, string domain, int row);
 }

@@ -8,12 +8,12 @@ namespace RemoteRebootX
         /// <summary>
         /// The log of one host as read from its share: the host, the file's full path and its text.
         /// </summary>
-        public Form_LogViewer(string hostname, string filePath, string notes)
+        public Form_LogViewer(string hostname, string filePath, string logText)
         {
             InitializeComponent();
             textBoxHost.Text = hostname;
             textBoxFilePath.Text = filePath;
-            textBoxLog.Text = notes.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            textBoxLog.Text = logText.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
             textBoxLog.Select(textBoxLog.TextLength, 0);
         }
 

@@ -515,17 +515,17 @@ namespace RemoteRebootX
                 // Only one add-hosts window exists at a time. A second request focuses the open
                 // one. It is centered over the owner: with the owner at X 100 and width 800, and
                 // this window 400 wide, X = 100 + (800 - 400) / 2 = 300.
-                if (form2 == null || form2.IsDisposed)
+                if (addHostsForm == null || addHostsForm.IsDisposed)
                 {
-                    form2 = new Form_AddHosts(this);
-                    form2.StartPosition = FormStartPosition.Manual;
-                    form2.Owner = this;
-                    form2.Location = new Point(form2.Owner.Location.X + (form2.Owner.Width - form2.Width) / 2, form2.Owner.Location.Y + (form2.Owner.Height - form2.Height) / 2);
-                    form2.Show();
+                    addHostsForm = new Form_AddHosts(this);
+                    addHostsForm.StartPosition = FormStartPosition.Manual;
+                    addHostsForm.Owner = this;
+                    addHostsForm.Location = new Point(addHostsForm.Owner.Location.X + (addHostsForm.Owner.Width - addHostsForm.Width) / 2, addHostsForm.Owner.Location.Y + (addHostsForm.Owner.Height - addHostsForm.Height) / 2);
+                    addHostsForm.Show();
                 }
 
                 else
-                    form2.Focus();
+                    addHostsForm.Focus();
         }
 
         public void startPinging()
@@ -604,11 +604,11 @@ namespace RemoteRebootX
         {
             if (dataGridView1.SelectedRows.Count > 0 || (dataGridView1.Rows.Count - HiddenHosts) > 0)
             {
-                Font goodFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
+                Font italicFont = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Italic);
                 foreach (DataGridViewRow selectedRow in dataGridView1.SelectedRows)
                 {
                     dataGridView1[PingCheckBoxColumn, selectedRow.Index].Value = false;
-                    dataGridView1[PingReplyColumn, selectedRow.Index].Style.Font = goodFont;
+                    dataGridView1[PingReplyColumn, selectedRow.Index].Style.Font = italicFont;
                 }
             }
         }

@@ -243,11 +243,11 @@ namespace RemoteRebootX
         /// <summary>
         /// Every action delegate targets this method, and its return value is never read, because
         /// the calls are started with BeginInvoke and no EndInvoke is made.
-        /// Copies the update agent named by script from this program's folder (its bytes are not
-        /// embedded in this build) into the target's working directory, then runs it there through
-        /// PsExec with scriptAction, numberOfUpdatesToInstall and baseFileName (its log). Lines of
-        /// the form text#percent#title#-1#-1#-1 go to the progress column, the others to the WSUS
-        /// column, then the result. The agent exits with 10 when a reboot is required: then a
+        /// Copies the update agent named by script from this program's folder into the target's
+        /// working directory, then runs it there through PsExec with scriptAction,
+        /// numberOfUpdatesToInstall and baseFileName (its log). Lines of the form
+        /// text#percent#title#-1#-1#-1 go to the progress column, the others to the WSUS column,
+        /// then the result. The agent exits with 10 when a reboot is required: then a
         /// reboot follows if rebootIfRequired; a shutdown follows a finished run if
         /// shutdownAfterUpdates. Returns the agent's exit code (PsExec's when it could not run it),
         /// or 1 when the agent could not be copied.
@@ -311,9 +311,6 @@ namespace RemoteRebootX
                         string username = (dataGridView1[usernameColumn, rows.Index].Value.ToString());
                         string password = (dataGridView1[passwordColumn, rows.Index].Value.ToString());
                         string domain = (dataGridView1[domainColumn, rows.Index].Value.ToString());
-                        // fullPath is not passed on; wSUSViewLog builds the same path again from
-                        // hostname and filePath.
-                        string fullPath = @"\\" + hostname + filePath;
                         wSUSViewLogDelegate WSUSLogViewerRC = new wSUSViewLogDelegate(wSUSViewLog);
                         // Each visible selected host's log is read on its own pool thread, so the
                         // reads can finish in any order.
@@ -341,7 +338,6 @@ namespace RemoteRebootX
                         string username = (dataGridView1[usernameColumn, rows.Index].Value.ToString());
                         string password = (dataGridView1[passwordColumn, rows.Index].Value.ToString());
                         string domain = (dataGridView1[domainColumn, rows.Index].Value.ToString());
-                        string fullPath = @"\\" + hostname + filePath;
                         wSUSViewLogDelegate WSUSLogViewerRC = new wSUSViewLogDelegate(wSUSViewLog);
                         WSUSLogViewerRC.BeginInvoke(hostname, filePath, rows.Index, username, password, domain, null, null);
                     }
@@ -356,9 +352,9 @@ namespace RemoteRebootX
         /// <summary>
         /// Shows the log read from the host in a window of its own, one for each host read.
         /// </summary>
-        private void wSUSLogViewerPopulate(string hostname, string filePath, string notes)
+        private void wSUSLogViewerPopulate(string hostname, string filePath, string logText)
         {
-            logViewerForm = new Form_LogViewer(hostname, @"\\" + hostname + filePath, notes);
+            logViewerForm = new Form_LogViewer(hostname, @"\\" + hostname + filePath, logText);
             logViewerForm.StartPosition = FormStartPosition.CenterScreen;
             logViewerForm.Owner = this;
             logViewerForm.Show();
@@ -390,7 +386,7 @@ namespace RemoteRebootX
                 useCreds = false;
             }
 
-            string notes;
+            string logText;
             string fullPath = @"\\" + hostname + filePath;
 
             if (useCreds == false)
@@ -402,11 +398,11 @@ namespace RemoteRebootX
                     FileStream fs = File.Open(fullPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite);
                     using (StreamReader f = new StreamReader(fs))
                     {
-                        notes = f.ReadToEnd();
+                        logText = f.ReadToEnd();
                     }
                     wSUSLogViewerPopulateDelegate WSUSLogViewerPopulateRC = new wSUSLogViewerPopulateDelegate(wSUSLogViewerPopulate);
                     // Invoke blocks this worker until the UI thread has handled the log text.
-                    this.Invoke(WSUSLogViewerPopulateRC, new object[] { hostname, filePath, notes });
+                    this.Invoke(WSUSLogViewerPopulateRC, new object[] { hostname, filePath, logText });
                 }
                 catch (Exception ex)
                 {
@@ -418,7 +414,6 @@ namespace RemoteRebootX
             if (useCreds)
             {
                 IntPtr userToken = new IntPtr(0);
-                IntPtr userToken2 = new IntPtr(0);
                 WindowsImpersonationContext context = null;
                 try
                 {
@@ -446,7 +441,7 @@ namespace RemoteRebootX
                     FileStream fs = File.Open(fullPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite);
                     using (StreamReader f = new StreamReader(fs))
                     {
-                        notes = f.ReadToEnd();
+                        logText = f.ReadToEnd();
                     }
                     // Impersonation is ended before the UI Invoke, so the UI-thread callback runs
                     // as the process's own user.
@@ -455,7 +450,7 @@ namespace RemoteRebootX
                         CloseHandle(userToken);
                     wSUSLogViewerPopulateDelegate WSUSLogViewerPopulateRC = new wSUSLogViewerPopulateDelegate(wSUSLogViewerPopulate);
                     //invoke
-                    this.Invoke(WSUSLogViewerPopulateRC, new object[] { hostname, filePath, notes });
+                    this.Invoke(WSUSLogViewerPopulateRC, new object[] { hostname, filePath, logText });
                 }
                 catch (Exception ex)
                 {
@@ -478,11 +473,11 @@ namespace RemoteRebootX
         {
             using (TextWriter tw = new StreamWriter(filename))
             {
-                string fileHeaderLine;
+                string line;
                 // Grid columns 0, 3, 4, 5, 8 and NotesColumn are written in this order to match these
                 // six header fields.
-                fileHeaderLine = "Host|Ping Reply|Reboot Result|WSUS Result|Last Boot Time|Notes";
-                tw.WriteLine(fileHeaderLine);
+                line = "Host|Ping Reply|Reboot Result|WSUS Result|Last Boot Time|Notes";
+                tw.WriteLine(line);
                 foreach (DataGridViewRow rows in this.dataGridView1.SelectedRows)
                 {
                     if (rows.Visible)
@@ -490,33 +485,33 @@ namespace RemoteRebootX
                         // A null cell is written as the literal text "null", so every line keeps six
                         // fields.
                         if (dataGridView1[HostColumn, rows.Index].Value != null)
-                            fileHeaderLine = dataGridView1[HostColumn, rows.Index].Value.ToString() + "|";
+                            line = dataGridView1[HostColumn, rows.Index].Value.ToString() + "|";
                         else
-                            fileHeaderLine = "null" + "|";
+                            line = "null" + "|";
                         if (dataGridView1[PingReplyColumn, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[PingReplyColumn, rows.Index].Value.ToString() + "|";
+                            line = line + dataGridView1[PingReplyColumn, rows.Index].Value.ToString() + "|";
                         else
-                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                            line = line + "null" + "|";
                         if (dataGridView1[RebootMessagesColumn, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[RebootMessagesColumn, rows.Index].Value.ToString() + "|";
+                            line = line + dataGridView1[RebootMessagesColumn, rows.Index].Value.ToString() + "|";
                         else
-                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                            line = line + "null" + "|";
                         if (dataGridView1[WSUSLogColumn, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[WSUSLogColumn, rows.Index].Value.ToString() + "|";
+                            line = line + dataGridView1[WSUSLogColumn, rows.Index].Value.ToString() + "|";
                         else
-                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                            line = line + "null" + "|";
                         if (dataGridView1[LastBootTimeColumn, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[LastBootTimeColumn, rows.Index].Value.ToString() + "|";
+                            line = line + dataGridView1[LastBootTimeColumn, rows.Index].Value.ToString() + "|";
                         else
-                            fileHeaderLine = fileHeaderLine + "null" + "|";
+                            line = line + "null" + "|";
                         // The last field has no trailing delimiter, which matches the header line.
                         if (dataGridView1[NotesColumn, rows.Index].Value != null)
-                            fileHeaderLine = fileHeaderLine + dataGridView1[NotesColumn, rows.Index].Value.ToString();
+                            line = line + dataGridView1[NotesColumn, rows.Index].Value.ToString();
                         else
-                            fileHeaderLine = fileHeaderLine + "null";
+                            line = line + "null";
                         // Cell text is written unchanged, so a value that contains '|' or a line break
                         // will shift or split the fields when the file is read back.
-                        tw.WriteLine(fileHeaderLine);
+                        tw.WriteLine(line);
                     }
                 }
             }
@@ -527,20 +522,20 @@ namespace RemoteRebootX
             // If the selection is empty, nothing happens here, and no message is shown.
             if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.Rows.Count - HiddenHosts > 0)
             {
-                SaveFileDialog fsaUploadCsv = new SaveFileDialog();
-                fsaUploadCsv.Title = "Export rows to pipe delimited file";
-                fsaUploadCsv.InitialDirectory = Environment.ExpandEnvironmentVariables(@"c:\documents and settings\%username%\desktop");
-                fsaUploadCsv.Filter = "Text (*.txt)|*.txt";
+                SaveFileDialog exportRowsFileDialog = new SaveFileDialog();
+                exportRowsFileDialog.Title = "Export rows to pipe delimited file";
+                exportRowsFileDialog.InitialDirectory = Environment.ExpandEnvironmentVariables(@"c:\documents and settings\%username%\desktop");
+                exportRowsFileDialog.Filter = "Text (*.txt)|*.txt";
                 // The filter string has only one entry, so index 2 has no matching entry in the
                 // dialog.
-                fsaUploadCsv.FilterIndex = 2;
-                fsaUploadCsv.RestoreDirectory = true;
+                exportRowsFileDialog.FilterIndex = 2;
+                exportRowsFileDialog.RestoreDirectory = true;
 
 
-                if (fsaUploadCsv.ShowDialog() == DialogResult.OK)
+                if (exportRowsFileDialog.ShowDialog() == DialogResult.OK)
                 {
 
-                    exportFile(fsaUploadCsv.FileName);
+                    exportFile(exportRowsFileDialog.FileName);
                 }
             }
         }
@@ -904,8 +899,8 @@ namespace RemoteRebootX
         }
 
         /// <summary>
-        /// This toggles each visible selected row. A row taller than customPatchColumn collapses
-        /// back to that height with default wrapping. Any other row turns on wrapping and grows to
+        /// This toggles each visible selected row. A row taller than the row template collapses
+        /// back to its height with default wrapping. Any other row turns on wrapping and grows to
         /// fit all its cells.
         /// </summary>
         private void expandCollapseRowHeight()
@@ -916,11 +911,11 @@ namespace RemoteRebootX
                 {
                     if (rows.Visible)
                     {
-                        if (rows.Height > customPatchColumn)
+                        if (rows.Height > dataGridView1.RowTemplate.Height)
                         {
                             rows.DefaultCellStyle.WrapMode = DataGridViewTriState.NotSet;
 
-                            rows.Height = customPatchColumn;
+                            rows.Height = dataGridView1.RowTemplate.Height;
                         }
                         else
                         {

@@ -459,7 +459,7 @@ bool isCreateRandomProgressBars = false;
 /// must be recreated before it is shown again.
 /// </summary>
 System.Windows.Forms.Form aboutForm;
-System.Windows.Forms.Form form2;
+System.Windows.Forms.Form addHostsForm;
 System.Windows.Forms.Form colorPaletteForm;
 System.Windows.Forms.Form credentialsForm;
 System.Windows.Forms.Form logViewerForm;
