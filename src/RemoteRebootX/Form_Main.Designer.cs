@@ -80,7 +80,7 @@ namespace RemoteRebootX
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changeRowColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.showSchedulerColumnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.showSchedulerButtonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setLogonCredentialsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setLogonCredentialsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.getSQLServerStatusToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -1876,7 +1876,7 @@ namespace RemoteRebootX
             this.customizeTitleBarTextToolStripMenuItem,
             this.expandCollapseRowsToolStripMenuItem,
             this.toolStripSeparator15,
-            this.showSchedulerColumnsToolStripMenuItem});
+            this.showSchedulerButtonToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Text = "Tools";
             // 
@@ -1939,13 +1939,13 @@ namespace RemoteRebootX
             // 
             this.toolStripSeparator15.Name = "toolStripSeparator15";
             // 
-            // showSchedulerColumnsToolStripMenuItem
+            // showSchedulerButtonToolStripMenuItem
             // 
-            this.showSchedulerColumnsToolStripMenuItem.Checked = true;
-            this.showSchedulerColumnsToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.showSchedulerColumnsToolStripMenuItem.Name = "showSchedulerColumnsToolStripMenuItem";
-            this.showSchedulerColumnsToolStripMenuItem.Text = "Show scheduler button";
-            this.showSchedulerColumnsToolStripMenuItem.Click += new System.EventHandler(this.showSchedulerPowerButton_Click);
+            this.showSchedulerButtonToolStripMenuItem.Checked = true;
+            this.showSchedulerButtonToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.showSchedulerButtonToolStripMenuItem.Name = "showSchedulerButtonToolStripMenuItem";
+            this.showSchedulerButtonToolStripMenuItem.Text = "Show scheduler button";
+            this.showSchedulerButtonToolStripMenuItem.Click += new System.EventHandler(this.showSchedulerPowerButton_Click);
             // 
             // helpToolStripMenuItem
             // 

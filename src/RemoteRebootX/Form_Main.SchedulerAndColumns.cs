@@ -113,7 +113,6 @@ namespace RemoteRebootX
                                 if ((DateTime.Compare(scanTime, taskTime) >= 0) && (taskDayHourMinute == currentDayHourMinute))
                                 {
                                     performAction = true;
-                                    String currentDayOfWeek = scanTime.ToString("dddd");
                                     String currentMonth = scanTime.ToString("MM");
                                     String nextMonth = "";
                                     // The month number is advanced by text. The year is scanTime's, or the
@@ -233,10 +232,10 @@ namespace RemoteRebootX
                                         wsusAsyncSearchDownloadInstallLocal.BeginInvoke(hostName, row.Index, searchDownloadInstallPatchScript, searchDownloadInstallString, false, false, logonUser, logonPass, logonDomain, null, null);
                                         break;
                                     case "WSUS - download and install updates + reboot if required":
-                                        string downloadInstallRebootError = "BatchPatchWUA.exe";
+                                        string downloadInstallRebootPatchScript = "BatchPatchWUA.exe";
                                         WSUSInstallationDelegate wsusDownloadInstallRebootAsync = new WSUSInstallationDelegate(WSUSInstallDownloadedUpdates);
-                                        string downloadInstallRereboot = "2";
-                                        wsusDownloadInstallRebootAsync.BeginInvoke(hostName, row.Index, downloadInstallRebootError, downloadInstallRereboot, true, false, logonUser, logonPass, logonDomain, null, null);
+                                        string downloadInstallRebootStringWSUS = "2";
+                                        wsusDownloadInstallRebootAsync.BeginInvoke(hostName, row.Index, downloadInstallRebootPatchScript, downloadInstallRebootStringWSUS, true, false, logonUser, logonPass, logonDomain, null, null);
                                         break;
                                     case "WSUS - install downloaded updates + shutdown":
                                         string localPatchScript1sd = "BatchPatchWUA.exe";
@@ -473,8 +472,8 @@ namespace RemoteRebootX
             // The flag and the menu check mark are kept in step with whichever picture box is
             // shown, so the menu shows the button's real state.
             schedulerButtonIsVisible = true;
-            showSchedulerColumnsToolStripMenuItem.CheckState = CheckState.Checked;
-            showSchedulerColumnsToolStripMenuItem.Checked = true; ;
+            showSchedulerButtonToolStripMenuItem.CheckState = CheckState.Checked;
+            showSchedulerButtonToolStripMenuItem.Checked = true; ;
             if (schedulerIsEnabledBool)
             {
                 pictureBoxSchedulerEnabled.Visible = true;
@@ -489,8 +488,8 @@ namespace RemoteRebootX
             schedulerButtonIsVisible = false;
             pictureBoxSchedulerDisabled.Visible = false;
             pictureBoxSchedulerEnabled.Visible = false;
-            showSchedulerColumnsToolStripMenuItem.CheckState = CheckState.Unchecked;
-            showSchedulerColumnsToolStripMenuItem.Checked = false;
+            showSchedulerButtonToolStripMenuItem.CheckState = CheckState.Unchecked;
+            showSchedulerButtonToolStripMenuItem.Checked = false;
         }
         ////////if enum column names are changed, need to change the toggleColumnVisibility parameter or will be wrong column that is toggled - better to nail the exact name in the parameter instead of using the enum.
         private void hostToolStripMenuItem_Click(object sender, EventArgs e)
@@ -788,15 +787,15 @@ namespace RemoteRebootX
         {
             // The foreach casts every toolbar item to ToolStripButton, so the toolbar must hold
             // only buttons. A separator or other item type throws here.
-            foreach (ToolStripButton dgvC in toolStrip1.Items)
+            foreach (ToolStripButton button in toolStrip1.Items)
             {
-                if (checkedItemsArray.Contains(dgvC.Text))
+                if (checkedItemsArray.Contains(button.Text))
                 {
-                    dgvC.Visible = true;
+                    button.Visible = true;
                 }
                 else
                 {
-                    dgvC.Visible = false;
+                    button.Visible = false;
                 }
 
             }
@@ -807,18 +806,18 @@ namespace RemoteRebootX
             // callers.
             ArrayList visibleButtons = new ArrayList();
             ArrayList hiddenButtons = new ArrayList();
-            foreach (ToolStripButton dgvC in toolStrip1.Items)
+            foreach (ToolStripButton button in toolStrip1.Items)
             {
                 // Available is the button's own setting; Visible is also false for a button in the
                 // overflow or while the window is hidden in the tray.
-                if (dgvC.Available == true)
+                if (button.Available == true)
                 {
-                    visibleButtons.Add(dgvC.Text);
+                    visibleButtons.Add(button.Text);
                     continue;
                 }
                 else
                 {
-                    hiddenButtons.Add(dgvC.Text);
+                    hiddenButtons.Add(button.Text);
                     continue;
                 }
             }
@@ -867,7 +866,7 @@ namespace RemoteRebootX
         }
         /// <summary>
         /// This runs on a thread-pool thread through BeginInvoke, so the confirmation box and the
-        /// per-row sleep do not block the UI thread. The grid is read from this thread.
+        /// per-row sleep do not block the UI thread. The grid is read on its own thread through Invoke.
         /// </summary>
         private void wSUSDownloadUpdatesClickAction(string script)
         {

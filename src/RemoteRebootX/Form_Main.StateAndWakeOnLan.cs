@@ -280,8 +280,8 @@ namespace RemoteRebootX
         }
 
         /// <summary>
-        /// Sends a Wake-on-LAN magic packet over UDP. This runs on a background thread, so status
-        /// goes back to the grid through Invoke.
+        /// Sends a Wake-on-LAN magic packet over UDP. Status goes back to the grid through Invoke,
+        /// as this runs on a pool thread from the menu.
         /// </summary>
         private void wakeOnLan(string macAddr, string broadcastAndPort, int row)
         {
@@ -322,7 +322,7 @@ namespace RemoteRebootX
                 // in front.
                 byte[] macBytes = BitConverter.GetBytes(macLong);
 
-                // Order bytes from big endian to little endian
+                // Order bytes from little endian to big endian
                 Array.Reverse(macBytes);
 
                 //Take the six bytes of the MAC address
@@ -338,7 +338,7 @@ namespace RemoteRebootX
                 // The magic packet is a broadcast frame containing anywhere within its payload 6 bytes of all 255 (FF FF FF FF FF FF in hexadecimal), followed by sixteen repetitions of the target computer's 48-bit MAC address, for a total of 102 bytes.
                 List<byte> magicPacketByteArray = new List<byte>();
                 //Add six bytes of 255 (FF FF FF FF FF FF in hexadecimal)
-                for (int targetComputer = 0; targetComputer < 6; targetComputer++)
+                for (int i = 0; i < 6; i++)
                 {
                     magicPacketByteArray.Add((byte)255);
                 }
@@ -400,8 +400,8 @@ namespace RemoteRebootX
                 {
                     try
                     {
-                        string computerNamesTrim = null;
-                        string wolstringTrim = null;
+                        string wolMac = null;
+                        string wolIp = null;
                         dataGridView1.Invoke(new genericClickDelegate(delegate
                         {
                             if (dataGridView1.Rows[selectedRowInt[i]].Visible)
@@ -410,28 +410,28 @@ namespace RemoteRebootX
                                 // is used.
                                 if (dataGridView1[macAddressColumn, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[macAddressColumn, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[macAddressColumn, selectedRowInt[i]].Value) != " ")
                                 {
-                                    computerNamesTrim = dataGridView1[macAddressColumn, selectedRowInt[i]].Value.ToString();
+                                    wolMac = dataGridView1[macAddressColumn, selectedRowInt[i]].Value.ToString();
 
                                 }
                                 else
                                 {
-                                    computerNamesTrim = Convert.ToString(dataGridView1[HostColumn, selectedRowInt[i]].Value);
+                                    wolMac = Convert.ToString(dataGridView1[HostColumn, selectedRowInt[i]].Value);
                                 }
                                 if (dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value != null && Convert.ToString(dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value) != "" && Convert.ToString(dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value) != " ")
                                 {
-                                    wolstringTrim = dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value.ToString();
+                                    wolIp = dataGridView1[wakeOnLanBroadcastAndPortColumn, selectedRowInt[i]].Value.ToString();
                                 }
                                 else
                                 {
                                     // Used when column 2 is empty. This is the same target wakeOnLan
                                     // falls back to on a parse failure.
-                                    wolstringTrim = "255.255.255.255:7";//default broadcast and port
+                                    wolIp = "255.255.255.255:7";//default broadcast and port
                                 }
                             }
                         }));
-                        if (computerNamesTrim != null)
+                        if (wolMac != null)
                         {
-                            wakeOnLan(computerNamesTrim, wolstringTrim, selectedRowInt[i]);
+                            wakeOnLan(wolMac, wolIp, selectedRowInt[i]);
                         }
                     }
                     catch (Exception)
@@ -586,11 +586,8 @@ namespace RemoteRebootX
 
         private void trackBar1_Scroll(object sender, EventArgs e)
         {
-            double imgtrVal = trackBar1.Value;
             // The slider value is treated as a percent. For example, 75 gives an opacity of 0.75.
-            double labelVal = imgtrVal / 100.0;
-
-            this.Opacity = labelVal;
+            this.Opacity = trackBar1.Value / 100.0;
         }
 
         private void pictureBox3_MouseEnter(object sender, EventArgs e)
@@ -840,8 +837,8 @@ namespace RemoteRebootX
         /// </summary>
         private void schedulerLauncher()
         {
-            int var = schedulerLauncherInt;
-            while (var == schedulerLauncherInt)
+            int startLauncherInt = schedulerLauncherInt;
+            while (startLauncherInt == schedulerLauncherInt)
             {
                 // The scan reads and writes the grid, so it runs on the grid's own thread; the
                 // waits stay on this pool thread.

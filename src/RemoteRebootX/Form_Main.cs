@@ -207,7 +207,7 @@ namespace RemoteRebootX
         private System.Windows.Forms.NotifyIcon notifyIcon1;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeRowColorToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showSchedulerColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showSchedulerButtonToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem setLogonCredentialsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem setLogonCredentialsToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem getSQLServerStatusToolStripMenuItem1;
