@@ -617,13 +617,13 @@ namespace RemoteRebootX
                 // keeps its White default.
                 if (rk3.GetValue("customColors") != null)
                 {
-                    string customColor1 = (string)rk3.GetValue("customColors");
+                    string storedColors = (string)rk3.GetValue("customColors");
 
                     // The stored format is space-separated signed ARGB integers. Save appends a
                     // trailing space after each entry, so Split yields one extra empty element at
                     // the end. Only indexes 0 to 10 are read, which fill custom1 to custom11. The
                     // twelfth stored entry is never read back.
-                    string[] colors = customColor1.Split(' ');
+                    string[] colors = storedColors.Split(' ');
 
                     // -1 is the ARGB value of opaque White (0xFFFFFFFF). Such entries are skipped,
                     // and the slot stays at its White default. If the string has fewer than eleven
@@ -699,12 +699,12 @@ namespace RemoteRebootX
                 Microsoft.Win32.RegistryKey rk2 = rk1.CreateSubKey("Software");
                 Microsoft.Win32.RegistryKey rk3 = rk2.CreateSubKey("RemoteRebootX");
                 rk2.Close();
-                object[] objectArray = { custom1, custom2, custom3, custom4, custom5, custom6, custom7, custom8, custom9, custom10, custom11, custom12 };
+                Color[] customColorArray = { custom1, custom2, custom3, custom4, custom5, custom6, custom7, custom8, custom9, custom10, custom11, custom12 };
 
                 // The whole list is rewritten on every save, so the registry order always matches
                 // the current slot order.
                 string newCustomString = "";
-                foreach (Color c in objectArray)
+                foreach (Color c in customColorArray)
                 {
                     // ToArgb packs alpha, red, green and blue into one signed int, so opaque
                     // colours come out negative. For example, 255,230,250 is 0xFFFFE6FA, which is

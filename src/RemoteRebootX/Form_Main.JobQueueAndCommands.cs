@@ -250,8 +250,8 @@ namespace RemoteRebootX
 
         /// <summary>
         /// This runs on a pool thread. Every grid write goes through Invoke to marshal onto the UI
-        /// thread. On failure the full exception text is written to the cell and an empty string is
-        /// returned.
+        /// thread. On failure the exception text goes to the column's updater, which shows "Failed to
+        /// retrieve data", and an empty string is returned.
         /// </summary>
         private string getRemoteCdriveSpaceWMI(string ComputerName, int row, string username, string password, string domain)
         {
@@ -955,7 +955,7 @@ namespace RemoteRebootX
                                 catch (Exception ex)
                                 {
                                     DateTime now = DateTime.Now;
-                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Custom PsExec Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Custom PsExec Error: " + ex.Message, selectedCellsInt[j], "Black", now);
                                 }
                             }
                         }));
@@ -1020,7 +1020,7 @@ namespace RemoteRebootX
                                 catch (Exception ex)
                                 {
                                     DateTime now = DateTime.Now;
-                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message, selectedCellsInt[j], "Black", now);
                                 }
                             }
                         }));
@@ -1082,7 +1082,7 @@ namespace RemoteRebootX
                                 catch (Exception ex)
                                 {
                                     DateTime now = DateTime.Now;
-                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Patch Deployment Error: " + ex.Message, selectedCellsInt[j], "Black", now);
                                 }
                             }
                         }));

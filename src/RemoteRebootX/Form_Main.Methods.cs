@@ -14,8 +14,8 @@ namespace RemoteRebootX
     {
         #region Right-click menu items
         /// <summary>
-        /// Asks for confirmation, then starts a forced shutdown on each visible selected host, one
-        /// host every rowActionIntervalSecondsGlobal seconds.
+        /// Asks for confirmation, then starts a shutdown (force, if required) on each visible
+        /// selected host, one host every rowActionIntervalSecondsGlobal seconds.
         /// </summary>
         public void shutdownWMIForceIfRequiredClickAction()
         {
@@ -54,9 +54,7 @@ namespace RemoteRebootX
                         {
                             if (dataGridView1.Rows[selectedrowsindex[i]].Visible)
                             {
-                                // The row is pinged before the shutdown call is queued. The ping runs
-                                // on this thread, so each selected host adds its ping time to the
-                                // loop.
+                                // Pinging of the row is started before the shutdown call is queued.
                                 pingSingleRow(selectedrowsindex[i]);
 
                                 string hostname = dataGridView1[HostColumn, selectedrowsindex[i]].Value.ToString();
@@ -410,7 +408,7 @@ namespace RemoteRebootX
                         if (number == 5) { dataGridView1.CellBorderStyle = DataGridViewCellBorderStyle.SingleVertical; }
                     }
 
-                    if (key.GetValue("LowDiskSpaceWarningThreshold") != null) //Low disk space warning amount, in gigs
+                    if (key.GetValue("LowDiskSpaceWarningThreshold") != null) //Low disk space warning amount, in MB
                     {
                         globalCDriveSpaceWarningThreshold = (int)key.GetValue("LowDiskSpaceWarningThreshold");
                     }
@@ -584,8 +582,8 @@ namespace RemoteRebootX
             }
         }
         /// <summary>
-        /// diskSpaceBar is a '#'-separated string whose first two fields are the free-space text
-        /// and the percentage. The placeholder text arrives without a '#', so reading field 1 fails
+        /// diskSpaceBar is a '#'-separated string whose first two fields are the used-space text
+        /// and the used percentage. An error text arrives without a '#', so reading field 1 fails
         /// for it.
         /// </summary>
         private void updateDataGridViewDiskSpaceColumn(String diskSpaceBar, int row)
@@ -600,20 +598,19 @@ namespace RemoteRebootX
             {
                 #region for all messages
                 string messageForAllMessages;
-                //format is 'free space remaining' #### FreeSpace# DrivePercent# TotalSpace# FreeSpace# DrivePercentUsed#
-                string thisBar = diskSpaceBar;
-                string[] textVariable = thisBar.Split(new char[] { '#' });
+                //format is 'used (usedMB / totalMB)'#usedPercent#lowDiskSpace#-1#-1#-1
+                string[] diskSpaceFields = diskSpaceBar.Split(new char[] { '#' });
 
-                string freespace = textVariable[0];
-                string drivefreepercent = textVariable[1];
+                string diskSpaceText = diskSpaceFields[0];
+                string driveUsedPercent = diskSpaceFields[1];
 
-                if (freespace == "Attempting to retrieve disk space info...")
+                if (diskSpaceText == "Attempting to retrieve disk space info...")
                 {
-                    messageForAllMessages = "Get C: disk space: " + freespace; //hasn't started yet, just set the bar to 'waiting to start'
+                    messageForAllMessages = "Get C: disk space: " + diskSpaceText; //hasn't started yet, just set the bar to 'waiting to start'
                 }
                 else
                 {
-                    messageForAllMessages = "Get C: disk space: " + drivefreepercent + '%' + " " + freespace; //done, set the bar to it's value
+                    messageForAllMessages = "Get C: disk space: " + driveUsedPercent + '%' + " " + diskSpaceText; //done, set the bar to it's value
                 }
                 updateDataGridView_AllMessages(messageForAllMessages, row, "Black", dateTime);
                 #endregion
@@ -632,7 +629,7 @@ namespace RemoteRebootX
                 }
                 else
                 {
-                    updateDataGridView_AllMessages("Get C: disk space: " + ex.Message.ToString(), row, "Black", dateTime);
+                    updateDataGridView_AllMessages("Get C: disk space: " + ex.Message, row, "Black", dateTime);
                 }
             }
         }
@@ -666,7 +663,7 @@ namespace RemoteRebootX
             }
             catch (Exception ex)
             {
-                updateDataGridView_AllMessages("Get stopped automatic services: " + ex.Message.ToString(), row, "Black", dateTime);
+                updateDataGridView_AllMessages("Get stopped automatic services: " + ex.Message, row, "Black", dateTime);
             }
 
             // Orange sets italic and Black sets regular, so a later Black update clears the italic
@@ -1111,7 +1108,7 @@ namespace RemoteRebootX
                                 catch (Exception ex)
                                 {
                                     DateTime now = DateTime.Now;
-                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message.ToString(), selectedCellsInt[j], "Black", now);
+                                    dataGridView1.Invoke(new updateDataGridViewAllMessagesDelegate(updateDataGridView_AllMessages), "Error: " + ex.Message, selectedCellsInt[j], "Black", now);
                                 }
                             }
                         }));

@@ -31,7 +31,7 @@ namespace RemoteRebootX
             this.textBoxGlobalMaxWindowWidthAutoResize = new System.Windows.Forms.TextBox();
             this.checkBoxResetColumnsAndWindowSizeWhenBatchPatchLaunches = new System.Windows.Forms.CheckBox();
             this.textBoxGlobalMinWindowWidthAutoResize = new System.Windows.Forms.TextBox();
-            this.labelAllowWindowWidthResize = new System.Windows.Forms.Label();
+            this.labelMinWindowWidthAutoResize = new System.Windows.Forms.Label();
             this.checkBoxCheckForUpdatesOnStartup = new System.Windows.Forms.CheckBox();
             this.checkBoxMinToTray = new System.Windows.Forms.CheckBox();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -187,14 +187,14 @@ namespace RemoteRebootX
             this.textBoxGlobalMinWindowWidthAutoResize.Size = new System.Drawing.Size(36, 20);
             this.textBoxGlobalMinWindowWidthAutoResize.TabIndex = 16;
             // 
-            // labelAllowWindowWidthResize
+            // labelMinWindowWidthAutoResize
             // 
-            this.labelAllowWindowWidthResize.AutoSize = true;
-            this.labelAllowWindowWidthResize.Location = new System.Drawing.Point(19, 54);
-            this.labelAllowWindowWidthResize.Name = "labelAllowWindowWidthResize";
-            this.labelAllowWindowWidthResize.Size = new System.Drawing.Size(320, 13);
-            this.labelAllowWindowWidthResize.TabIndex = 17;
-            this.labelAllowWindowWidthResize.Text = "Allow RemoteRebootX to auto-resize the window width to a min of:";
+            this.labelMinWindowWidthAutoResize.AutoSize = true;
+            this.labelMinWindowWidthAutoResize.Location = new System.Drawing.Point(19, 54);
+            this.labelMinWindowWidthAutoResize.Name = "labelMinWindowWidthAutoResize";
+            this.labelMinWindowWidthAutoResize.Size = new System.Drawing.Size(320, 13);
+            this.labelMinWindowWidthAutoResize.TabIndex = 17;
+            this.labelMinWindowWidthAutoResize.Text = "Allow RemoteRebootX to auto-resize the window width to a min of:";
             // 
             // checkBoxCheckForUpdatesOnStartup
             // 
@@ -225,7 +225,7 @@ namespace RemoteRebootX
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel1.Controls.Add(this.textBoxGlobalMaxWindowWidthAutoResize);
             this.panel1.Controls.Add(this.textBoxGlobalMinWindowWidthAutoResize);
-            this.panel1.Controls.Add(this.labelAllowWindowWidthResize);
+            this.panel1.Controls.Add(this.labelMinWindowWidthAutoResize);
             this.panel1.Controls.Add(this.textBoxGlobalMaxColumnWidthAutoReSize);
             this.panel1.Location = new System.Drawing.Point(12, 49);
             this.panel1.Name = "panel1";
@@ -336,7 +336,7 @@ namespace RemoteRebootX
         private System.Windows.Forms.TextBox textBoxGlobalMaxWindowWidthAutoResize;
         private System.Windows.Forms.CheckBox checkBoxResetColumnsAndWindowSizeWhenBatchPatchLaunches;
         private System.Windows.Forms.TextBox textBoxGlobalMinWindowWidthAutoResize;
-        private System.Windows.Forms.Label labelAllowWindowWidthResize;
+        private System.Windows.Forms.Label labelMinWindowWidthAutoResize;
         private System.Windows.Forms.CheckBox checkBoxCheckForUpdatesOnStartup;
         private System.Windows.Forms.CheckBox checkBoxMinToTray;
         private System.Windows.Forms.Panel panel1;

@@ -56,9 +56,9 @@ namespace WindowsUpdateAgentStandIn
             }
             Log(Path.GetFileName(exe) + " " + string.Join(" ", args));
 
-            string list = Path.Combine(folder, "updates.txt");
-            List<string[]> updates = File.Exists(list)
-                ? File.ReadAllLines(list).Where(l => l.Trim() != "").Select(l => l.Split('|').Concat(new[] { "", "", "", "", "" }).Take(5).ToArray()).ToList()
+            string updatesFile = Path.Combine(folder, "updates.txt");
+            List<string[]> updates = File.Exists(updatesFile)
+                ? File.ReadAllLines(updatesFile).Where(l => l.Trim() != "").Select(l => l.Split('|').Concat(new[] { "", "", "", "", "" }).Take(5).ToArray()).ToList()
                 : new List<string[]>();
 
             List<string[]> toDownload, toInstall;
@@ -81,7 +81,7 @@ namespace WindowsUpdateAgentStandIn
             if (toDownload.Count > 0)
             {
                 Message("Downloading " + toDownload.Count + " updates (" + toDownload.Sum(u => Size(u)) + " MB)...");
-                Step("Downloading", "Download Complete", toDownload, "Downloaded", updates, list);
+                Step("Downloading", "Download Complete", toDownload, "Downloaded", updates, updatesFile);
             }
             if (args[0] == "0")
             {
@@ -89,7 +89,7 @@ namespace WindowsUpdateAgentStandIn
             }
 
             Message("Installing " + toInstall.Count + " updates...");
-            Step("Installing", "Installation Complete", toInstall, "Installed", updates, list);
+            Step("Installing", "Installation Complete", toInstall, "Installed", updates, updatesFile);
             bool reboot = toInstall.Any(u => u[3].Equals("True", StringComparison.OrdinalIgnoreCase));
             if (reboot)
             {
@@ -99,13 +99,13 @@ namespace WindowsUpdateAgentStandIn
         }
 
         // Marks each update with its new state in updates.txt, one at a time, with a progress line before each and at the end.
-        private static void Step(string doing, string done, List<string[]> these, string state, List<string[]> updates, string list)
+        private static void Step(string doing, string done, List<string[]> these, string state, List<string[]> updates, string updatesFile)
         {
             for (int i = 0; i < these.Count; i++)
             {
                 Progress(doing, i * 100 / these.Count, these[i]);
                 these[i][4] = state;
-                File.WriteAllLines(list, updates.Select(u => string.Join("|", u).TrimEnd('|')));
+                File.WriteAllLines(updatesFile, updates.Select(u => string.Join("|", u).TrimEnd('|')));
                 Log(state + " " + these[i][0] + " " + these[i][1]);
                 WindowsUpdateLog((state == "Installed" ? "Install " : "Download ") + these[i][0] + " " + these[i][1] + ": Succeeded");
             }
